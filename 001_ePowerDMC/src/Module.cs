@@ -1,0 +1,4458 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Security;
+
+internal partial class Module
+{
+    [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void bgk(std._Lockit* p0);
+    
+    [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe std._Lockit* bgl(std._Lockit* p0, int p1);
+    
+    [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void bgm(std._String_base* p0);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* memcpy(void* p0, void* p1, uint p2);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* memmove(void* p0, void* p1, uint p2);
+    
+    [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void bgn(std._String_base* p0);
+    
+    [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void delete(void* p0);
+    
+    [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
+    
+    [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
+    
+    [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
+    
+    [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern int __CxxQueryExceptionSize();
+    
+    [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int __CxxDetectRethrow(void* p0);
+    
+    [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
+    
+    [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* @new(uint p0);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int GetSystemPowerStatus(_SYSTEM_POWER_STATUS* p0);
+    
+    [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int SetupDiDestroyDeviceInfoList(void* p0);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* GlobalFree(void* p0);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe sbyte* strcpy(sbyte* p0, sbyte* p1);
+    
+    [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int SetupDiGetDeviceInterfaceDetailA(void* p0, _SP_DEVICE_INTERFACE_DATA* p1, _SP_DEVICE_INTERFACE_DETAIL_DATA_A* p2, uint p3, uint* p4, _SP_DEVINFO_DATA* p5);
+    
+    [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int SetupDiEnumDeviceInterfaces(void* p0, _SP_DEVINFO_DATA* p1, _GUID* p2, uint p3, _SP_DEVICE_INTERFACE_DATA* p4);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* GlobalAlloc(uint p0, uint p1);
+    
+    [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* SetupDiGetClassDevsA(_GUID* p0, sbyte* p1, HWND__* p2, uint p3);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* CreateFileA(sbyte* p0, uint p1, uint p2, _SECURITY_ATTRIBUTES* p3, uint p4, uint p5, void* p6);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int DeviceIoControl(void* p0, uint p1, void* p2, uint p3, void* p4, uint p5, uint* p6, _OVERLAPPED* p7);
+    
+    [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void bgo(void* p0);
+    
+    [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* bgp(uint p0);
+    
+    [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int CallNtPowerInformation(int p0, void* p1, uint p2, void* p3, uint p4);
+    
+    [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* memset(void* p0, int p1, uint p2);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int InterlockedIncrement(int* p0);
+    
+    [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
+    
+    [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void VariantInit(tagVARIANT* p0);
+    
+    [DllImport("comsupp.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void _com_issue_error(int p0);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* LocalFree(void* p0);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int GetVersionExA(_OSVERSIONINFOA* p0);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int InterlockedExchange(int* p0, int p1);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern uint GetACP();
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int GetLocaleInfoA(uint p0, uint p1, sbyte* p2, int p3);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern uint GetThreadLocale();
+    
+    [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint SysStringByteLen(ushort* p0);
+    
+    [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe ushort* SysAllocStringByteLen(sbyte* p0, uint p1);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void bgq();
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int UnregisterClassA(sbyte* p0, HINSTANCE__* p1);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe sbyte* strstr(sbyte* p0, sbyte* p1);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int GetWindowTextA(HWND__* p0, sbyte* p1, int p2);
+    
+    [DllImport("SHELL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint SHAppBarMessage(uint p0, _AppBarData* p1);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int PostMessageA(HWND__* p0, uint p1, uint p2, int p3);
+    
+    [DllImport("WTSAPI32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int WTSRegisterSessionNotification(HWND__* p0, uint p1);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int strcmp(sbyte* p0, sbyte* p1);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int GetClassNameA(HWND__* p0, sbyte* p1, int p2);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HWND__* GetForegroundWindow();
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int KillTimer(HWND__* p0, uint p1);
+    
+    [DllImport("SHELL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HINSTANCE__* ShellExecuteA(HWND__* p0, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4, int p5);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HWND__* FindWindowA(sbyte* p0, sbyte* p1);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint GetWindowThreadProcessId(HWND__* p0, uint* p1);
+    
+    [DllImport("PSAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int EnumProcesses(uint* p0, uint p1, uint* p2);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int CloseHandle(void* p0);
+    
+    [DllImport("PSAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint GetModuleBaseNameA(void* p0, HINSTANCE__* p1, sbyte* p2, uint p3);
+    
+    [DllImport("PSAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int EnumProcessModules(void* p0, HINSTANCE__** p1, uint p2, uint* p3);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* OpenProcess(uint p0, int p1, uint p2);
+    
+    [DllImport("advapi32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int RegCloseKey(HKEY__* p0);
+    
+    [DllImport("advapi32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int RegSetValueExA(HKEY__* p0, sbyte* p1, uint p2, uint p3, byte* p4, uint p5);
+    
+    [DllImport("advapi32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int RegCreateKeyExA(HKEY__* p0, sbyte* p1, uint p2, sbyte* p3, uint p4, uint p5, _SECURITY_ATTRIBUTES* p6, HKEY__** p7, uint* p8);
+    
+    [DllImport("advapi32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int RegQueryValueExA(HKEY__* p0, sbyte* p1, uint* p2, uint* p3, byte* p4, uint* p5);
+    
+    [DllImport("advapi32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int RegOpenKeyExA(HKEY__* p0, sbyte* p1, uint p2, uint p3, HKEY__** p4);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int SystemParametersInfoA(uint p0, uint p1, void* p2, uint p3);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HINSTANCE__* LoadLibraryA(sbyte* p0);
+    
+    [DllImport("SHELL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int Shell_NotifyIconA(uint p0, _NOTIFYICONDATAA* p1);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int SendMessageA(HWND__* p0, uint p1, uint p2, int p3);
+    
+    [DllImport("advapi32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe SC_HANDLE__* OpenSCManagerA(sbyte* p0, sbyte* p1, uint p2);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern uint GetLastError();
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* CreateMutexA(_SECURITY_ATTRIBUTES* p0, int p1, sbyte* p2);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void free(void* p0);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void RaiseException(uint p0, uint p1, uint p2, uint* p3);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* VirtualAllocEx(void* p0, void* p1, uint p2, uint p3, uint p4);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern uint GetCurrentProcessId();
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int VirtualFreeEx(void* p0, void* p1, uint p2, uint p3);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int ReadProcessMemory(void* p0, void* p1, void* p2, uint p3, uint* p4);
+    
+    [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void bgr();
+    
+    [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int fclose(_iobuf* p0);
+    
+    [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe _iobuf* fopen(sbyte* p0, sbyte* p1);
+    
+    [DllImport("EPOWER.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static extern unsafe bool bgs(WMI* p0);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void Sleep(uint p0);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int GetExitCodeThread(void* p0, uint* p1);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int SetThreadPriority(void* p0, int p1);
+    
+    [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void CoUninitialize();
+    
+    [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int CoCreateInstance(_GUID* p0, IUnknown* p1, uint p2, _GUID* p3, void** p4);
+    
+    [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int CoInitializeEx(void* p0, uint p1);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern int abs(int p0);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
+    
+    [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe exception* bgt(exception* p0);
+    
+    [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void bgu(exception* p0);
+    
+    [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe exception* bgt(exception* p0, exception* p1);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint strlen(sbyte* p0);
+    
+    [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe byte ReadProcessorPwrScheme(uint p0, _MACHINE_PROCESSOR_POWER_POLICY* p1);
+    
+    [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe byte ReadPwrScheme(uint p0, _POWER_POLICY* p1);
+    
+    [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe byte ReadGlobalPwrPolicy(_GLOBAL_POWER_POLICY* p0);
+    
+    [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe byte GetActivePwrScheme(uint* p0);
+    
+    [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe byte WriteProcessorPwrScheme(uint p0, _MACHINE_PROCESSOR_POWER_POLICY* p1);
+    
+    [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe byte WritePwrScheme(uint* p0, sbyte* p1, sbyte* p2, _POWER_POLICY* p3);
+    
+    [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern byte DeletePwrScheme(uint p0);
+    
+    [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern byte IsPwrSuspendAllowed();
+    
+    [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern byte IsPwrHibernateAllowed();
+    
+    [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe byte SetActivePwrScheme(uint p0, _GLOBAL_POWER_POLICY* p1, _POWER_POLICY* p2);
+    
+    [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern byte CanUserWritePwrScheme();
+    
+    [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe byte WriteGlobalPwrPolicy(_GLOBAL_POWER_POLICY* p0);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void bgv();
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern uint GetVersion();
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, ushort* p4, int p5);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint GetEnvironmentVariableA(sbyte* p0, sbyte* p1, uint p2);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int CompareStringA(uint p0, uint p1, sbyte* p2, int p3, sbyte* p4, int p5);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int lstrlenW(ushort* p0);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern int _resetstkoflw();
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int WideCharToMultiByte(uint p0, uint p1, ushort* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int GetStringTypeExA(uint p0, uint p1, sbyte* p2, int p3, ushort* p4);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int lstrcmpiA(sbyte* p0, sbyte* p1);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe ushort* wcscpy(ushort* p0, ushort* p1);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int lstrlenA(sbyte* p0);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe sbyte* CharLowerA(sbyte* p0);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe sbyte* CharUpperA(sbyte* p0);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* malloc(uint p0);
+    
+    [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int SetupDiClassGuidsFromNameA(sbyte* p0, _GUID* p1, uint p2, uint* p3);
+    
+    [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint CM_Get_DevNode_Status(uint* p0, uint* p1, uint p2, uint p3);
+    
+    [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int SetupDiGetDeviceRegistryPropertyA(void* p0, _SP_DEVINFO_DATA* p1, uint p2, uint* p3, byte* p4, uint p5, uint* p6);
+    
+    [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int SetupDiEnumDeviceInfo(void* p0, uint p1, _SP_DEVINFO_DATA* p2);
+    
+    [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int SetupDiGetDeviceInstallParamsA(void* p0, _SP_DEVINFO_DATA* p1, _SP_DEVINSTALL_PARAMS_A* p2);
+    
+    [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int SetupDiCallClassInstaller(uint p0, void* p1, _SP_DEVINFO_DATA* p2);
+    
+    [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int SetupDiSetClassInstallParamsA(void* p0, _SP_DEVINFO_DATA* p1, _SP_CLASSINSTALL_HEADER* p2, uint p3);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HICON__* LoadCursorA(HINSTANCE__* p0, sbyte* p1);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HICON__* SetCursor(HICON__* p0);
+    
+    [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern uint CM_Reenumerate_DevNode(uint p0, uint p1);
+    
+    [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint CM_Locate_DevNodeA(uint* p0, sbyte* p1, uint p2);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint QueryDosDeviceA(sbyte* p0, sbyte* p1, uint p2);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int _mbscmp(byte* p0, byte* p1);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HWND__* FindWindowExA(HWND__* p0, HWND__* p1, sbyte* p2, sbyte* p3);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int EnumDisplaySettingsA(sbyte* p0, uint p1, _devicemodeA* p2);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int ChangeDisplaySettingsA(_devicemodeA* p0, uint p1);
+    
+    [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int CoInitialize(void* p0);
+    
+    [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int CLSIDFromProgID(ushort* p0, _GUID* p1);
+    
+    [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe ushort* SysAllocString(ushort* p0);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe sbyte* lstrcpyA(sbyte* p0, sbyte* p1);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int stricmp(sbyte* p0, sbyte* p1);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int EnumDisplayDevicesA(sbyte* p0, uint p1, _DISPLAY_DEVICEA* p2, uint p3);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int CreateProcessA(sbyte* p0, sbyte* p1, _SECURITY_ATTRIBUTES* p2, _SECURITY_ATTRIBUTES* p3, int p4, uint p5, void* p6, sbyte* p7, _STARTUPINFOA* p8, _PROCESS_INFORMATION* p9);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int ReleaseDC(HWND__* p0, HDC__* p1);
+    
+    [DllImport("GDI32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int GetDeviceCaps(HDC__* p0, int p1);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe HDC__* GetDC(HWND__* p0);
+    
+    [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int ChangeDisplaySettingsExA(sbyte* p0, _devicemodeA* p1, HWND__* p2, uint p3, void* p4);
+    
+    [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern void bgw();
+    
+    [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int CoSetProxyBlanket(IUnknown* p0, uint p1, uint p2, ushort* p3, uint p4, uint p5, void* p6, uint p7);
+    
+    [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int CoInitializeSecurity(void* p0, int p1, tagSOLE_AUTHENTICATION_SERVICE* p2, void* p3, uint p4, uint p5, void* p6, uint p7, void* p8);
+    
+    [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe ushort* bgx(sbyte* p0);
+    
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe sbyte* strncat(sbyte* p0, sbyte* p1, uint p2);
+    
+    [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int VariantClear(tagVARIANT* p0);
+    
+    [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe sbyte* bgy(ushort* p0);
+    
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int InterlockedDecrement(int* p0);
+    
+    [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void SysFreeString(ushort* p0);
+
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int GetComputerNameA(sbyte* p0, uint* p1);
+
+    [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int GetUserNameA(sbyte* p0, uint* p1);
+
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int memcmp(void* p0, void* p1, uint p2);
+
+    [DllImport("NETAPI32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint NetUserGetInfo(ushort* p0, ushort* p1, uint p2, byte** p3);
+
+    [DllImport("NETAPI32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint NetWkstaGetInfo(sbyte* p0, uint p1, byte** p2);
+
+    [DllImport("NETAPI32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint NetApiBufferFree(void* p0);
+
+    [DllImport("NETAPI32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe uint NetWkstaUserGetInfo(sbyte* p0, uint p1, byte** p2);
+
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe int _mbsicmp(byte* p0, byte* p1);
+
+    [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern uint _WinMainCRTStartup();
+    
+    public static unsafe void CharAssign(sbyte* _Left, sbyte* _Right)
+    {
+        *_Left = *_Right;
+    }
+    
+    public static unsafe sbyte* CharCopy(sbyte* _First1, sbyte* _First2, uint _Count)
+    {
+        void* result = memcpy(_First1, _First2, _Count);
+        
+        return (sbyte*)result;
+    }
+    
+    public static unsafe sbyte* CharMove(sbyte* _First1, sbyte* _First2, uint _Count)
+    {
+        void* result = memmove(_First1, _First2, _Count);
+        
+        return (sbyte*)result;
+    }
+    
+    public static unsafe std.d* DCopyConstruct(std.d* self, std.d* other)
+    {
+        return self;
+    }
+    
+    public static unsafe std._Timevec* TimevecCopyConstruct(std._Timevec* self, std._Timevec* _Right)
+    {
+        TimevecAssign(self, _Right);
+        return self;
+    }
+    
+    /// <summary>
+    /// Assignment moves the value: the source slot is zeroed, so after a copy only the destination
+    /// owns it.
+    /// </summary>
+    public static unsafe std._Timevec* TimevecAssign(std._Timevec* self, std._Timevec* _Right)
+    {
+        *(int*)self = *(int*)_Right;
+        *(int*)_Right = 0;
+        std._Timevec* result = self;
+        
+        return result;
+    }
+    
+    public static unsafe std.locale* LocaleCopyConstruct(std.locale* self, std.locale* _Right)
+    {
+        *(int*)self = *(int*)_Right;
+        aov(*(int*)self);
+        
+        return self;
+    }
+    
+    public static unsafe uint StringSize(std.f* self)
+    {
+        int size = *(int*)((nint)self + 20);
+        
+        return (uint)size;
+    }
+    
+    /// <summary>
+    /// Clamps the count to what remains after _Roff, e.g. size 10, offset 4, count 100 gives 6
+    /// characters. An offset beyond the end is reported as out of range. Self-assignment erases
+    /// around the substring in place instead of copying, because copying would read from a buffer
+    /// being overwritten.
+    /// </summary>
+    public static unsafe std.f* StringAssignSubstring(std.f* self, std.f* _Right, uint _Roff, uint _Count)
+    {
+        if (StringSize(_Right) < _Roff)
+        {
+            bgm((std._String_base*)self);
+        }
+        
+        uint count = StringSize(_Right) - _Roff;
+        
+        if (_Count < count)
+        {
+            count = _Count;
+        }
+        
+        if ((nint)self == (nint)_Right)
+        {
+            // The tail is erased before the head so that _Roff still indexes the right characters.
+            StringErase(self, _Roff + count, gi);
+            StringErase(self, 0u, _Roff);
+        }
+        else if (StringGrow(self, count, false))
+        {
+            CharCopy(StringPtr(self), (sbyte*)((nint)StringConstPtr(_Right) + (int)_Roff), count);
+            apf(self, count);
+        }
+        
+        std.f* result = self;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Capacity 16 or more means the text is on the heap; otherwise it lives inline at offset 4.
+    /// When shrinking back to inline, up to _Newsize characters are copied out of the heap block
+    /// before it is freed, and the capacity is reset to 15, the inline limit.
+    /// </summary>
+    public static unsafe void StringTidy(std.f* self, [MarshalAs(UnmanagedType.U1)] bool _Built, uint _Newsize)
+    {
+        if (_Built && 16u <= (uint)(*(int*)((nint)self + 24)))
+        {
+            sbyte* buffer = (sbyte*)*(int*)((nint)self + 4);
+            
+            if (0u < _Newsize)
+            {
+                CharCopy((sbyte*)((nint)self + 4), buffer, _Newsize);
+            }
+            
+            // The heap block held capacity plus one bytes for the terminator.
+            AllocatorDeallocate((std.o*)self, buffer, (uint)(*(int*)((nint)self + 24) + 1));
+        }
+        
+        *(int*)((nint)self + 24) = 15;
+        apf(self, _Newsize);
+    }
+    
+    /// <summary>
+    /// Picks heap or inline storage using the same 16-character capacity threshold as StringTidy.
+    /// </summary>
+    public static unsafe sbyte* StringConstPtr(std.f* self)
+    {
+        nint ptr;
+        
+        if (16u <= (uint)(*(int*)((nint)self + 24)))
+        {
+            ptr = *(int*)((nint)self + 4);
+        }
+        else
+        {
+            ptr = (nint)self + 4;
+        }
+        
+        return (sbyte*)ptr;
+    }
+    
+    public static unsafe std.w* StringValConstruct(std.w* self, std.o* _Al)
+    {
+        AllocatorCopyConstruct((std.o*)self, _Al);
+        return self;
+    }
+    
+    public static unsafe std.o* AllocatorCopyConstruct(std.o* self, std.o* other)
+    {
+        return self;
+    }
+    
+    /// <summary>
+    /// Erasing past the end is clamped, e.g. size 8, offset 5, count 10 removes 3. memmove is used
+    /// because the source and destination ranges overlap.
+    /// </summary>
+    public static unsafe std.f* StringErase(std.f* self, uint _Off, uint _Count)
+    {
+        if ((uint)(*(int*)((nint)self + 20)) < _Off)
+        {
+            bgm((std._String_base*)self);
+        }
+        
+        if ((uint)(*(int*)((nint)self + 20) - (int)_Off) < _Count)
+        {
+            _Count = (uint)(*(int*)((nint)self + 20)) - _Off;
+        }
+        
+        if (0u < _Count)
+        {
+            CharMove((sbyte*)((nint)StringPtr(self) + (int)_Off), (sbyte*)((nint)StringPtr(self) + (int)_Off + (int)_Count), (uint)(*(int*)((nint)self + 20)) - _Off - _Count);
+            uint newSize = (uint)(*(int*)((nint)self + 20)) - _Count;
+            apf(self, newSize);
+        }
+        
+        std.f* result = self;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Returns true only when _Newsize is non-zero; callers use this to skip the copy for empty
+    /// results. It grows when the capacity is too small, drops back to inline storage when trimming
+    /// below 16, and just zeroes the length for size 0.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool StringGrow(std.f* self, uint _Newsize, [MarshalAs(UnmanagedType.U1)] bool _Trim)
+    {
+        if (StringMaxSize(self) < _Newsize)
+        {
+            bgn((std._String_base*)self);
+        }
+        
+        if ((uint)(*(int*)((nint)self + 24)) < _Newsize)
+        {
+            apj(self, _Newsize, (uint)(*(int*)((nint)self + 20)));
+        }
+        else if (_Trim && _Newsize < 16u)
+        {
+            uint keep;
+            
+            if (_Newsize < (uint)(*(int*)((nint)self + 20)))
+            {
+                keep = _Newsize;
+            }
+            else
+            {
+                keep = (uint)(*(int*)((nint)self + 20));
+            }
+            
+            StringTidy(self, true, keep);
+        }
+        else if (_Newsize == 0u)
+        {
+            apf(self, 0u);
+        }
+        
+        byte result = (byte)(0u < _Newsize ? 1 : 0);
+        
+        return result != 0;
+    }
+    
+    public static unsafe sbyte* StringPtr(std.f* self)
+    {
+        nint ptr;
+        
+        if (16u <= (uint)(*(int*)((nint)self + 24)))
+        {
+            ptr = *(int*)((nint)self + 4);
+        }
+        else
+        {
+            ptr = (nint)self + 4;
+        }
+        
+        return (sbyte*)ptr;
+    }
+    
+    public static unsafe void AllocatorDeallocate(std.o* self, sbyte* _Ptr, uint count)
+    {
+        delete(_Ptr);
+    }
+    
+    /// <summary>
+    /// Keeps one slot free for the terminator, with a floor of 1.
+    /// </summary>
+    public static unsafe uint StringMaxSize(std.f* self)
+    {
+        uint max = AllocatorMaxSize((std.o*)self);
+        int result;
+        
+        if (max <= 1u)
+        {
+            result = 1;
+        }
+        else
+        {
+            result = (int)max - 1;
+        }
+        
+        return (uint)result;
+    }
+    
+    public static unsafe sbyte* AllocatorAllocate(std.o* self, uint _Count)
+    {
+        sbyte* result = AllocateChars(_Count, null);
+        return result;
+    }
+    
+    public static unsafe uint AllocatorMaxSize(std.o* self)
+    {
+        uint count = uint.MaxValue;
+        uint result;
+        
+        if (0u < count)
+        {
+            result = count;
+        }
+        else
+        {
+            result = 1u;
+        }
+        
+        return result;
+    }
+    
+    public static unsafe sbyte* AllocateChars(uint _Count, sbyte* hint)
+    {
+        void* result = @new(_Count);
+        
+        return (sbyte*)result;
+    }
+    
+    /// <summary>
+    /// Offsets 12 and 16 start at -1 as "not yet known" markers before the first field is filled
+    /// in.
+    /// </summary>
+    public static unsafe Battery* BatteryConstruct(Battery* self)
+    {
+        *(int*)((nint)self + 12) = -1;
+        *(int*)((nint)self + 16) = -1;
+        *(int*)self = aps(self);
+        
+        return self;
+    }
+    
+    public static unsafe void BatteryDestruct(Battery* self)
+    {
+    }
+    
+    public static unsafe void* BatteryOpenDevice(Battery* self, sbyte* pszDevicePath)
+    {
+        void* handle;
+        // Opens the device for read and write with shared read/write access and OPEN_EXISTING, so
+        // no device node is ever created. On failure the invalid handle value is passed straight
+        // back to the caller.
+        handle = CreateFileA(pszDevicePath, 3221225472u, 3u, null, 3u, 0u, null);
+        void* result = handle;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Only negative HRESULTs are errors; S_FALSE and other success codes pass silently.
+    /// </summary>
+    public static void CheckComError(int hr)
+    {
+        if (hr < 0)
+        {
+            _com_issue_error(hr);
+        }
+    }
+    
+    public static unsafe _bstr_t* BstrCopyConstruct(_bstr_t* self, _bstr_t* s)
+    {
+        *(int*)self = *(int*)s;
+        BstrAddRef(self);
+        
+        return self;
+    }
+    
+    public static unsafe void BstrAddRef(_bstr_t* self)
+    {
+        if (*(int*)self != 0)
+        {
+            BstrDataAddRef((_bstr_t.Data_t*)*(int*)self);
+        }
+    }
+    
+    public static unsafe uint BstrDataAddRef(_bstr_t.Data_t* self)
+    {
+        InterlockedIncrement((int*)((nint)self + 8));
+        int count = *(int*)((nint)self + 8);
+        
+        return (uint)count;
+    }
+    
+    /// <summary>
+    /// VariantInit must run first so that VariantCopy sees an empty destination rather than stack
+    /// garbage it would try to clear.
+    /// </summary>
+    public static unsafe _variant_t* VariantCopyConstruct(_variant_t* self, _variant_t* varSrc)
+    {
+        VariantInit((tagVARIANT*)self);
+        CheckComError(VariantCopy((tagVARIANT*)self, (tagVARIANT*)varSrc));
+        
+        return self;
+    }
+    
+    /// <summary>
+    /// Swaps a pointer-sized slot atomically through the 32-bit InterlockedExchange, so it relies
+    /// on pointers being 4 bytes wide, as every cast to int in this file does.
+    /// </summary>
+    public static unsafe void* InterlockedExchangePointer(void** pp, void* pNew)
+    {
+        int previous = InterlockedExchange((int*)pp, (int)pNew);
+        
+        return (void*)previous;
+    }
+    
+    /// <summary>
+    /// Always returns 3, CP_THREAD_ACP, so conversions use the thread's ANSI code page.
+    /// </summary>
+    public static uint GetThreadCodePage()
+    {
+        int codePage = 3;
+        
+        return (uint)codePage;
+    }
+    
+    public static unsafe void AtlRaiseException(uint dwExceptionCode, uint dwExceptionFlags)
+    {
+        RaiseException(dwExceptionCode, dwExceptionFlags, 0u, null);
+    }
+    
+    public static unsafe ATL.CAtlException* AtlExceptionConstruct(ATL.CAtlException* self, int hr)
+    {
+        *(int*)self = hr;
+        return self;
+    }
+    
+    public static unsafe ATL.CComCriticalSection* CriticalSectionConstruct(ATL.CComCriticalSection* self)
+    {
+        memset(self, 0, 24u);
+        return self;
+    }
+    
+    /// <summary>
+    /// InitializeCriticalSection can raise a structured exception under low memory instead of
+    /// returning a code. The catch maps STATUS_NO_MEMORY to E_OUTOFMEMORY and anything else to
+    /// E_FAIL, so callers only see an HRESULT.
+    /// </summary>
+    public static unsafe int CriticalSectionInit(ATL.CComCriticalSection* self)
+    {
+        int hr = 0;
+        
+        try
+        {
+            InitializeCriticalSection((_RTL_CRITICAL_SECTION*)self);
+        }
+        catch
+        {
+            if (-1073741801 == Marshal.GetExceptionCode())
+            {
+                hr = -2147024882;
+            }
+            else
+            {
+                hr = -2147467259;
+            }
+        }
+        
+        int result = hr;
+        
+        return result;
+    }
+    
+    public static unsafe int CriticalSectionTerm(ATL.CComCriticalSection* self)
+    {
+        DeleteCriticalSection((_RTL_CRITICAL_SECTION*)self);
+        int result = 0;
+        
+        return result;
+    }
+    
+    public static unsafe HINSTANCE__* GetModuleInstance(ATL.CAtlBaseModule* self)
+    {
+        int instance = *(int*)((nint)self + 4);
+        
+        return (HINSTANCE__*)instance;
+    }
+    
+    public static unsafe ATL.aj* ComPtrCopyConstruct(ATL.aj* self, ATL.aj* lp)
+    {
+        arr((ATL.cc*)self, *(int*)lp);
+        return self;
+    }
+    
+    public static unsafe ATL.ak* ComPtrCopyConstructAk(ATL.ak* self, ATL.ak* lp)
+    {
+        ComPtrBaseConstruct((ATL.al*)self, (IUnknown*)*(int*)lp);
+        return self;
+    }
+    
+    public static unsafe void ComPtrDestruct(ATL.al* self)
+    {
+        aru((ATL.cd*)self);
+    }
+    
+    /// <summary>
+    /// A non-null source that copies to null means the string allocation failed, so out-of-memory
+    /// is raised. A null source legitimately gives a null copy.
+    /// </summary>
+    public static unsafe ATL.CComBSTR* ComBstrCopyConstruct(ATL.CComBSTR* self, ATL.CComBSTR* src)
+    {
+        *(int*)self = (int)aqx(src);
+        
+        if (!ComBstrIsNull(src))
+        {
+            if (*(int*)self == 0)
+            {
+                aqo(-2147024882);
+            }
+        }
+        
+        return self;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool ComBstrIsNull(ATL.CComBSTR* self)
+    {
+        byte result = (byte)(*(int*)self == 0 ? 1 : 0);
+        
+        return result != 0;
+    }
+    
+    /// <summary>
+    /// Setting vt to VT_EMPTY before copying stops the copy from releasing whatever happened to be
+    /// in the destination.
+    /// </summary>
+    public static unsafe ATL.CComVariant* ComVariantCopyConstruct(ATL.CComVariant* self, ATL.CComVariant* varSrc)
+    {
+        *(short*)self = 0;
+        ComVariantInternalCopy(self, (tagVARIANT*)varSrc);
+        
+        return self;
+    }
+    
+    public static unsafe int ComVariantCopy(ATL.CComVariant* self, tagVARIANT* pSrc)
+    {
+        int hr = VariantCopy((tagVARIANT*)self, pSrc);
+        
+        return hr;
+    }
+    
+    /// <summary>
+    /// On a failed copy the variant becomes VT_ERROR holding the HRESULT, so the failure travels
+    /// with the value instead of being lost.
+    /// </summary>
+    public static unsafe void ComVariantInternalCopy(ATL.CComVariant* self, tagVARIANT* pSrc)
+    {
+        int hr = ComVariantCopy(self, pSrc);
+        
+        if (hr < 0)
+        {
+            *(short*)self = 10;
+            *(int*)((nint)self + 8) = hr;
+        }
+    }
+    
+    /// <summary>
+    /// Transfers ownership: the source handle is detached and zeroed, so only one wrapper ever
+    /// closes it.
+    /// </summary>
+    public static unsafe ATL.CHandle* HandleCopyConstruct(ATL.CHandle* self, ATL.CHandle* other)
+    {
+        *(int*)self = 0;
+        HandleAttach(self, HandleDetach(other));
+        
+        return self;
+    }
+    
+    public static unsafe void HandleAttach(ATL.CHandle* self, void* h)
+    {
+        *(int*)self = (int)h;
+    }
+    
+    public static unsafe void* HandleDetach(ATL.CHandle* self)
+    {
+        void* handle = (void*)*(int*)self;
+        *(int*)self = 0;
+        void* result = handle;
+        
+        return result;
+    }
+    
+    public static unsafe ATL._ATL_WIN_MODULE70* WinModuleConstruct(ATL._ATL_WIN_MODULE70* self)
+    {
+        CriticalSectionConstruct((ATL.CComCriticalSection*)((nint)self + 4));
+        AtomArrayConstruct((ATL.cf*)((nint)self + 32));
+        
+        return self;
+    }
+    
+    public static unsafe void WinModuleDestruct(ATL._ATL_WIN_MODULE70* self)
+    {
+        AtomArrayDestruct((ATL.cf*)((nint)self + 32));
+    }
+    
+    /// <summary>
+    /// Transfers ownership of the registry key the same way; the source ends up holding 0.
+    /// </summary>
+    public static unsafe ATL.CRegKey* RegKeyCopyConstruct(ATL.CRegKey* self, ATL.CRegKey* key)
+    {
+        *(int*)self = 0;
+        RegKeyAttach(self, RegKeyDetach(key));
+        
+        return self;
+    }
+    
+    public static unsafe HKEY__* RegKeyDetach(ATL.CRegKey* self)
+    {
+        HKEY__* key = (HKEY__*)*(int*)self;
+        *(int*)self = 0;
+        HKEY__* result = key;
+        
+        return result;
+    }
+    
+    public static unsafe void RegKeyAttach(ATL.CRegKey* self, HKEY__* hKey)
+    {
+        *(int*)self = (int)hKey;
+    }
+    
+    /// <summary>
+    /// Unregisters every window class recorded in the atom array, then frees the array and the
+    /// lock. The size field at offset 0 doubles as an "initialised" marker: zero means Term already
+    /// ran or Init never did, and that returns S_OK. Any other value but the expected struct size
+    /// is E_INVALIDARG.
+    /// </summary>
+    public static unsafe int WinModuleTerm(ATL._ATL_WIN_MODULE70* pWinModule, HINSTANCE__* hInst)
+    {
+        int hr;
+        
+        if (pWinModule == null)
+        {
+            hr = -2147024809;
+        }
+        else if (*(int*)pWinModule == 0)
+        {
+            hr = 0;
+        }
+        else if (*(int*)pWinModule != 44)
+        {
+            hr = -2147024809;
+        }
+        else
+        {
+            for (int index = 0; index < AtomArrayGetSize((ATL.cf*)((nint)pWinModule + 32)); index = index + 1)
+            {
+                UnregisterClassA((sbyte*)*AtomArrayAt((ATL.cf*)((nint)pWinModule + 32), index), hInst);
+            }
+            
+            AtomArrayRemoveAll((ATL.cf*)((nint)pWinModule + 32));
+            CriticalSectionTerm((ATL.CComCriticalSection*)((nint)pWinModule + 4));
+            *(int*)pWinModule = 0;
+            hr = 0;
+        }
+        
+        return hr;
+    }
+    
+    /// <summary>
+    /// Rejects a null pointer or a size field that does not match the struct with E_INVALIDARG
+    /// before touching the critical section.
+    /// </summary>
+    public static unsafe int WinModuleInit(ATL._ATL_WIN_MODULE70* pWinModule)
+    {
+        int hr;
+        
+        if (pWinModule == null)
+        {
+            hr = -2147024809;
+        }
+        else if (*(int*)pWinModule != 44)
+        {
+            hr = -2147024809;
+        }
+        else
+        {
+            *(int*)((nint)pWinModule + 28) = 0;
+            int initResult = CriticalSectionInit((ATL.CComCriticalSection*)((nint)pWinModule + 4));
+            hr = initResult;
+        }
+        
+        return hr;
+    }
+    
+    public static unsafe ATL.al* ComPtrBaseConstruct(ATL.al* self, IUnknown* lp)
+    {
+        ase((ATL.cd*)self, lp);
+        return self;
+    }
+    
+    public static unsafe ATL.cf* AtomArrayConstruct(ATL.cf* self)
+    {
+        *(int*)self = 0;
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+        
+        return self;
+    }
+    
+    public static unsafe void AtomArrayDestruct(ATL.cf* self)
+    {
+        AtomArrayRemoveAll(self);
+    }
+    
+    public static unsafe int AtomArrayGetSize(ATL.cf* self)
+    {
+        int size = *(int*)((nint)self + 4);
+        
+        return size;
+    }
+    
+    /// <summary>
+    /// Safe to call on an empty array: the buffer is freed only when present, and both count and
+    /// capacity are reset either way.
+    /// </summary>
+    public static unsafe void AtomArrayRemoveAll(ATL.cf* self)
+    {
+        if (*(int*)self != 0)
+        {
+            free((void*)*(int*)self);
+            *(int*)self = 0;
+        }
+        
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+    }
+    
+    /// <summary>
+    /// Bounds-checks against the stored count and raises an array-bounds exception rather than
+    /// returning a bad address. Elements are 2 bytes wide, so index 3 sits 6 bytes past the base.
+    /// </summary>
+    public static unsafe ushort* AtomArrayAt(ATL.cf* self, int nIndex)
+    {
+        if (nIndex < 0 || nIndex >= *(int*)((nint)self + 4))
+        {
+            AtlRaiseException(3221225612u, 1u);
+        }
+        
+        int address = *(int*)self + nIndex * 2;
+        return (ushort*)address;
+    }
+    
+    /// <summary>
+    /// Opens the target process (or this one when the id is 0) and reserves a 20-byte block inside
+    /// it for one TBBUTTON. If OpenProcess fails, the handle stays 0 and no allocation is tried,
+    /// which the read helpers check.
+    /// </summary>
+    public static unsafe bx* RemoteBufferConstruct(bx* self, uint dwProcessId, uint dwDesiredAccess, uint flAllocationType, uint flProtect)
+    {
+        uint processId;
+        
+        if (dwProcessId != 0u)
+        {
+            processId = dwProcessId;
+        }
+        else
+        {
+            processId = GetCurrentProcessId();
+        }
+        
+        *(int*)self = (int)OpenProcess(dwDesiredAccess, 0, processId);
+        
+        if (*(int*)self != 0)
+        {
+            *(int*)((nint)self + 4) = (int)VirtualAllocEx((void*)*(int*)self, null, 20u, flAllocationType, flProtect);
+        }
+        
+        return self;
+    }
+    
+    public static unsafe void RemoteBufferDestruct(bx* self)
+    {
+        if (*(int*)self != 0)
+        {
+            if (*(int*)((nint)self + 4) != 0)
+            {
+                // MEM_RELEASE requires a size of 0, which frees the whole block reserved in the
+                // constructor.
+                VirtualFreeEx((void*)*(int*)self, (void*)*(int*)((nint)self + 4), 0u, 32768u);
+            }
+            
+            CloseHandle((void*)*(int*)self);
+        }
+    }
+    
+    /// <summary>
+    /// Copies exactly 20 bytes, the size reserved in the constructor, and returns 0 without reading
+    /// when either the process handle or the remote block is missing.
+    /// </summary>
+    public static unsafe int RemoteBufferReadButton(bx* self, _TBBUTTON* data)
+    {
+        int read;
+        
+        if (*(int*)self != 0 && *(int*)((nint)self + 4) != 0)
+        {
+            read = ReadProcessMemory((void*)*(int*)self, (void*)*(int*)((nint)self + 4), data, 20u, null);
+        }
+        else
+        {
+            read = 0;
+        }
+        
+        int result = read;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Returns the remote address for the other process to write into, or null when the buffer was
+    /// never set up.
+    /// </summary>
+    public static unsafe _TBBUTTON* RemoteBufferGetAddress(bx* self)
+    {
+        int address;
+        
+        if (*(int*)self != 0 && *(int*)((nint)self + 4) != 0)
+        {
+            address = *(int*)((nint)self + 4);
+        }
+        else
+        {
+            address = 0;
+        }
+        
+        int result = address;
+        
+        return (_TBBUTTON*)result;
+    }
+    
+    /// <summary>
+    /// Reads a 24-byte record from an address in the other process. Only the process handle is
+    /// needed here, since lpData is not part of the reserved block.
+    /// </summary>
+    public static unsafe int RemoteBufferReadTrayData(bx* self, TRAYDATA* data, void* lpData)
+    {
+        int read;
+        
+        if (*(int*)self != 0)
+        {
+            read = ReadProcessMemory((void*)*(int*)self, lpData, data, 24u, null);
+        }
+        else
+        {
+            read = 0;
+        }
+        
+        return read;
+    }
+    
+    public static unsafe void* @new(uint size, void* _Where)
+    {
+        void* result = _Where;
+        return result;
+    }
+    
+    public static unsafe void delete(void* pointer, void* where)
+    {
+    }
+    
+    public static unsafe uint StringLength(sbyte* _First)
+    {
+        uint length = strlen(_First);
+        return length;
+    }
+    
+    public static unsafe sbyte* LogicErrorWhat(std.logic_error* self)
+    {
+        sbyte* text = StringCStr((std.f*)((nint)self + 12));
+        return text;
+    }
+    
+    public static unsafe void WindowSetDestruct(std.cy* self)
+    {
+        SetTreeDestruct((std.dd*)self);
+    }
+    
+    public static unsafe int DmAlwaysSucceeds(ePower_DM* self)
+    {
+        int result = 1;
+        return result;
+    }
+    
+    /// <summary>
+    /// Offset 88 is raised for the duration of the switch and cleared at the end. Work only happens
+    /// when the index really changes, so reselecting the current scheme just toggles the flag.
+    /// </summary>
+    public static unsafe int DmSetScheme(ePower_DM* self, int SchemeIndex)
+    {
+        *(int*)((nint)self + 88) = 1;
+        int previous = *(int*)((nint)self + 100);
+        *(int*)((nint)self + 100) = SchemeIndex;
+        
+        if (previous != *(int*)((nint)self + 100))
+        {
+            DmActivateScheme(self, SchemeIndex);
+            atf(self, SchemeIndex);
+            *(int*)((nint)self + 100) = SchemeIndex;
+            
+            if (*(int*)((nint)self + 56) != 0)
+            {
+                // Scheme 4 passes 2 and every other scheme passes 1; the cases are kept separate
+                // even though four of them are identical.
+                switch (SchemeIndex)
+                {
+                    case 0:
+                    {
+                        ate(self, 1);
+                        break;
+                    }
+                    
+                    case 1:
+                    {
+                        ate(self, 1);
+                        break;
+                    }
+                    
+                    case 2:
+                    {
+                        ate(self, 1);
+                        break;
+                    }
+                    
+                    case 3:
+                    {
+                        ate(self, 1);
+                        break;
+                    }
+                    
+                    case 4:
+                    {
+                        ate(self, 2);
+                        break;
+                    }
+                    
+                    default:
+                    {
+                        ate(self, 1);
+                        break;
+                    }
+                }
+            }
+            
+            if (*(int*)((nint)self + 4724) == 1)
+            {
+                auv(self);
+            }
+            
+            // Reports the new scheme through message 2304 once it is stored.
+            aun(self, 2304u, 1u, SchemeIndex);
+        }
+        
+        *(int*)((nint)self + 88) = 0;
+        
+        int result = 1;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Reads the scheme, writes it back and activates it. The report to aub uses 2 or 3 depending
+    /// on the aty result for the scheme. Returns 0 without reporting when the scheme cannot be
+    /// read.
+    /// </summary>
+    public static unsafe int DmActivateScheme(ePower_DM* self, int SchemeIndex)
+    {
+        int result;
+        
+        if (SchemeRead((PwrScheme*)*(int*)((nint)self + 4), SchemeIndex))
+        {
+            SchemeApply((PwrScheme*)*(int*)((nint)self + 4), true);
+            
+            if (aty(self, SchemeIndex) != 0)
+            {
+                aub(self, 2, (uint)SchemeIndex);
+            }
+            else
+            {
+                aub(self, 3, (uint)SchemeIndex);
+            }
+            
+            aun(self, 2304u, 1u, SchemeIndex);
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// SchemeIndex -1 means "act on the device now"; any other index is passed on to atm to store
+    /// per scheme. The node type at offset 12 picks the back end (1 goes to bbd, 0 to bdu), and
+    /// 2305 is sent only after a change succeeds. A null node returns 0.
+    /// </summary>
+    public static unsafe int DmSetDeviceEnabled(ePower_DM* self, DEVICE_NODE* pDeviceNode, int bEnabled, int SchemeIndex, int bOnAC)
+    {
+        int result = 0;
+        
+        if (pDeviceNode != null)
+        {
+            if (SchemeIndex == -1)
+            {
+                int done;
+                
+                if (*(int*)((nint)pDeviceNode + 12) == 1)
+                {
+                    done = bbd(*(int*)((nint)self + 8), pDeviceNode, bEnabled);
+                    
+                    if (done != 0)
+                    {
+                        aun(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), bEnabled);
+                    }
+                    
+                    result = done;
+                }
+                else if (*(int*)((nint)pDeviceNode + 12) == 0)
+                {
+                    done = bdu(*(int*)self, *(int*)((nint)pDeviceNode + 8), bEnabled) ? 1 : 0;
+                    
+                    if (done != 0)
+                    {
+                        aun(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), bEnabled);
+                    }
+                    
+                    result = done;
+                }
+            }
+            else
+            {
+                result = atm(self, pDeviceNode, bEnabled, SchemeIndex, bOnAC);
+            }
+        }
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Type 0 nodes set a value directly. Type 2 nodes are CPU speed: vendor 2 (offset 124) writes
+    /// the speed into the current power scheme; when offset 76 is set, the scheme is written and
+    /// ben is also told 6 for mode 1 and 0 otherwise; in every other case it falls back to
+    /// DmSetCpuSpeedLevel.
+    /// </summary>
+    public static unsafe int DmSetDeviceValue(ePower_DM* self, DEVICE_NODE* pDeviceNode, uint Value, int SchemeIndex, int bOnAC)
+    {
+        int result = 0;
+        
+        if (pDeviceNode != null)
+        {
+            if (SchemeIndex == -1)
+            {
+                int done;
+                
+                if (*(int*)((nint)pDeviceNode + 12) == 0)
+                {
+                    done = bea(*(int*)self, *(int*)((nint)pDeviceNode + 8), Value) ? 1 : 0;
+                    
+                    if (done != 0)
+                    {
+                        aun(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), (int)Value);
+                    }
+                    
+                    result = done;
+                }
+                else if (*(int*)((nint)pDeviceNode + 12) == 2)
+                {
+                    if (*(int*)((nint)self + 124) == 2)
+                    {
+                        SchemeRead((PwrScheme*)*(int*)((nint)self + 4), *(int*)((nint)self + 100));
+                        SchemeSetCpuSpeedMode((PwrScheme*)*(int*)((nint)self + 4), Value);
+                        done = SchemeApply((PwrScheme*)*(int*)((nint)self + 4), true) ? 1 : 0;
+                        
+                        if (done != 0)
+                        {
+                            aun(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), (int)Value);
+                        }
+                        
+                        result = done;
+                    }
+                    else if (*(int*)((nint)self + 76) != 0)
+                    {
+                        SchemeRead((PwrScheme*)*(int*)((nint)self + 4), *(int*)((nint)self + 100));
+                        SchemeSetCpuSpeedMode((PwrScheme*)*(int*)((nint)self + 4), Value);
+                        done = SchemeApply((PwrScheme*)*(int*)((nint)self + 4), true) ? 1 : 0;
+                        
+                        if (Value == 1u)
+                        {
+                            ben(*(int*)self, 6u);
+                        }
+                        else
+                        {
+                            ben(*(int*)self, 0u);
+                        }
+                        
+                        if (done != 0)
+                        {
+                            aun(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), (int)Value);
+                        }
+                        
+                        result = done;
+                    }
+                    else
+                    {
+                        done = DmSetCpuSpeedLevel(self, Value);
+                        
+                        if (done != 0)
+                        {
+                            aun(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), (int)Value);
+                        }
+                        
+                        result = done;
+                    }
+                }
+            }
+            else
+            {
+                result = atq(self, pDeviceNode, Value, SchemeIndex, bOnAC);
+            }
+        }
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Levels 1 to 4 map to ben codes 3, 4, 6 and 0. Any other level, including 0, still sends 0
+    /// but returns failure.
+    /// </summary>
+    public static unsafe int DmSetCpuSpeedLevel(ePower_DM* self, uint CpuSpeedLevel)
+    {
+        uint level = CpuSpeedLevel;
+        level = level - 1u;
+        int result;
+        
+        switch (level)
+        {
+            case 0:
+            {
+                ben(*(int*)self, 3u);
+                result = 1;
+                break;
+            }
+            
+            case 1:
+            {
+                ben(*(int*)self, 4u);
+                result = 1;
+                break;
+            }
+            
+            case 2:
+            {
+                ben(*(int*)self, 6u);
+                result = 1;
+                break;
+            }
+            
+            case 3:
+            {
+                ben(*(int*)self, 0u);
+                result = 1;
+                break;
+            }
+            
+            default:
+            {
+                ben(*(int*)self, 0u);
+                result = 0;
+                break;
+            }
+        }
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Object ids are relative to 60, so id 60 is case 0 and id 90 is case 30. An id is saved into
+    /// the current scheme only after the live change succeeds. The result is 0 on success and -1
+    /// for unknown ids or failures.
+    /// </summary>
+    public static unsafe int DmSetObject(ePower_DM* self, ushort EpmObject, uint ObjectValue)
+    {
+        int objectIndex = EpmObject;
+        objectIndex = objectIndex - 60;
+        int result = -1;
+        
+        switch (objectIndex)
+        {
+            case 0:
+            case 2:
+            case 3:
+            case 7:
+            case 10:
+            {
+                if (DmSetDeviceEnabled(self, atv(self, EpmObject), (int)ObjectValue, -1, 0) != 0)
+                {
+                    DmSetSchemeObject(self, *(int*)((nint)self + 100), aty(self, *(int*)((nint)self + 100)), EpmObject, ObjectValue);
+                    auv(self);
+                    result = 0;
+                }
+                
+                break;
+            }
+            
+            case 1:
+            {
+                if (DmSetDeviceEnabled(self, atv(self, EpmObject), (int)ObjectValue, -1, 0) != 0)
+                {
+                    DmSetSchemeObject(self, *(int*)((nint)self + 100), aty(self, *(int*)((nint)self + 100)), EpmObject, ObjectValue);
+                    auv(self);
+                    result = 0;
+                }
+                
+                break;
+            }
+            
+            case 22:
+            case 30:
+            {
+                if (DmSetDeviceValue(self, atv(self, EpmObject), ObjectValue, -1, 0) != 0)
+                {
+                    DmSetSchemeObject(self, *(int*)((nint)self + 100), aty(self, *(int*)((nint)self + 100)), EpmObject, ObjectValue);
+                    auv(self);
+                    result = 0;
+                }
+                
+                break;
+            }
+        }
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Returns 0 on success, 31 when the device rejects the value and 55 for ids it does not
+    /// handle. For id 111 (case 51), each scheme keeps a 528-byte record starting at offset 240,
+    /// with the value at byte 520 of that record.
+    /// </summary>
+    public static unsafe int DmSetSchemeObject(ePower_DM* self, int SchemeIndex, int bOnAC, ushort EpmObject, uint ObjectValue)
+    {
+        int objectIndex = EpmObject;
+        objectIndex = objectIndex - 60;
+        int result = 55;
+        
+        switch (objectIndex)
+        {
+            case 0:
+            case 2:
+            case 3:
+            case 7:
+            case 10:
+            {
+                if (DmSetDeviceEnabled(self, atv(self, EpmObject), (int)ObjectValue, SchemeIndex, bOnAC) == 0)
+                {
+                    result = 31;
+                }
+                else
+                {
+                    result = 0;
+                }
+                
+                break;
+            }
+            
+            case 1:
+            {
+                if (DmSetDeviceEnabled(self, atv(self, EpmObject), (int)ObjectValue, SchemeIndex, bOnAC) == 0)
+                {
+                    result = 31;
+                }
+                else
+                {
+                    result = 0;
+                }
+                
+                break;
+            }
+            
+            case 22:
+            case 30:
+            {
+                if (DmSetDeviceValue(self, atv(self, EpmObject), ObjectValue, SchemeIndex, bOnAC) == 0)
+                {
+                    result = 31;
+                }
+                else
+                {
+                    result = 0;
+                }
+                
+                break;
+            }
+            
+            case 51:
+            {
+                if (auh(self, SchemeIndex, ObjectValue) == 0)
+                {
+                    result = 31;
+                }
+                else
+                {
+                    *(int*)((nint)self + 240 + SchemeIndex * 528 + 520) = (int)ObjectValue;
+                    result = 0;
+                }
+                
+                break;
+            }
+        }
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Reports a mismatch only when atz allows it and the current scheme differs from the one
+    /// stored for the present power source: offset 104 when offset 60 is set, otherwise 108. ati
+    /// refreshes the state first.
+    /// </summary>
+    public static unsafe int DmIsSchemeMismatch(ePower_DM* self)
+    {
+        int result;
+        
+        if (atz(self) == 0)
+        {
+            result = 0;
+        }
+        else
+        {
+            ati(self);
+            result = 0;
+            
+            if (*(int*)((nint)self + 60) != 0)
+            {
+                if (*(int*)((nint)self + 100) != *(int*)((nint)self + 104))
+                {
+                    result = 1;
+                }
+            }
+            else if (*(int*)((nint)self + 100) != *(int*)((nint)self + 108))
+            {
+                result = 1;
+            }
+        }
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Switches to the scheme stored for whichever power source offset 60 selects; atz returning 0
+    /// blocks the switch.
+    /// </summary>
+    public static unsafe int DmApplyPowerSourceScheme(ePower_DM* self)
+    {
+        int result;
+        
+        if (atz(self) == 0)
+        {
+            result = 0;
+        }
+        else
+        {
+            if (*(int*)((nint)self + 60) != 0)
+            {
+                DmSetScheme(self, *(int*)((nint)self + 104));
+            }
+            else
+            {
+                DmSetScheme(self, *(int*)((nint)self + 108));
+            }
+            
+            result = 1;
+        }
+        
+        return result;
+    }
+    
+    public static unsafe void DmClearWindowSet(ePower_DM* self)
+    {
+        SetClear((std.dd*)((nint)self + 228));
+    }
+    
+    /// <summary>
+    /// Never returns: it polls every 5 seconds for as long as the thread lives.
+    /// </summary>
+    public static unsafe uint DmPollThread(void* pParam)
+    {
+        ePower_DM* manager = (ePower_DM*)pParam;
+        
+        while (true)
+        {
+            auv(manager);
+            Sleep(5000u);
+        }
+    }
+    
+    /// <summary>
+    /// Same sequence as DmSetScheme but without the "did it change" check, so the current scheme is
+    /// always pushed again.
+    /// </summary>
+    public static unsafe int DmReapplyScheme(ePower_DM* self)
+    {
+        int schemeIndex = *(int*)((nint)self + 100);
+        *(int*)((nint)self + 88) = 1;
+        DmActivateScheme(self, schemeIndex);
+        atf(self, schemeIndex);
+        
+        if (*(int*)((nint)self + 56) != 0)
+        {
+            switch (schemeIndex)
+            {
+                case 0:
+                {
+                    ate(self, 1);
+                    break;
+                }
+                
+                case 1:
+                {
+                    ate(self, 1);
+                    break;
+                }
+                
+                case 2:
+                {
+                    ate(self, 1);
+                    break;
+                }
+                
+                case 3:
+                {
+                    ate(self, 1);
+                    break;
+                }
+                
+                case 4:
+                {
+                    ate(self, 2);
+                    break;
+                }
+                
+                default:
+                {
+                    ate(self, 1);
+                    break;
+                }
+            }
+        }
+        
+        auv(self);
+        aun(self, 2304u, 1u, schemeIndex);
+        *(int*)((nint)self + 88) = 0;
+        
+        int result = 1;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// The cached vendor is trusted only when it is 1 or 2; anything else is detected again through
+    /// bec and written back. A missing value makes ToString throw, so a fresh key is not handled
+    /// here.
+    /// </summary>
+    public static unsafe int DmLoadProcessorVendor(ePower_DM* self)
+    {
+        Microsoft.Win32.RegistryKey key = null;
+        key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("Software\\alririo\\ePower");
+        int result;
+        
+        if ((object)key == null)
+        {
+            *(int*)((nint)self + 124) = bec(*(int*)self);
+            result = 1;
+        }
+        else
+        {
+            int vendor = ((System.IConvertible)key.GetValue("ProcessorVendor").ToString()).ToInt32(null);
+            
+            if (vendor == 1 || vendor == 2)
+            {
+                *(int*)((nint)self + 124) = vendor;
+                key.Close();
+                result = 1;
+            }
+            else
+            {
+                *(int*)((nint)self + 124) = bec(*(int*)self);
+                key.SetValue("ProcessorVendor", *(int*)((nint)self + 124));
+                key.Close();
+                result = 1;
+            }
+        }
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// The stored range is accepted only when the minimum is 0 and the maximum is 9 or 15;
+    /// otherwise bef queries the hardware and the result is cached. Returns 0 only when that query
+    /// fails.
+    /// </summary>
+    public static unsafe int DmLoadBrightnessRange(ePower_DM* self)
+    {
+        Microsoft.Win32.RegistryKey key = null;
+        int max;
+        int min = -1;
+        max = -1;
+        key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("Software\\alririo\\ePower");
+        int result;
+        
+        if ((object)key == null)
+        {
+            if (!bef(*(int*)self, (uint*)((nint)self + 80), (uint*)((nint)self + 84)))
+            {
+                result = 0;
+            }
+            else
+            {
+                result = 1;
+            }
+        }
+        else
+        {
+            min = ((System.IConvertible)key.GetValue("BrightnessMin").ToString()).ToInt32(null);
+            max = ((System.IConvertible)key.GetValue("BrightnessMax").ToString()).ToInt32(null);
+            
+            if (min == 0 && (max == 9 || max == 15))
+            {
+                *(int*)((nint)self + 80) = min;
+                *(int*)((nint)self + 84) = max;
+                key.Close();
+                result = 1;
+            }
+            else if (!bef(*(int*)self, (uint*)((nint)self + 80), (uint*)((nint)self + 84)))
+            {
+                result = 0;
+            }
+            else
+            {
+                min = *(int*)((nint)self + 80);
+                max = *(int*)((nint)self + 84);
+                key.SetValue("BrightnessMin", min);
+                key.SetValue("BrightnessMax", max);
+                key.Close();
+                result = 1;
+            }
+        }
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Runs once. The flag is written before the defaults are applied, so a failure part-way
+    /// through is not retried on the next start. Vendor 2 gets CPU object 90 defaults, and a
+    /// matching atd value gets brightness object 82 defaults per scheme.
+    /// </summary>
+    public static unsafe int DmApplyFirstRunDefaults(ePower_DM* self)
+    {
+        Microsoft.Win32.RegistryKey key = null;
+        key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("Software\\alririo\\ePower");
+        int result;
+        
+        if ((object)key == null)
+        {
+            result = 1;
+        }
+        else
+        {
+            ushort brightnessObject, cpuObject;
+            
+            int flagValue;
+            int initFlag = ((System.IConvertible)key.GetValue("ePowerInitFlag").ToString()).ToInt32(null);
+            
+            if (initFlag == 1)
+            {
+                key.Close();
+                result = 1;
+            }
+            else
+            {
+                flagValue = 1;
+                key.SetValue("ePowerInitFlag", flagValue);
+                key.Close();
+                
+                if (*(int*)((nint)self + 124) == 2)
+                {
+                    cpuObject = 90;
+                    atq(self, atv(self, cpuObject), 3u, 0, 1);
+                    atq(self, atv(self, cpuObject), 2u, 4, 0);
+                }
+                
+                if (atd(self) == 851968)
+                {
+                    brightnessObject = 82;
+                    atq(self, atv(self, brightnessObject), 7u, 0, 1);
+                    atq(self, atv(self, brightnessObject), 15u, 1, 0);
+                    atq(self, atv(self, brightnessObject), 7u, 2, 0);
+                    atq(self, atv(self, brightnessObject), 7u, 3, 0);
+                }
+                
+                result = 1;
+            }
+        }
+        
+        return result;
+    }
+    
+    public static unsafe void StringDestruct(std.f* self)
+    {
+        StringTidy(self, true, 0u);
+    }
+    
+    public static unsafe sbyte* StringCStr(std.f* self)
+    {
+        sbyte* text = StringConstPtr(self);
+        return text;
+    }
+    
+    public static unsafe void SetTreeDestruct(std.dd* self)
+    {
+        avw(self);
+    }
+    
+    public static unsafe std.dd.iterator* SetBegin(std.dd* self, std.dd.iterator* iterator)
+    {
+        IteratorConstruct(iterator, (std.dh._Node*)*(int*)SetLeftmost(self));
+        std.dd.iterator* result = iterator;
+        
+        return result;
+    }
+    
+    public static unsafe std.dd.iterator* SetEnd(std.dd* self, std.dd.iterator* iterator)
+    {
+        IteratorConstruct(iterator, (std.dh._Node*)*(int*)((nint)self + 4));
+        std.dd.iterator* result = iterator;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Frees every node, then points the root, leftmost and rightmost links back at the head
+    /// sentinel and zeroes the count, which is the same state SetInit produces.
+    /// </summary>
+    public static unsafe void SetClear(std.dd* self)
+    {
+        SetEraseSubtree(self, (std.dh._Node*)*(int*)SetRoot(self));
+        *(int*)SetRoot(self) = *(int*)((nint)self + 4);
+        *(int*)((nint)self + 8) = 0;
+        *(int*)SetLeftmost(self) = *(int*)((nint)self + 4);
+        *(int*)SetRightmost(self) = *(int*)((nint)self + 4);
+    }
+    
+    public static unsafe std.dd.iterator* IteratorConstruct(std.dd.iterator* self)
+    {
+        ConstIteratorConstruct((std.dd.const_iterator*)self);
+        return self;
+    }
+    
+    public static unsafe HWND__** IteratorDereference(std.dd.iterator* self)
+    {
+        HWND__** value = ConstIteratorDereference((std.dd.const_iterator*)self);
+        return value;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool ConstIteratorNotEqual(std.dd.const_iterator* self, std.dd.const_iterator* _Right)
+    {
+        byte result = (byte)(!ConstIteratorEqual(self, _Right) ? 1 : 0);
+        
+        return result != 0;
+    }
+    
+    public static unsafe std.f* StringAssign(std.f* self, sbyte* _Ptr)
+    {
+        std.f* result = aoz(self, _Ptr, StringLength(_Ptr));
+        return result;
+    }
+    
+    /// <summary>
+    /// Byte 17 of a node flags the sentinel head. Every tree walk stops there instead of at a null
+    /// pointer.
+    /// </summary>
+    public static unsafe sbyte* NodeIsNil(std.dh._Node* _Pnode)
+    {
+        nint address = (nint)_Pnode + 17;
+        return (sbyte*)address;
+    }
+    
+    public static unsafe HWND__** NodeKey(std.dh._Node* _Pnode)
+    {
+        HWND__** key = KeyOf(NodeValue(_Pnode));
+        return key;
+    }
+    
+    public static unsafe std.dh._Node** NodeLeft(std.dh._Node* _Pnode)
+    {
+        std.dh._Node* address = _Pnode;
+        return (std.dh._Node**)address;
+    }
+    
+    public static unsafe std.dh._Node** NodeRight(std.dh._Node* _Pnode)
+    {
+        nint address = (nint)_Pnode + 8;
+        return (std.dh._Node**)address;
+    }
+    
+    /// <summary>
+    /// Recurses only down right children and loops down left ones, so the stack depth follows
+    /// right-spine length instead of node count.
+    /// </summary>
+    public static unsafe void SetEraseSubtree(std.dd* self, std.dh._Node* _Rootnode)
+    {
+        std.dh._Node* node = _Rootnode;
+        
+        while (*NodeIsNil(node) == 0)
+        {
+            SetEraseSubtree(self, (std.dh._Node*)*(int*)NodeRight(node));
+            node = (std.dh._Node*)*(int*)NodeLeft(node);
+            NodeAllocatorDestroy((std.dl*)((nint)self + 1), _Rootnode);
+            NodeAllocatorDeallocate((std.dl*)((nint)self + 1), _Rootnode, 1u);
+            _Rootnode = node;
+        }
+    }
+    
+    public static unsafe std.dh._Node** SetLeftmost(std.dd* self)
+    {
+        std.dh._Node** leftmost = NodeLeft((std.dh._Node*)*(int*)((nint)self + 4));
+        return leftmost;
+    }
+    
+    public static unsafe std.dh._Node** SetRightmost(std.dd* self)
+    {
+        std.dh._Node** rightmost = NodeRight((std.dh._Node*)*(int*)((nint)self + 4));
+        return rightmost;
+    }
+    
+    public static unsafe std.dh._Node** SetRoot(std.dd* self)
+    {
+        std.dh._Node** root = NodeParent((std.dh._Node*)*(int*)((nint)self + 4));
+        return root;
+    }
+    
+    public static unsafe HWND__** KeyOf(HWND__** _Val)
+    {
+        HWND__** key = _Val;
+        return key;
+    }
+    
+    public static unsafe std.df* NodeAllocatorConstruct(std.df* self)
+    {
+        return self;
+    }
+    
+    /// <summary>
+    /// Orders window handles by unsigned value, so handles above 0x7FFFFFFF still sort after
+    /// smaller ones.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool HwndLess(std.dg* self, HWND__** _Left, HWND__** _Right)
+    {
+        byte result = (byte)((uint)(*(int*)_Left) < (uint)(*(int*)_Right) ? 1 : 0);
+        
+        return result != 0;
+    }
+    
+    public static unsafe std.dd.iterator* IteratorConstruct(std.dd.iterator* self, std.dh._Node* _Pnode)
+    {
+        ConstIteratorConstruct((std.dd.const_iterator*)self, _Pnode);
+        return self;
+    }
+    
+    public static unsafe std.dd.iterator* IteratorIncrement(std.dd.iterator* self)
+    {
+        ConstIteratorIncrement((std.dd.const_iterator*)self);
+        std.dd.iterator* result = self;
+        
+        return result;
+    }
+    
+    public static unsafe std.dd.iterator* IteratorDecrement(std.dd.iterator* self)
+    {
+        ConstIteratorDecrement((std.dd.const_iterator*)self);
+        std.dd.iterator* result = self;
+        
+        return result;
+    }
+    
+    public static unsafe std.dd.const_iterator* ConstIteratorConstruct(std.dd.const_iterator* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+    
+    public static unsafe HWND__** ConstIteratorDereference(std.dd.const_iterator* self)
+    {
+        HWND__** value = NodeValue((std.dh._Node*)*(int*)self);
+        return value;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool ConstIteratorEqual(std.dd.const_iterator* self, std.dd.const_iterator* _Right)
+    {
+        byte result = (byte)(*(int*)self == *(int*)_Right ? 1 : 0);
+        
+        return result != 0;
+    }
+    
+    public static unsafe std.dh._Node* ConstIteratorNode(std.dd.const_iterator* self)
+    {
+        int node = *(int*)self;
+        return (std.dh._Node*)node;
+    }
+    
+    public static unsafe sbyte* NodeColor(std.dh._Node* _Pnode)
+    {
+        nint address = (nint)_Pnode + 16;
+        return (sbyte*)address;
+    }
+    
+    public static unsafe std.dh._Node** NodeParent(std.dh._Node* _Pnode)
+    {
+        nint address = (nint)_Pnode + 4;
+        return (std.dh._Node**)address;
+    }
+    
+    public static unsafe HWND__** NodeValue(std.dh._Node* _Pnode)
+    {
+        nint address = (nint)_Pnode + 12;
+        return (HWND__**)address;
+    }
+    
+    public static unsafe uint SetMaxSize(std.dd* self)
+    {
+        uint max = NodeAllocatorMaxSize((std.df*)((nint)self + 3));
+        return max;
+    }
+    
+    public static unsafe std.dd.iterator* SetLowerBound(std.dd* self, std.dd.iterator* iterator, HWND__** _Keyval)
+    {
+        IteratorConstruct(iterator, SetLowerBoundNode(self, _Keyval));
+        std.dd.iterator* result = iterator;
+        
+        return result;
+    }
+    
+    public static unsafe std.dd.iterator* SetUpperBound(std.dd* self, std.dd.iterator* iterator, HWND__** _Keyval)
+    {
+        IteratorConstruct(iterator, SetUpperBoundNode(self, _Keyval));
+        std.dd.iterator* result = iterator;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Creates the sentinel head whose parent is the root and whose left and right links are the
+    /// leftmost and rightmost nodes. An empty set has all three pointing back at the head.
+    /// </summary>
+    public static unsafe void SetInit(std.dd* self)
+    {
+        *(int*)((nint)self + 4) = (int)awp(self);
+        *NodeIsNil((std.dh._Node*)*(int*)((nint)self + 4)) = 1;
+        *(int*)SetRoot(self) = *(int*)((nint)self + 4);
+        *(int*)SetLeftmost(self) = *(int*)((nint)self + 4);
+        *(int*)SetRightmost(self) = *(int*)((nint)self + 4);
+        *(int*)((nint)self + 8) = 0;
+    }
+    
+    /// <summary>
+    /// The pivot's former left subtree becomes the node's right subtree. Parent links are fixed
+    /// before the pivot is hooked into the parent (or becomes the root) so that no reference is
+    /// lost.
+    /// </summary>
+    public static unsafe void SetRotateLeft(std.dd* self, std.dh._Node* _Wherenode)
+    {
+        std.dh._Node* pivot = (std.dh._Node*)*(int*)NodeRight(_Wherenode);
+        *(int*)NodeRight(_Wherenode) = *(int*)NodeLeft(pivot);
+        
+        if (*NodeIsNil((std.dh._Node*)*(int*)NodeLeft(pivot)) == 0)
+        {
+            *(int*)NodeParent((std.dh._Node*)*(int*)NodeLeft(pivot)) = (int)_Wherenode;
+        }
+        
+        *(int*)NodeParent(pivot) = *(int*)NodeParent(_Wherenode);
+        
+        if ((int)_Wherenode != *(int*)SetRoot(self))
+        {
+            if ((int)_Wherenode != *(int*)NodeLeft((std.dh._Node*)*(int*)NodeParent(_Wherenode)))
+            {
+                *(int*)NodeRight((std.dh._Node*)*(int*)NodeParent(_Wherenode)) = (int)pivot;
+            }
+            else
+            {
+                *(int*)NodeLeft((std.dh._Node*)*(int*)NodeParent(_Wherenode)) = (int)pivot;
+            }
+        }
+        else
+        {
+            *(int*)SetRoot(self) = (int)pivot;
+        }
+        
+        *(int*)NodeLeft(pivot) = (int)_Wherenode;
+        *(int*)NodeParent(_Wherenode) = (int)pivot;
+    }
+    
+    /// <summary>
+    /// Mirror image of SetRotateLeft, using the pivot's right subtree.
+    /// </summary>
+    public static unsafe void SetRotateRight(std.dd* self, std.dh._Node* _Wherenode)
+    {
+        std.dh._Node* pivot = (std.dh._Node*)*(int*)NodeLeft(_Wherenode);
+        *(int*)NodeLeft(_Wherenode) = *(int*)NodeRight(pivot);
+        
+        if (*NodeIsNil((std.dh._Node*)*(int*)NodeRight(pivot)) == 0)
+        {
+            *(int*)NodeParent((std.dh._Node*)*(int*)NodeRight(pivot)) = (int)_Wherenode;
+        }
+        
+        *(int*)NodeParent(pivot) = *(int*)NodeParent(_Wherenode);
+        
+        if ((int)_Wherenode != *(int*)SetRoot(self))
+        {
+            if ((int)_Wherenode != *(int*)NodeRight((std.dh._Node*)*(int*)NodeParent(_Wherenode)))
+            {
+                *(int*)NodeLeft((std.dh._Node*)*(int*)NodeParent(_Wherenode)) = (int)pivot;
+            }
+            else
+            {
+                *(int*)NodeRight((std.dh._Node*)*(int*)NodeParent(_Wherenode)) = (int)pivot;
+            }
+        }
+        else
+        {
+            *(int*)SetRoot(self) = (int)pivot;
+        }
+        
+        *(int*)NodeRight(pivot) = (int)_Wherenode;
+        *(int*)NodeParent(_Wherenode) = (int)pivot;
+    }
+    
+    public static unsafe std.df* NodeAllocatorConstruct(std.df* self, std.df* other)
+    {
+        return self;
+    }
+    
+    public static unsafe void NodeAllocatorDeallocate(std.dl* self, std.dh._Node* _Ptr, uint count)
+    {
+        delete(_Ptr);
+    }
+    
+    public static unsafe void NodeAllocatorDestroy(std.dl* self, std.dh._Node* _Ptr)
+    {
+        DestroyNode(_Ptr);
+    }
+    
+    public static unsafe void NodePtrAllocatorDestroy(std.dm* self, std.dh._Node** _Ptr)
+    {
+        DestroyNodePtr(_Ptr);
+    }
+    
+    public static unsafe std.dd.const_iterator* ConstIteratorConstruct(std.dd.const_iterator* self, std.dh._Node* _Pnode)
+    {
+        *(int*)self = (int)_Pnode;
+        return self;
+    }
+    
+    public static unsafe std.dd.const_iterator* ConstIteratorIncrement(std.dd.const_iterator* self)
+    {
+        ConstIteratorInc(self);
+        std.dd.const_iterator* result = self;
+        
+        return result;
+    }
+    
+    public static unsafe std.dd.const_iterator* ConstIteratorDecrement(std.dd.const_iterator* self)
+    {
+        ConstIteratorDec(self);
+        std.dd.const_iterator* result = self;
+        
+        return result;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool StringInside(std.f* self, sbyte* _Ptr)
+    {
+        int inside;
+        
+        if ((nuint)(nint)_Ptr < (nuint)(nint)StringPtr(self) || (nuint)((nint)StringPtr(self) + *(int*)((nint)self + 20)) <= (nuint)(nint)_Ptr)
+        {
+            inside = 0;
+        }
+        else
+        {
+            inside = 1;
+        }
+        
+        return inside != 0;
+    }
+    
+    public static unsafe std.o* AllocatorConstruct(std.o* self)
+    {
+        return self;
+    }
+    
+    /// <summary>
+    /// Returns the first node whose key is not less than the key, or the head when every key is
+    /// smaller.
+    /// </summary>
+    public static unsafe std.dh._Node* SetLowerBoundNode(std.dd* self, HWND__** _Keyval)
+    {
+        std.dh._Node* node = (std.dh._Node*)*(int*)SetRootPointer(self);
+        std.dh._Node* bound = (std.dh._Node*)*(int*)((nint)self + 4);
+        
+        while (*NodeIsNil(node) == 0)
+        {
+            if (HwndLess((std.dg*)self, NodeKey(node), _Keyval))
+            {
+                node = (std.dh._Node*)*(int*)NodeRight(node);
+            }
+            else
+            {
+                bound = node;
+                node = (std.dh._Node*)*(int*)NodeLeft(node);
+            }
+        }
+        
+        std.dh._Node* result = bound;
+        return result;
+    }
+    
+    public static unsafe std.dh._Node* SetMax(std.dh._Node* _Pnode)
+    {
+        while (*NodeIsNil((std.dh._Node*)*(int*)NodeRight(_Pnode)) == 0)
+        {
+            _Pnode = (std.dh._Node*)*(int*)NodeRight(_Pnode);
+        }
+        
+        std.dh._Node* result = _Pnode;
+        
+        return result;
+    }
+    
+    public static unsafe std.dh._Node* SetMin(std.dh._Node* _Pnode)
+    {
+        while (*NodeIsNil((std.dh._Node*)*(int*)NodeLeft(_Pnode)) == 0)
+        {
+            _Pnode = (std.dh._Node*)*(int*)NodeLeft(_Pnode);
+        }
+        
+        std.dh._Node* result = _Pnode;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Returns the first node whose key is strictly greater than the key, or the head when none is.
+    /// </summary>
+    public static unsafe std.dh._Node* SetUpperBoundNode(std.dd* self, HWND__** _Keyval)
+    {
+        std.dh._Node* node = (std.dh._Node*)*(int*)SetRootPointer(self);
+        std.dh._Node* bound = (std.dh._Node*)*(int*)((nint)self + 4);
+        
+        while (*NodeIsNil(node) == 0)
+        {
+            if (HwndLess((std.dg*)self, _Keyval, NodeKey(node)))
+            {
+                bound = node;
+                node = (std.dh._Node*)*(int*)NodeLeft(node);
+            }
+            else
+            {
+                node = (std.dh._Node*)*(int*)NodeRight(node);
+            }
+        }
+        
+        std.dh._Node* result = bound;
+        return result;
+    }
+    
+    public static unsafe uint NodeAllocatorMaxSize(std.df* self)
+    {
+        uint count = 1073741823u;
+        uint result;
+        
+        if (0u < count)
+        {
+            result = count;
+        }
+        else
+        {
+            result = 1u;
+        }
+        
+        return result;
+    }
+    
+    public static unsafe std.dh._Node* NodeAllocatorAllocate(std.dl* self, uint _Count)
+    {
+        std.dh._Node* nodes = AllocateNodes(_Count, null);
+        return nodes;
+    }
+    
+    /// <summary>
+    /// Decrementing the head (end) lands on the rightmost node. With no left subtree, it climbs
+    /// until it arrives from a right child; at the first node it stops rather than moving onto the
+    /// head.
+    /// </summary>
+    public static unsafe void ConstIteratorDec(std.dd.const_iterator* self)
+    {
+        if (*NodeIsNil(ConstIteratorNode(self)) != 0)
+        {
+            *(int*)self = *(int*)NodeRight(ConstIteratorNode(self));
+        }
+        else if (*NodeIsNil((std.dh._Node*)*(int*)NodeLeft(ConstIteratorNode(self))) == 0)
+        {
+            *(int*)self = (int)SetMax((std.dh._Node*)*(int*)NodeLeft(ConstIteratorNode(self)));
+        }
+        else
+        {
+            std.dh._Node* parent;
+            
+            while (true)
+            {
+                parent = (std.dh._Node*)*(int*)NodeParent(ConstIteratorNode(self));
+                
+                if (*NodeIsNil(parent) != 0)
+                {
+                    break;
+                }
+                
+                if (*(int*)self != *(int*)NodeLeft(parent))
+                {
+                    break;
+                }
+                
+                *(int*)self = (int)parent;
+            }
+            
+            if (*NodeIsNil(parent) == 0)
+            {
+                *(int*)self = (int)parent;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// Incrementing the head is a no-op. With no right subtree, it climbs until it arrives from a
+    /// left child, and past the last node it ends on the head.
+    /// </summary>
+    public static unsafe void ConstIteratorInc(std.dd.const_iterator* self)
+    {
+        if (*NodeIsNil(ConstIteratorNode(self)) == 0)
+        {
+            if (*NodeIsNil((std.dh._Node*)*(int*)NodeRight(ConstIteratorNode(self))) == 0)
+            {
+                *(int*)self = (int)SetMin((std.dh._Node*)*(int*)NodeRight(ConstIteratorNode(self)));
+            }
+            else
+            {
+                std.dh._Node* parent;
+                
+                while (true)
+                {
+                    parent = (std.dh._Node*)*(int*)NodeParent(ConstIteratorNode(self));
+                    
+                    if (*NodeIsNil(parent) != 0)
+                    {
+                        break;
+                    }
+                    
+                    if (*(int*)self != *(int*)NodeRight(parent))
+                    {
+                        break;
+                    }
+                    
+                    *(int*)self = (int)parent;
+                }
+                
+                *(int*)self = (int)parent;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// New nodes are never the sentinel, so the is-nil byte always starts at 0.
+    /// </summary>
+    public static unsafe std.dh._Node* NodeConstruct(std.dh._Node* self, std.dh._Node* _Larg, std.dh._Node* _Parg, std.dh._Node* _Rarg, HWND__** _Val, sbyte _Carg)
+    {
+        *(int*)self = (int)_Larg;
+        *(int*)((nint)self + 4) = (int)_Parg;
+        *(int*)((nint)self + 8) = (int)_Rarg;
+        *(int*)((nint)self + 12) = *(int*)_Val;
+        *(sbyte*)((nint)self + 16) = _Carg;
+        *(sbyte*)((nint)self + 17) = 0;
+        
+        return self;
+    }
+    
+    public static unsafe std.dh._Node** SetRootPointer(std.dd* self)
+    {
+        std.dh._Node** root = NodeParent((std.dh._Node*)*(int*)((nint)self + 4));
+        return root;
+    }
+    
+    public static unsafe std.dh* TreeValConstruct(std.dh* self, std.dg* _Parg, std.df* _Al)
+    {
+        CompareHolderConstruct((std.dp*)self, *_Parg);
+        NodeAllocatorCopyConstruct((std.dl*)((nint)self + 1), _Al);
+        return self;
+    }
+    
+    public static unsafe void NodePtrConstructAt(std.dm* self, std.dh._Node** _Ptr, std.dh._Node** _Val)
+    {
+        ConstructNodePtr(_Ptr, _Val);
+    }
+    
+    public static unsafe std.dp* CompareHolderConstruct(std.dp* self, std.dg _Parg)
+    {
+        return self;
+    }
+    
+    public static unsafe void CharSwap(sbyte* _Left, sbyte* _Right)
+    {
+        sbyte temp = *_Left;
+        *_Left = *_Right;
+        *_Right = temp;
+    }
+    
+    public static unsafe void DestroyNode(std.dh._Node* _Ptr)
+    {
+    }
+    
+    public static unsafe void DestroyNodePtr(std.dh._Node** _Ptr)
+    {
+    }
+    
+    public static unsafe std.dm* NodePtrAllocatorCopyConstruct(std.dm* self, std.df* other)
+    {
+        return self;
+    }
+    
+    /// <summary>
+    /// Each node is 20 bytes: three links, the value, a colour byte and the is-nil byte.
+    /// </summary>
+    public static unsafe std.dh._Node* AllocateNodes(uint _Count, std.dh._Node* hint)
+    {
+        void* nodes = @new(_Count * 20u);
+        
+        return (std.dh._Node*)nodes;
+    }
+    
+    public static unsafe std.dl* NodeAllocatorCopyConstruct(std.dl* self, std.df* other)
+    {
+        return self;
+    }
+    
+    /// <summary>
+    /// Placement-constructs a pointer in caller storage; nothing is allocated.
+    /// </summary>
+    public static unsafe void ConstructNodePtr(std.dh._Node** _Ptr, std.dh._Node** _Val)
+    {
+        std.dh._Node** slot = (std.dh._Node**)@new(4u, _Ptr);
+        
+        if (slot != null)
+        {
+            *(int*)slot = *(int*)_Val;
+        }
+    }
+    
+    public static unsafe std.bidirectional_iterator_tag* IteratorCategory(std.bidirectional_iterator_tag* self, std.dd.iterator* iterator)
+    {
+        std.bidirectional_iterator_tag* result = self;
+        return result;
+    }
+    
+    /// <summary>
+    /// Reads the power policy into offset 8 and the processor policy into offset 152. Offset 4
+    /// keeps the index for the later write.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool SchemeRead(PwrScheme* self, int Index)
+    {
+        bool ok = false;
+        *(int*)((nint)self + 4) = Index;
+        
+        if (ReadPwrScheme((uint)(*(int*)((nint)self + 4)), (_POWER_POLICY*)((nint)self + 8)) != 0)
+        {
+            ok = true;
+        }
+        else
+        {
+            ok = false;
+        }
+        
+        if (ReadProcessorPwrScheme((uint)(*(int*)((nint)self + 4)), (_MACHINE_PROCESSOR_POWER_POLICY*)((nint)self + 152)) != 0)
+        {
+            ok = true;
+        }
+        else
+        {
+            ok = false;
+        }
+        
+        bool result = ok;
+        
+        return result;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool SchemeReadGlobal(PwrScheme* self)
+    {
+        bool ok = false;
+        
+        if (ReadGlobalPwrPolicy((_GLOBAL_POWER_POLICY*)((nint)self + 308)) != 0)
+        {
+            ok = true;
+        }
+        else
+        {
+            ok = false;
+        }
+        
+        bool result = ok;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Writes both halves under the index; WritePwrScheme may update the index through its pointer.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool SchemeWrite(PwrScheme* self, int Index, sbyte* szName, sbyte* szDesc)
+    {
+        bool ok = false;
+        *(int*)((nint)self + 4) = Index;
+        WritePwrScheme((uint*)((nint)self + 4), szName, szDesc, (_POWER_POLICY*)((nint)self + 8));
+        WriteProcessorPwrScheme((uint)(*(int*)((nint)self + 4)), (_MACHINE_PROCESSOR_POWER_POLICY*)((nint)self + 152));
+        ok = true;
+        
+        bool result = ok;
+        
+        return result;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool SchemeDelete(PwrScheme* self, int Index)
+    {
+        bool ok = false;
+        *(int*)((nint)self + 4) = Index;
+        DeletePwrScheme((uint)(*(int*)((nint)self + 4)));
+        ok = true;
+        
+        bool result = ok;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Maps the stored throttle byte back to speed modes: 0 is 4, 1 is 2, 2 is 1 and 3 is 3. This
+    /// is the inverse of SchemeSetCpuSpeedMode.
+    /// </summary>
+    public static unsafe int SchemeGetCpuSpeedMode(PwrScheme* self)
+    {
+        int mode = default;
+        
+        switch (*(byte*)((nint)self + 160))
+        {
+            case 0:
+            {
+                mode = 4;
+                break;
+            }
+            
+            case 1:
+            {
+                mode = 2;
+                break;
+            }
+            
+            case 2:
+            {
+                mode = 1;
+                break;
+            }
+            
+            case 3:
+            {
+                mode = 3;
+                break;
+            }
+        }
+        
+        int result = mode;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Sets the AC byte (160) and the DC byte (236) together. Modes outside 1 to 4 leave both
+    /// unchanged yet still return true.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool SchemeSetCpuSpeedMode(PwrScheme* self, uint SpeedMode)
+    {
+        uint mode;
+        bool ok = false;
+        mode = SpeedMode;
+        mode = mode - 1u;
+        
+        switch (mode)
+        {
+            case 0:
+            {
+                *(sbyte*)((nint)self + 160) = 2;
+                *(sbyte*)((nint)self + 236) = 2;
+                break;
+            }
+            
+            case 1:
+            {
+                *(sbyte*)((nint)self + 160) = 1;
+                *(sbyte*)((nint)self + 236) = 1;
+                break;
+            }
+            
+            case 2:
+            {
+                *(sbyte*)((nint)self + 160) = 3;
+                *(sbyte*)((nint)self + 236) = 3;
+                break;
+            }
+            
+            case 3:
+            {
+                *(sbyte*)((nint)self + 160) = 0;
+                *(sbyte*)((nint)self + 236) = 0;
+                break;
+            }
+        }
+        
+        ok = true;
+        
+        bool result = ok;
+        
+        return result;
+    }
+    
+    public static unsafe int SchemeGetThrottle(PwrScheme* self)
+    {
+        byte throttle = *(byte*)((nint)self + 84);
+        return throttle;
+    }
+    
+    /// <summary>
+    /// Writes the same value for both power sources; values are truncated to one byte.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool SchemeSetThrottle(PwrScheme* self, int Throttle)
+    {
+        bool ok = false;
+        *(sbyte*)((nint)self + 84) = (sbyte)Throttle;
+        *(sbyte*)((nint)self + 85) = (sbyte)Throttle;
+        ok = true;
+        
+        bool result = ok;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// The policy stores seconds and the UI uses minutes, e.g. 600 becomes 10. Integer division
+    /// drops any partial minute.
+    /// </summary>
+    public static unsafe uint SchemeGetMonitorTimeout(PwrScheme* self)
+    {
+        uint minutes = (uint)(*(int*)((nint)self + 64)) / 60u;
+        return minutes;
+    }
+    
+    /// <summary>
+    /// Minutes become seconds for both sources, e.g. 5 becomes 300.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool SchemeSetMonitorTimeout(PwrScheme* self, uint Timer)
+    {
+        uint seconds;
+        bool ok = false;
+        seconds = Timer * 60u;
+        *(int*)((nint)self + 64) = (int)seconds;
+        *(int*)((nint)self + 68) = (int)seconds;
+        ok = true;
+        
+        bool result = ok;
+        
+        return result;
+    }
+    
+    public static unsafe uint SchemeGetDiskTimeout(PwrScheme* self)
+    {
+        uint minutes = (uint)(*(int*)((nint)self + 72)) / 60u;
+        return minutes;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool SchemeSetDiskTimeout(PwrScheme* self, uint Timer)
+    {
+        uint seconds;
+        bool ok = false;
+        seconds = Timer * 60u;
+        *(int*)((nint)self + 72) = (int)seconds;
+        *(int*)((nint)self + 76) = (int)seconds;
+        ok = true;
+        
+        bool result = ok;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// When a timeout is set and the hibernate delay is 0, the action field at offset 12 decides
+    /// what it means: 2 makes it a standby timeout, anything else means no standby, so 0 is
+    /// reported.
+    /// </summary>
+    public static unsafe uint SchemeGetStandbyTimeout(PwrScheme* self)
+    {
+        uint minutes;
+        
+        if (*(int*)((nint)self + 36) != 0 && *(int*)((nint)self + 116) == 0)
+        {
+            if (*(int*)((nint)self + 12) == 2)
+            {
+                minutes = (uint)(*(int*)((nint)self + 36)) / 60u;
+            }
+            else
+            {
+                minutes = 0u;
+            }
+        }
+        else
+        {
+            minutes = (uint)(*(int*)((nint)self + 36)) / 60u;
+        }
+        
+        return minutes;
+    }
+    
+    /// <summary>
+    /// Writes only when suspend is allowed; otherwise it returns false and leaves the policy
+    /// untouched. The action is forced to 2 on both sources.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool SchemeSetStandbyTimeout(PwrScheme* self, uint Timer)
+    {
+        bool ok = false;
+        uint seconds = Timer * 60u;
+        
+        if (IsPwrSuspendAllowed() == 1)
+        {
+            *(int*)((nint)self + 36) = (int)seconds;
+            *(int*)((nint)self + 12) = 2;
+            *(int*)((nint)self + 40) = (int)seconds;
+            *(int*)((nint)self + 24) = 2;
+            ok = true;
+        }
+        else
+        {
+            ok = false;
+        }
+        
+        bool result = ok;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Hibernate is counted from the start of idle: standby minutes plus the extra hibernate delay,
+    /// e.g. 10 + 1200/60 = 30.
+    /// </summary>
+    public static unsafe uint SchemeGetHibernateTimeout(PwrScheme* self)
+    {
+        uint minutes;
+        
+        if (*(int*)((nint)self + 36) != 0 && *(int*)((nint)self + 116) == 0)
+        {
+            if (*(int*)((nint)self + 12) == 2)
+            {
+                minutes = 0u;
+            }
+            else
+            {
+                minutes = (uint)(*(int*)((nint)self + 36)) / 60u;
+            }
+        }
+        else
+        {
+            minutes = SchemeGetStandbyTimeout(self) + (uint)(*(int*)((nint)self + 116)) / 60u;
+        }
+        
+        return minutes;
+    }
+    
+    /// <summary>
+    /// With no idle timeout yet, a non-zero timer becomes the idle timeout with action 3 and no
+    /// extra delay. Otherwise the delay is the timer minus the standby minutes, e.g. 30 minutes
+    /// with 10 of standby stores 1200 seconds. A timer shorter than the standby wraps the unsigned
+    /// result.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool SchemeSetHibernateTimeout(PwrScheme* self, uint Timer)
+    {
+        uint seconds;
+        bool ok = false;
+        
+        if (*(int*)((nint)self + 36) == 0)
+        {
+            if (Timer != 0u)
+            {
+                *(int*)((nint)self + 36) = (int)Timer * 60;
+                *(int*)((nint)self + 12) = 3;
+                *(int*)((nint)self + 40) = (int)Timer * 60;
+                *(int*)((nint)self + 24) = 3;
+            }
+            
+            seconds = 0u;
+        }
+        else if (Timer == 0u)
+        {
+            seconds = 0u;
+        }
+        else
+        {
+            seconds = (Timer - (uint)(*(int*)((nint)self + 36)) / 60u) * 60u;
+        }
+        
+        if (IsPwrHibernateAllowed() == 1)
+        {
+            *(int*)((nint)self + 116) = (int)seconds;
+            *(int*)((nint)self + 120) = (int)seconds;
+            ok = true;
+        }
+        else
+        {
+            ok = false;
+        }
+        
+        bool result = ok;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Alarm records are 24 bytes each from offset 384, indexed by Mode. This writes the enable
+    /// flag at the start of the record.
+    /// </summary>
+    public static unsafe void SchemeSetAlarmEnabled(PwrScheme* self, [MarshalAs(UnmanagedType.U1)] bool Enable, int Mode)
+    {
+        *(bool*)((nint)self + 384 + Mode * 24) = Enable;
+    }
+    
+    public static unsafe void SchemeSetAlarmLevel(PwrScheme* self, uint Level, int Mode)
+    {
+        *(int*)((nint)self + 384 + Mode * 24 + 4) = (int)Level;
+    }
+    
+    /// <summary>
+    /// Bits 1 and 2 of the flags field are set independently: 0 clears both, 1 sets only bit 2, 2
+    /// sets only bit 1 and 3 sets both.
+    /// </summary>
+    public static unsafe void SchemeSetAlarmNotify(PwrScheme* self, int NotifyMethod, int Mode)
+    {
+        switch (NotifyMethod)
+        {
+            case 0:
+            {
+                *(int*)((nint)self + 384 + Mode * 24 + 16) = *(int*)((nint)self + 384 + Mode * 24 + 16) & -3;
+                *(int*)((nint)self + 384 + Mode * 24 + 16) = *(int*)((nint)self + 384 + Mode * 24 + 16) & -2;
+                break;
+            }
+            
+            case 1:
+            {
+                *(int*)((nint)self + 384 + Mode * 24 + 16) = *(int*)((nint)self + 384 + Mode * 24 + 16) | 2;
+                *(int*)((nint)self + 384 + Mode * 24 + 16) = *(int*)((nint)self + 384 + Mode * 24 + 16) & -2;
+                break;
+            }
+            
+            case 2:
+            {
+                *(int*)((nint)self + 384 + Mode * 24 + 16) = *(int*)((nint)self + 384 + Mode * 24 + 16) | 1;
+                *(int*)((nint)self + 384 + Mode * 24 + 16) = *(int*)((nint)self + 384 + Mode * 24 + 16) & -3;
+                break;
+            }
+            
+            case 3:
+            {
+                *(int*)((nint)self + 384 + Mode * 24 + 16) = *(int*)((nint)self + 384 + Mode * 24 + 16) | 2;
+                *(int*)((nint)self + 384 + Mode * 24 + 16) = *(int*)((nint)self + 384 + Mode * 24 + 16) | 1;
+                break;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// UI actions 0 to 3 map to the stored codes 0, 2, 3 and 6; other values leave the field
+    /// unchanged.
+    /// </summary>
+    public static unsafe void SchemeSetAlarmAction(PwrScheme* self, int Action, int Mode)
+    {
+        switch (Action)
+        {
+            case 0:
+            {
+                *(int*)((nint)self + 384 + Mode * 24 + 8) = 0;
+                break;
+            }
+            
+            case 1:
+            {
+                *(int*)((nint)self + 384 + Mode * 24 + 8) = 2;
+                break;
+            }
+            
+            case 2:
+            {
+                *(int*)((nint)self + 384 + Mode * 24 + 8) = 3;
+                break;
+            }
+            
+            case 3:
+            {
+                *(int*)((nint)self + 384 + Mode * 24 + 8) = 6;
+                break;
+            }
+        }
+    }
+    
+    public static unsafe void SchemeSetAlarmRunProgram(PwrScheme* self, [MarshalAs(UnmanagedType.U1)] bool Enable, int Mode)
+    {
+        if (Enable)
+        {
+            *(int*)((nint)self + 384 + Mode * 24 + 16) = *(int*)((nint)self + 384 + Mode * 24 + 16) | 4;
+        }
+        else
+        {
+            *(int*)((nint)self + 384 + Mode * 24 + 16) = *(int*)((nint)self + 384 + Mode * 24 + 16) & -5;
+        }
+    }
+    
+    /// <summary>
+    /// Writes the same action for both power sources, mapping 0, 1 and 2 to 0, 2 and 3; other
+    /// values leave it unchanged.
+    /// </summary>
+    public static unsafe void SchemeSetLidCloseAction(PwrScheme* self, int Action)
+    {
+        int action = Action;
+        
+        switch (action)
+        {
+            case 0:
+            {
+                *(int*)((nint)self + 360) = 0;
+                *(int*)((nint)self + 372) = 0;
+                break;
+            }
+            
+            case 1:
+            {
+                *(int*)((nint)self + 360) = 2;
+                *(int*)((nint)self + 372) = 2;
+                break;
+            }
+            
+            case 2:
+            {
+                *(int*)((nint)self + 360) = 3;
+                *(int*)((nint)self + 372) = 3;
+                break;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// Actions 1 and 4 store action 0 with flag values 8 and 16. Action 0 keeps the existing flags
+    /// but sets the top bit and clears bits 8 and 16. Each value is written for both power sources.
+    /// </summary>
+    public static unsafe void SchemeSetPowerButtonAction(PwrScheme* self, int Action)
+    {
+        switch (Action)
+        {
+            case 0:
+            {
+                *(int*)((nint)self + 312) = 0;
+                *(int*)((nint)self + 324) = 0;
+                *(int*)((nint)self + 320) = *(int*)((nint)self + 320) | -2147483648;
+                *(int*)((nint)self + 332) = *(int*)((nint)self + 332) | -2147483648;
+                *(int*)((nint)self + 320) = *(int*)((nint)self + 320) & -17;
+                *(int*)((nint)self + 332) = *(int*)((nint)self + 332) & -17;
+                *(int*)((nint)self + 320) = *(int*)((nint)self + 320) & -9;
+                *(int*)((nint)self + 332) = *(int*)((nint)self + 332) & -9;
+                break;
+            }
+            
+            case 1:
+            {
+                *(int*)((nint)self + 312) = 0;
+                *(int*)((nint)self + 324) = 0;
+                *(int*)((nint)self + 320) = 8;
+                *(int*)((nint)self + 332) = 8;
+                break;
+            }
+            
+            case 2:
+            {
+                *(int*)((nint)self + 312) = 2;
+                *(int*)((nint)self + 324) = 2;
+                *(int*)((nint)self + 320) = 0;
+                *(int*)((nint)self + 332) = 0;
+                break;
+            }
+            
+            case 3:
+            {
+                *(int*)((nint)self + 312) = 3;
+                *(int*)((nint)self + 324) = 3;
+                *(int*)((nint)self + 320) = 0;
+                *(int*)((nint)self + 332) = 0;
+                break;
+            }
+            
+            case 4:
+            {
+                *(int*)((nint)self + 312) = 0;
+                *(int*)((nint)self + 324) = 0;
+                *(int*)((nint)self + 320) = 16;
+                *(int*)((nint)self + 332) = 16;
+                break;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// Same mapping as the power button, applied to the sleep-button fields.
+    /// </summary>
+    public static unsafe void SchemeSetSleepButtonAction(PwrScheme* self, int Action)
+    {
+        switch (Action)
+        {
+            case 0:
+            {
+                *(int*)((nint)self + 336) = 0;
+                *(int*)((nint)self + 348) = 0;
+                *(int*)((nint)self + 344) = *(int*)((nint)self + 344) | -2147483648;
+                *(int*)((nint)self + 356) = *(int*)((nint)self + 356) | -2147483648;
+                *(int*)((nint)self + 344) = *(int*)((nint)self + 344) & -17;
+                *(int*)((nint)self + 356) = *(int*)((nint)self + 356) & -17;
+                *(int*)((nint)self + 344) = *(int*)((nint)self + 344) & -9;
+                *(int*)((nint)self + 356) = *(int*)((nint)self + 356) & -9;
+                break;
+            }
+            
+            case 1:
+            {
+                *(int*)((nint)self + 336) = 0;
+                *(int*)((nint)self + 348) = 0;
+                *(int*)((nint)self + 344) = 8;
+                *(int*)((nint)self + 356) = 8;
+                break;
+            }
+            
+            case 2:
+            {
+                *(int*)((nint)self + 336) = 2;
+                *(int*)((nint)self + 348) = 2;
+                *(int*)((nint)self + 344) = 0;
+                *(int*)((nint)self + 356) = 0;
+                break;
+            }
+            
+            case 3:
+            {
+                *(int*)((nint)self + 336) = 3;
+                *(int*)((nint)self + 348) = 3;
+                *(int*)((nint)self + 344) = 0;
+                *(int*)((nint)self + 356) = 0;
+                break;
+            }
+            
+            case 4:
+            {
+                *(int*)((nint)self + 336) = 0;
+                *(int*)((nint)self + 348) = 0;
+                *(int*)((nint)self + 344) = 16;
+                *(int*)((nint)self + 356) = 16;
+                break;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// Bit 4 of the global flags at offset 480.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool SchemeIsPasswordLogonEnabled(PwrScheme* self)
+    {
+        bool enabled;
+        
+        if ((*(int*)((nint)self + 480) & 4) == 4)
+        {
+            enabled = true;
+        }
+        else
+        {
+            enabled = false;
+        }
+        
+        bool result = enabled;
+        
+        return result;
+    }
+    
+    public static unsafe void SchemeSetPasswordLogon(PwrScheme* self, [MarshalAs(UnmanagedType.U1)] bool Enable)
+    {
+        if (Enable)
+        {
+            *(int*)((nint)self + 480) = *(int*)((nint)self + 480) | 4;
+        }
+        else
+        {
+            *(int*)((nint)self + 480) = *(int*)((nint)self + 480) & -5;
+        }
+    }
+    
+    /// <summary>
+    /// Bit 1 of the global flags at offset 480.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool SchemeIsTrayIconEnabled(PwrScheme* self)
+    {
+        bool enabled;
+        
+        if ((*(int*)((nint)self + 480) & 1) == 1)
+        {
+            enabled = true;
+        }
+        else
+        {
+            enabled = false;
+        }
+        
+        bool result = enabled;
+        
+        return result;
+    }
+    
+    public static unsafe void SchemeSetTrayIcon(PwrScheme* self, int Enable)
+    {
+        if (Enable != 0)
+        {
+            *(int*)((nint)self + 480) = *(int*)((nint)self + 480) | 1;
+        }
+        else
+        {
+            *(int*)((nint)self + 480) = *(int*)((nint)self + 480) & -2;
+        }
+    }
+    
+    /// <summary>
+    /// The processor policy is always written. The main scheme is written under the shared name
+    /// only when the user may write schemes; without that right the method returns false even
+    /// though the processor half was already written.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool SchemeApply(PwrScheme* self, [MarshalAs(UnmanagedType.U1)] bool Active)
+    {
+        bool ok = false;
+        WriteProcessorPwrScheme((uint)(*(int*)((nint)self + 4)), (_MACHINE_PROCESSOR_POWER_POLICY*)((nint)self + 152));
+        
+        if (CanUserWritePwrScheme() == 1)
+        {
+            byte written = WritePwrScheme((uint*)((nint)self + 4), CurPolInUse_sName, CurPolInUse_sDesc, (_POWER_POLICY*)((nint)self + 8));
+            
+            if (written != 0)
+            {
+                if (Active)
+                {
+                    if (SetActivePwrScheme((uint)(*(int*)((nint)self + 4)), null, (_POWER_POLICY*)((nint)self + 8)) != 0)
+                    {
+                        ok = true;
+                    }
+                    else
+                    {
+                        ok = false;
+                    }
+                }
+                else
+                {
+                    ok = true;
+                }
+            }
+            else
+            {
+                ok = false;
+            }
+        }
+        
+        bool result = ok;
+        
+        return result;
+    }
+    
+    public static unsafe void* AtlMalloc(uint nBytes)
+    {
+        void* memory = malloc(nBytes);
+        return memory;
+    }
+    
+    public static unsafe void AtlFree(void* p)
+    {
+        free(p);
+    }
+    
+    /// <summary>
+    /// Turns the last Win32 error into an HRESULT before raising it. Positive codes are wrapped in
+    /// the Win32 facility, e.g. error 5 becomes 0x80070005; zero and values that are already
+    /// negative pass through unchanged.
+    /// </summary>
+    public static void AtlThrowLastWin32()
+    {
+        uint error = GetLastError();
+        uint hr;
+        
+        if ((int)error > 0)
+        {
+            hr = error & 65535u | 458752u | 2147483648u;
+        }
+        else
+        {
+            hr = error;
+        }
+        
+        aqo((int)hr);
+    }
+    
+    /// <summary>
+    /// Picks the Win9x or NT variant once and publishes it into the thunk slot atomically, so
+    /// racing callers all store a valid function. Bit 0 of adf records that the platform check ran;
+    /// ade holds its result.
+    /// </summary>
+    public static unsafe void SelectPlatformThunk(void** ppThunk, void* pfnWin9x, void* pfnNT)
+    {
+        if ((adf & 1u) == 0u)
+        {
+            adf = adf | 1u;
+            int isWin9x;
+            
+            // GetVersion sets the high bit only on the Win9x family, so a clear bit selects the NT
+            // function.
+            if ((GetVersion() & 2147483648u) == 0u)
+            {
+                isWin9x = 0;
+            }
+            else
+            {
+                isWin9x = 1;
+            }
+            
+            ade = isWin9x != 0;
+        }
+        
+        void* function = pfnNT;
+        
+        if (ade)
+        {
+            function = pfnWin9x;
+        }
+        
+        InterlockedExchangePointer(ppThunk, function);
+    }
+    
+    public static unsafe CRegEdit* RegEditConstruct(CRegEdit* self)
+    {
+        return self;
+    }
+    
+    public static unsafe void RegEditDestruct(CRegEdit* self)
+    {
+    }
+    
+    /// <summary>
+    /// Both branches open HKEY_LOCAL_MACHINE, so hKeyRoot does not change which hive is read. A
+    /// missing value surfaces as NullReferenceException and returns 0; a missing key also returns
+    /// 0.
+    /// </summary>
+    public static unsafe int RegEditReadDword(CRegEdit* self, HKEY__* hKeyRoot, sbyte* szSubKey, sbyte* szValueName, uint* pdwData)
+    {
+        Microsoft.Win32.RegistryKey key = null;
+        int result = 0;
+
+        if ((nint)hKeyRoot != -2147483646)
+        {
+            key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(new string(szSubKey));
+        }
+        else
+        {
+            key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(new string(szSubKey));
+        }
+        
+        if ((object)key != null)
+        {
+            try
+            {
+                *(int*)pdwData = ((System.IConvertible)key.GetValue(new string(szValueName)).ToString()).ToInt32(null);
+                key.Close();
+                result = 1;
+            }
+            catch (System.NullReferenceException exception)
+            {
+                System.Console.WriteLine(exception.Message.ToString());
+                key.Close();
+                result = 0;
+            }
+        }
+        
+        return result;
+    }
+    
+    public static unsafe ATL._ATL_SAFE_ALLOCA_IMPL.ai* SafeAllocaConstruct(ATL._ATL_SAFE_ALLOCA_IMPL.ai* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+    
+    public static unsafe ATL.am* TempBufferConstruct(ATL.am* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+    
+    /// <summary>
+    /// The buffer is freed only when it points somewhere other than the inline storage at offset 4.
+    /// </summary>
+    public static unsafe void TempBufferDestruct(ATL.am* self)
+    {
+        if (*(int*)self != (nint)self + 4)
+        {
+            TempBufferFreeHeap(self);
+        }
+    }
+    
+    public static unsafe sbyte* TempBufferGet(ATL.am* self)
+    {
+        int buffer = *(int*)self;
+        
+        return (sbyte*)buffer;
+    }
+    
+    public static unsafe sbyte* TempBufferAllocate(ATL.am* self, uint nElements)
+    {
+        sbyte* buffer = TempBufferAllocateBytes(self, nElements);
+        return buffer;
+    }
+    
+    public static unsafe ATL.eb* W2AConstruct(ATL.eb* self, ushort* psz)
+    {
+        *(int*)self = (int)((nint)self + 4);
+        W2AInit(self, psz, azo());
+        return self;
+    }
+    
+    public static unsafe void W2ADestruct(ATL.eb* self)
+    {
+        if (*(int*)self != (nint)self + 4)
+        {
+            free((void*)*(int*)self);
+        }
+    }
+    
+    public static unsafe sbyte* W2AGet(ATL.eb* self)
+    {
+        int buffer = *(int*)self;
+        
+        return (sbyte*)buffer;
+    }
+    
+    /// <summary>
+    /// Requests of 128 bytes or less use the inline storage; larger ones go to the heap, and a
+    /// failed allocation raises out-of-memory.
+    /// </summary>
+    public static unsafe sbyte* TempBufferAllocateBytes(ATL.am* self, uint nBytes)
+    {
+        if (nBytes > 128u)
+        {
+            TempBufferAllocateHeap(self, nBytes);
+        }
+        else
+        {
+            *(int*)self = (int)((nint)self + 4);
+        }
+        
+        int buffer = *(int*)self;
+        
+        return (sbyte*)buffer;
+    }
+    
+    public static unsafe void TempBufferFreeHeap(ATL.am* self)
+    {
+        AtlFree((void*)*(int*)self);
+    }
+    
+    /// <summary>
+    /// Sizes the output at twice the wide length, terminator included, so any double-byte code page
+    /// fits. For example, 100 characters give 202 bytes, which exceeds 128 and moves the buffer to
+    /// the heap. A null input yields a null result.
+    /// </summary>
+    public static unsafe void W2AInit(ATL.eb* self, ushort* psz, uint nCodePage)
+    {
+        if (psz == null)
+        {
+            *(int*)self = 0;
+        }
+        else
+        {
+            int byteLength;
+            int charLength = lstrlenW(psz) + 1;
+            byteLength = charLength * 2;
+            
+            if (byteLength > 128)
+            {
+                *(int*)self = (int)malloc((uint)byteLength);
+                
+                if (*(int*)self == 0)
+                {
+                    aqo(-2147024882);
+                }
+            }
+            
+            if (WideCharToMultiByte(nCodePage, 0u, psz, charLength, (sbyte*)*(int*)self, byteLength, null, null) == 0)
+            {
+                AtlThrowLastWin32();
+            }
+        }
+    }
+    
+    public static unsafe void* SafeAllocNodeData(ATL._ATL_SAFE_ALLOCA_IMPL.ai.CAtlSafeAllocBufferNode* self)
+    {
+        nint data = (nint)self + 8;
+        return (void*)data;
+    }
+    
+    public static unsafe void TempBufferAllocateHeap(ATL.am* self, uint nBytes)
+    {
+        sbyte* buffer = (sbyte*)AtlMalloc(nBytes);
+        
+        if (buffer == null)
+        {
+            aqo(-2147024882);
+        }
+        
+        *(int*)self = (int)buffer;
+    }
+    
+    public static unsafe CSetupDI* SetupDIConstruct(CSetupDI* self)
+    {
+        return self;
+    }
+    
+    public static unsafe void SetupDIDestruct(CSetupDI* self)
+    {
+    }
+    
+    public static unsafe int _tcscmp(sbyte* _s1, sbyte* _s2)
+    {
+        int result = _mbscmp((byte*)_s1, (byte*)_s2);
+        return result;
+    }
+    
+    /// <summary>
+    /// Offset 8 takes precedence over offset 144, and bcb is the fallback. Only a result of exactly
+    /// 1 counts as success.
+    /// </summary>
+    public static unsafe int VgaApply(VGA* self)
+    {
+        int result;
+        
+        if (*(int*)((nint)self + 8) != 0)
+        {
+            if (bcc(self) == 1)
+            {
+                result = 1;
+            }
+            else
+            {
+                result = 0;
+            }
+        }
+        else if (*(int*)((nint)self + 144) != 0)
+        {
+            if (bcd(self) == 1)
+            {
+                result = 1;
+            }
+            else
+            {
+                result = 0;
+            }
+        }
+        else if (bcb(self) == 1)
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Compares all 16 bytes.
+    /// </summary>
+    public static unsafe int IsEqualGUID(_GUID* rguid1, _GUID* rguid2)
+    {
+        bool equal = memcmp(rguid1, rguid2, 16u) == 0;
+        return equal ? 1 : 0;
+    }
+    
+    public static unsafe int GuidEquals(_GUID* guidOne, _GUID* guidOther)
+    {
+        int equal = IsEqualGUID(guidOne, guidOther);
+        return equal;
+    }
+    
+    public static unsafe void BstrDestruct(_bstr_t* self)
+    {
+        BstrRelease(self);
+    }
+    
+    public static unsafe ushort* BstrGetWide(_bstr_t* self)
+    {
+        int text;
+        
+        if (*(int*)self != 0)
+        {
+            text = *(int*)BstrDataGetWString((_bstr_t.Data_t*)*(int*)self);
+        }
+        else
+        {
+            text = 0;
+        }
+        
+        return (ushort*)text;
+    }
+    
+    public static unsafe void BstrRelease(_bstr_t* self)
+    {
+        if (*(int*)self != 0)
+        {
+            BstrDataRelease((_bstr_t.Data_t*)*(int*)self);
+            *(int*)self = 0;
+        }
+    }
+    
+    public static unsafe _bstr_t.Data_t* BstrDataConstruct(_bstr_t.Data_t* self, sbyte* s)
+    {
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 1;
+        *(int*)self = (int)bgx(s);
+        
+        return self;
+    }
+    
+    /// <summary>
+    /// The data is deleted on the last release. The count is read again afterwards only when other
+    /// references still hold it alive.
+    /// </summary>
+    public static unsafe uint BstrDataRelease(_bstr_t.Data_t* self)
+    {
+        int count;
+        
+        if (InterlockedDecrement((int*)((nint)self + 8)) == 0)
+        {
+            _bstr_t.Data_t* data = self;
+            
+            if (data != null)
+            {
+                BstrDataDelete(data, 1u);
+            }
+            
+            count = 0;
+        }
+        else
+        {
+            count = *(int*)((nint)self + 8);
+        }
+        
+        return (uint)count;
+    }
+    
+    public static unsafe void* BstrDataDelete(_bstr_t.Data_t* self, uint flags)
+    {
+        BstrDataDestruct(self);
+        
+        if ((flags & 1u) != 0u)
+        {
+            delete(self);
+        }
+        
+        _bstr_t.Data_t* result = self;
+        
+        return result;
+    }
+    
+    public static unsafe ushort** BstrDataGetWString(_bstr_t.Data_t* self)
+    {
+        _bstr_t.Data_t* address = self;
+        return (ushort**)address;
+    }
+    
+    public static unsafe void* BstrDataNew(uint sz)
+    {
+        void* memory = @new(sz);
+        return memory;
+    }
+    
+    public static unsafe void BstrDataDestruct(_bstr_t.Data_t* self)
+    {
+        BstrDataFree(self);
+    }
+    
+    /// <summary>
+    /// Frees both the wide copy at offset 0 and the narrow copy at offset 4, whichever exist.
+    /// </summary>
+    public static unsafe void BstrDataFree(_bstr_t.Data_t* self)
+    {
+        if (*(int*)self != 0)
+        {
+            SysFreeString((ushort*)*(int*)self);
+        }
+        
+        if (*(int*)((nint)self + 4) != 0)
+        {
+            bgo((void*)*(int*)((nint)self + 4));
+        }
+    }
+    
+    public static unsafe IWbemObjectSink* WbemObjectSinkConstruct(IWbemObjectSink* self)
+    {
+        UnknownConstruct((IUnknown*)self);
+        return self;
+    }
+    
+    public static unsafe IUnknown* UnknownConstruct(IUnknown* self)
+    {
+        return self;
+    }
+    
+    public static unsafe void* StringDataGetData(ATL.CStringData* self)
+    {
+        nint data = (nint)self + 16;
+        return (void*)data;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool StringDataIsLocked(ATL.CStringData* self)
+    {
+        // A negative reference count marks locked data.
+        byte result = (byte)(*(int*)((nint)self + 12) < 0 ? 1 : 0);
+        
+        return result != 0;
+    }
+    
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static unsafe bool StringDataIsShared(ATL.CStringData* self)
+    {
+        byte result = (byte)(*(int*)((nint)self + 12) > 1 ? 1 : 0);
+        
+        return result != 0;
+    }
+    
+    /// <summary>
+    /// Returns 1 when both steps succeed. A failed first step returns 2 for one specific WMI error
+    /// code and 0 for any other; a failed second step returns 0. The raw HRESULT is kept at offset
+    /// 80.
+    /// </summary>
+    public static unsafe int WmiConnect(WMI* self)
+    {
+        *(int*)((nint)self + 80) = bds(self, 1);
+        int result;
+        
+        if (*(int*)((nint)self + 80) < 0)
+        {
+            if (*(int*)((nint)self + 80) == -2147217396)
+            {
+                result = 2;
+            }
+            else
+            {
+                result = 0;
+            }
+        }
+        else
+        {
+            *(int*)((nint)self + 80) = bdq(self);
+            
+            if (*(int*)((nint)self + 80) < 0)
+            {
+                result = 0;
+            }
+            else
+            {
+                result = 1;
+            }
+        }
+        
+        return result;
+    }
+    
+    public static unsafe uint EventSinkAddRef(EventSink* self)
+    {
+        int count = InterlockedIncrement((int*)((nint)self + 4));
+        
+        return (uint)count;
+    }
+    
+    /// <summary>
+    /// The sink deletes itself when the count reaches 0, so it must not be touched after a Release
+    /// that returns 0.
+    /// </summary>
+    public static unsafe uint EventSinkRelease(EventSink* self)
+    {
+        EventSink* sink;
+        int count = InterlockedDecrement((int*)((nint)self + 4));
+        
+        if (count == 0)
+        {
+            sink = self;
+            
+            if (sink != null)
+            {
+                EventSinkDelete(sink, 1u);
+            }
+        }
+        
+        int result = count;
+        
+        return (uint)result;
+    }
+    
+    public static unsafe void* EventSinkDelete(EventSink* self, uint flags)
+    {
+        bdd(self);
+        
+        if ((flags & 1u) != 0u)
+        {
+            delete(self);
+        }
+        
+        EventSink* result = self;
+        
+        return result;
+    }
+    
+    /// <summary>
+    /// Status callbacks are acknowledged with S_OK and otherwise ignored.
+    /// </summary>
+    public static unsafe int EventSinkSetStatus(EventSink* self, int lFlags, int hResult, ushort* strParam, IWbemClassObject* pObjParam)
+    {
+        int result = 0;
+        return result;
+    }
+    
+    public static unsafe uint SchemeSinkAddRef(SchemeSink* self)
+    {
+        int count = InterlockedIncrement((int*)((nint)self + 4));
+        
+        return (uint)count;
+    }
+    
+    /// <summary>
+    /// Same self-deleting rule as EventSinkRelease.
+    /// </summary>
+    public static unsafe uint SchemeSinkRelease(SchemeSink* self)
+    {
+        SchemeSink* sink;
+        int count = InterlockedDecrement((int*)((nint)self + 4));
+        
+        if (count == 0)
+        {
+            sink = self;
+            
+            if (sink != null)
+            {
+                SchemeSinkDelete(sink, 1u);
+            }
+        }
+        
+        int result = count;
+        
+        return (uint)result;
+    }
+    
+    public static unsafe void* SchemeSinkDelete(SchemeSink* self, uint flags)
+    {
+        bcz(self);
+        
+        if ((flags & 1u) != 0u)
+        {
+            delete(self);
+        }
+        
+        SchemeSink* result = self;
+        
+        return result;
+    }
+    
+    public static unsafe int SchemeSinkSetStatus(SchemeSink* self, int lFlags, int hResult, ushort* strParam, IWbemClassObject* pObjParam)
+    {
+        int result = 0;
+        return result;
+    }
+    
+    public static unsafe ATL.ga* CStringConstruct(ATL.ga* self)
+    {
+        bfr((ATL.gb*)self, bfx());
+        return self;
+    }
+    
+    public static unsafe void CStringDestruct(ATL.ga* self)
+    {
+        CStringBaseDestruct((ATL.gb*)self);
+    }
+    
+    /// <summary>
+    /// A null or empty source empties the string. Otherwise the ANSI length is measured first,
+    /// excluding the terminator, so the buffer is sized exactly.
+    /// </summary>
+    public static unsafe ATL.ga* CStringAssignWide(ATL.ga* self, ushort* pszSrc)
+    {
+        int length;
+        
+        if (pszSrc != null)
+        {
+            length = WideToAnsiLength(pszSrc);
+        }
+        else
+        {
+            length = 0;
+        }
+        
+        int destLength = length;
+        
+        if (destLength > 0)
+        {
+            sbyte* buffer = CStringGetBuffer((ATL.gb*)self, destLength);
+            WideToAnsi(buffer, destLength, pszSrc, -1);
+            CStringReleaseBuffer((ATL.gb*)self, destLength);
+        }
+        else
+        {
+            bft((ATL.gb*)self);
+        }
+        
+        ATL.ga* result = self;
+        
+        return result;
+    }
+    
+    public static unsafe int CStringCompareNoCase(ATL.ga* self, sbyte* psz)
+    {
+        int result = StringCompareNoCase(CStringGetChars((ATL.gb*)self), psz);
+        return result;
+    }
+    
+    public static unsafe sbyte* CStringGetString(ATL.gb* self)
+    {
+        int text = *(int*)self;
+        
+        return (sbyte*)text;
+    }
+    
+    public static unsafe void CStringBaseDestruct(ATL.gb* self)
+    {
+        ATL.CStringData* data = CStringGetData(self);
+        bdi(data);
+    }
+    
+    public static unsafe sbyte* CStringGetBuffer(ATL.gb* self, int nMinBufferLength)
+    {
+        sbyte* buffer = CStringPrepareWrite(self, nMinBufferLength);
+        return buffer;
+    }
+    
+    public static unsafe sbyte* CStringGetChars(ATL.gb* self)
+    {
+        int text = *(int*)self;
+        
+        return (sbyte*)text;
+    }
+    
+    public static unsafe void CStringReleaseBuffer(ATL.gb* self, int nNewLength)
+    {
+        bge(self, nNewLength);
+    }
+    
+    public static unsafe int StringCompareNoCase(sbyte* pszA, sbyte* pszB)
+    {
+        int result = _mbsicmp((byte*)pszA, (byte*)pszB);
+        return result;
+    }
+    
+    public static unsafe int WideToAnsiLength(ushort* pszSource)
+    {
+        int length = WideCharToMultiByte(azo(), 0u, pszSource, -1, null, 0, null, null) - 1;
+        return length;
+    }
+    
+    public static unsafe void WideToAnsi(sbyte* pszDest, int nDestLength, ushort* pszSrc, int nSrcLength)
+    {
+        WideCharToMultiByte(azo(), 0u, pszSrc, nSrcLength, pszDest, nDestLength, null, null);
+    }
+    
+    public static unsafe void CStringAttach(ATL.gb* self, ATL.CStringData* pData)
+    {
+        *(int*)self = (int)StringDataGetData(pData);
+    }
+    
+    /// <summary>
+    /// The header sits 16 bytes before the character data it points at.
+    /// </summary>
+    public static unsafe ATL.CStringData* CStringGetData(ATL.gb* self)
+    {
+        int data = *(int*)self - 16;
+        
+        return (ATL.CStringData*)data;
+    }
+    
+    /// <summary>
+    /// A single OR tests both conditions: the buffer is shared (reference count above 1 makes 1 -
+    /// count negative) or it is too small (capacity minus length is negative). Only then does the
+    /// slow path run.
+    /// </summary>
+    public static unsafe sbyte* CStringPrepareWrite(ATL.gb* self, int nLength)
+    {
+        ATL.CStringData* data = CStringGetData(self);
+        int shortfall;
+        int shared = 1 - *(int*)((nint)data + 12);
+        
+        shortfall = *(int*)((nint)data + 8) - nLength;
+        
+        if ((shared | shortfall) < 0)
+        {
+            CStringPrepareWriteSlow(self, nLength);
+        }
+        
+        int buffer = *(int*)self;
+        
+        return (sbyte*)buffer;
+    }
+    
+    /// <summary>
+    /// The request never shrinks below the current length. A shared buffer is copied; a private one
+    /// that is too small grows by doubling up to 1024 and by 1024 after that, but never less than
+    /// requested. For example, 600 becomes 1200 and 2000 becomes 3024.
+    /// </summary>
+    public static unsafe void CStringPrepareWriteSlow(ATL.gb* self, int nLength)
+    {
+        int newLength;
+        ATL.CStringData* data = CStringGetData(self);
+        
+        if (*(int*)((nint)data + 4) > nLength)
+        {
+            nLength = *(int*)((nint)data + 4);
+        }
+        
+        if (StringDataIsShared(data))
+        {
+            bgg(self, nLength);
+        }
+        else if (*(int*)((nint)data + 8) < nLength)
+        {
+            newLength = *(int*)((nint)data + 8);
+            
+            if (newLength > 1024)
+            {
+                newLength = newLength + 1024;
+            }
+            else
+            {
+                newLength = newLength * 2;
+            }
+            
+            if (newLength < nLength)
+            {
+                newLength = nLength;
+            }
+            
+            bgh(self, newLength);
+        }
+    }
+    
+    public static unsafe void CopyChars(sbyte* pchDest, sbyte* pchSrc, int nChars)
+    {
+        memcpy(pchDest, pchSrc, (uint)nChars);
+    }
+    
+    public static void ThrowMemoryException()
+    {
+        aqo(-2147024882);
+    }
+}
