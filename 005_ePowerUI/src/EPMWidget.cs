@@ -1,7 +1,7 @@
 namespace ePower_UI
 {
-    using Acer.Empowering.DrawingTools;
-    using Acer.Empowering.Windows.Forms;
+    using Alririo.Empowering.DrawingTools;
+    using Alririo.Empowering.Windows.Forms;
     using System;
     using System.ComponentModel;
     using System.Drawing;
@@ -9,7 +9,7 @@ namespace ePower_UI
     using System.Drawing.Text;
     using System.Resources;
     using System.Windows.Forms;
-    using Acer.Empowering;
+    using Alririo.Empowering;
 
     public class EPMWidget : BaseWidget
     {
@@ -45,7 +45,7 @@ namespace ePower_UI
         private int nPower;
         private ItemInTransDropDownFormArray lstProfile = new ItemInTransDropDownFormArray();
         private ItemInTransDropDownForm itemSelcted;
-        private Acer.Empowering.Windows.Forms.TransDropDownForm frm;
+        private Alririo.Empowering.Windows.Forms.TransDropDownForm frm;
 
         public PictureBox pictureIcon;
         public Label labelBatteryStatic;
@@ -228,9 +228,9 @@ namespace ePower_UI
                 {
                     throw new System.ArgumentOutOfRangeException();
                 }                
-                // Marker is cleared from the old item before the comparison. If the same index is
-                // set again, the old marker is gone and the event is not raised.
-                if (itemSelcted != null)
+                // Marker is moved off the old item only when the index changes. If the same index is
+                // set again, the marker stays and the event is not raised.
+                if (itemSelcted != null && this.selectedIndex != value)
                 {
                     itemSelcted.m_bmPic1 = null;
                 }
@@ -435,8 +435,8 @@ namespace ePower_UI
         private void InitializeComponent()
         {
             ResourceManager resources = new ResourceManager(typeof(EPMWidget));
-            this.imageButtonProfile = new Acer.Empowering.Windows.Forms.ImageButton();
-            this.Launch = new Acer.Empowering.Windows.Forms.ImageButton();           
+            this.imageButtonProfile = new Alririo.Empowering.Windows.Forms.ImageButton();
+            this.Launch = new Alririo.Empowering.Windows.Forms.ImageButton();           
             this.pictureIcon = new PictureBox();
             this.SuspendLayout();
             // 
@@ -550,7 +550,7 @@ namespace ePower_UI
                 SolidBrush brushText = new SolidBrush(labelProfile.ForeColor);
                 if (brushText == null) return;
 
-                StringFormat strFormat = Acer.Empowering.DrawingTools.Drawing.GetStringFormat(labelProfile.TextAlign);
+                StringFormat strFormat = Alririo.Empowering.DrawingTools.Drawing.GetStringFormat(labelProfile.TextAlign);
                 if (strFormat == null) return;
 
                 strFormat.Trimming = StringTrimming.EllipsisWord;
@@ -575,7 +575,7 @@ namespace ePower_UI
                 SolidBrush brushText = new SolidBrush(labelProfile.ForeColor);
                 if (brushText == null) return;
 
-                StringFormat strFormat = Acer.Empowering.DrawingTools.Drawing.GetStringFormat(labelProfile.TextAlign);
+                StringFormat strFormat = Alririo.Empowering.DrawingTools.Drawing.GetStringFormat(labelProfile.TextAlign);
                 if (strFormat == null) return;
 
                 strFormat.Trimming = StringTrimming.EllipsisWord;
@@ -623,7 +623,7 @@ namespace ePower_UI
             if (bitMap != null)
             {
                 rect = new Rectangle(rectClient.Left, rectClient.Top, bitMap.Width, rectClient.Height);
-                Acer.Empowering.DrawingTools.Drawing.DrawTexture(graph, rect, bitMap);
+                Alririo.Empowering.DrawingTools.Drawing.DrawTexture(graph, rect, bitMap);
                 rectClient = new Rectangle(rectClient.Left + rect.Width, rectClient.Top, rectClient.Width - rect.Width, rectClient.Bottom);
             }
 
@@ -631,14 +631,14 @@ namespace ePower_UI
             if (bitMap != null)
             {
                 rect = new Rectangle(rectClient.Right - bitMap.Width, rectClient.Top, bitMap.Width, rectClient.Height);
-                Acer.Empowering.DrawingTools.Drawing.DrawTexture(graph, rect, bitMap);
+                Alririo.Empowering.DrawingTools.Drawing.DrawTexture(graph, rect, bitMap);
                 rectClient = new Rectangle(rectClient.Left, rectClient.Top, rectClient.Width - rect.Width, rectClient.Bottom);
             }
 
             bitMap = bmMid;
             if (bitMap != null)
             {
-                Acer.Empowering.DrawingTools.Drawing.DrawTexture(graph, rectClient, bitMap);
+                Alririo.Empowering.DrawingTools.Drawing.DrawTexture(graph, rectClient, bitMap);
             }
 
             bitMap = bmArrow;
