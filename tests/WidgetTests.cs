@@ -171,6 +171,14 @@ public class WidgetTests
             Assert.Equal(1, raised);
             Assert.NotNull(widget.Profiles[2].m_bmPic1);
             Assert.Equal("High performance", Field<Label>(widget, "labelProfile").Text);
+
+            // A list change closes an open list; the one closed by the pick is no trouble.
+            widget.Profiles.Add(new ItemInTransDropDownForm { m_strItem = "Quiet" });
+            widget.imageButtonProfile.PerformClick();
+            var open = Field<TransDropDownForm>(widget, "frm");
+            widget.Profiles.RemoveAt(3);
+            Assert.True(open.IsDisposed);
+            Assert.Equal(2, widget.SelectedIndex);
         }
     }
 
