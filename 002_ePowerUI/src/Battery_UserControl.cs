@@ -15,7 +15,7 @@ using Framework.UIComponent;
 
 namespace ePower_UI
 {
-    public partial class Battery_UserControl : UserControl
+    public partial class Battery_UserControl : Framework.UIComponent.UserControl
     {
         public Battery_UserControl(bool Enabled)
         {
