@@ -1,6 +1,7 @@
 // Host example for 003: the framework's menu manager's part and no more. It loads the menu plug-in
 // (ePowerMenuPlugin.dll beside it), waits for Ready, and shows its Menu at a point of the screen. Closing
-// the panel (Escape) ends it.
+// the panel (Escape) ends it; F5 hides and shows it again, as the menu manager does each time the
+// quick-key area is opened.
 using System;
 using System.Drawing;
 using System.Reflection;
@@ -27,7 +28,11 @@ class MenuHost
             wait.Stop();
             Console.WriteLine("Ready");
             plugin.Menu.KeyPreview = true;
-            plugin.Menu.KeyDown += (s, k) => { if (k.KeyCode == Keys.Escape) { plugin.CloseMenu(); Application.Exit(); } };
+            plugin.Menu.KeyDown += (s, k) =>
+            {
+                if (k.KeyCode == Keys.Escape) { plugin.CloseMenu(); Application.Exit(); }
+                if (k.KeyCode == Keys.F5) { plugin.HideMenu(); plugin.ShowMenu(0, new Point(40, 40)); }
+            };
             plugin.ShowMenu(0, new Point(40, 40));
         };
         wait.Start();
