@@ -111,8 +111,8 @@ namespace ePower_UI
             string url = Environment.GetEnvironmentVariable("EPOWER_SRV_URL");
             if (string.IsNullOrEmpty(url))
                 url = "tcp://localhost:8086/ePowerSrvObject";
-            if (ChannelServices.GetChannel("tcp") == null)
-                ChannelServices.RegisterChannel(new TcpClientChannel(), false);
+            // A client channel without a name, so it stands beside any "tcp" channel of the host.
+            ChannelServices.RegisterChannel(new TcpClientChannel("", null), false);
             m_pService = (WMIServiceRemotingInterface)Activator.GetObject(typeof(WMIServiceRemotingInterface), url);
         }
 
@@ -447,8 +447,8 @@ namespace ePower_UI
 
         #region Timer lists
 
-        // Display off <= sleep <= hibernate, None counting as the longest: a change moves the other
-        // lists to keep that order.
+        // Display off < sleep < hibernate, None counting as the longest: a change moves the other lists
+        // to keep that order; a list set to None takes the shorter ones to None as well.
         private void cbxDisplayTimer_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (bLoading)
@@ -462,7 +462,7 @@ namespace ePower_UI
             if (bLoading)
                 return;
             bSettingChanged = true;
-            ePowerGeneralFunction.cbxLogicCheck(cbxSleepTimer, SleepTimerTable, cbxDisplayTimer, DisplayTimerTable, false, false);
+            ePowerGeneralFunction.cbxLogicCheck(cbxSleepTimer, SleepTimerTable, cbxDisplayTimer, DisplayTimerTable, false, true);
             ePowerGeneralFunction.cbxLogicCheck(cbxSleepTimer, SleepTimerTable, cbxHibernationTimer, HibernationTimerTable, true, false);
         }
 
@@ -471,7 +471,7 @@ namespace ePower_UI
             if (bLoading)
                 return;
             bSettingChanged = true;
-            ePowerGeneralFunction.cbxLogicCheck(cbxHibernationTimer, HibernationTimerTable, cbxSleepTimer, SleepTimerTable, false, false);
+            ePowerGeneralFunction.cbxLogicCheck(cbxHibernationTimer, HibernationTimerTable, cbxSleepTimer, SleepTimerTable, false, true);
         }
 
         // Opening one list closes the others.
