@@ -3810,7 +3810,7 @@ internal partial class Module
     public static unsafe ATL.eb* W2AConstruct(ATL.eb* self, ushort* psz)
     {
         *(int*)self = (int)((nint)self + 4);
-        W2AInit(self, psz, azo());
+        W2AInit(self, psz, GetThreadCodePage());
         return self;
     }
     
@@ -4358,13 +4358,13 @@ internal partial class Module
     
     public static unsafe int WideToAnsiLength(ushort* pszSource)
     {
-        int length = WideCharToMultiByte(azo(), 0u, pszSource, -1, null, 0, null, null) - 1;
+        int length = WideCharToMultiByte(GetThreadCodePage(), 0u, pszSource, -1, null, 0, null, null) - 1;
         return length;
     }
     
     public static unsafe void WideToAnsi(sbyte* pszDest, int nDestLength, ushort* pszSrc, int nSrcLength)
     {
-        WideCharToMultiByte(azo(), 0u, pszSrc, nSrcLength, pszDest, nDestLength, null, null);
+        WideCharToMultiByte(GetThreadCodePage(), 0u, pszSrc, nSrcLength, pszDest, nDestLength, null, null);
     }
     
     public static unsafe void CStringAttach(ATL.gb* self, ATL.CStringData* pData)

@@ -441,27 +441,27 @@ namespace ePower_DMC
 			{
 			case 0:
 				enable = ((!menuItem.Checked) ? 1u : 0u);
-				Module.SetDeviceValue(this.pDM, 60, enable);
+				Module.DmSetObject(this.pDM, 60, enable);
 				break;
 			case 1:
 				enable = ((!menuItem.Checked) ? 1u : 0u);
-				Module.SetDeviceValue(this.pDM, 70, enable);
+				Module.DmSetObject(this.pDM, 70, enable);
 				break;
 			case 2:
 				enable = ((!menuItem.Checked) ? 1u : 0u);
-				Module.SetDeviceValue(this.pDM, 61, enable);
+				Module.DmSetObject(this.pDM, 61, enable);
 				break;
 			case 3:
 				enable = ((!menuItem.Checked) ? 1u : 0u);
-				Module.SetDeviceValue(this.pDM, 62, enable);
+				Module.DmSetObject(this.pDM, 62, enable);
 				break;
 			case 4:
 				enable = ((!menuItem.Checked) ? 1u : 0u);
-				Module.SetDeviceValue(this.pDM, 63, enable);
+				Module.DmSetObject(this.pDM, 63, enable);
 				break;
 			case 5:
 				enable = ((!menuItem.Checked) ? 1u : 0u);
-				Module.SetDeviceValue(this.pDM, 67, enable);
+				Module.DmSetObject(this.pDM, 67, enable);
 				break;
 			}
 		}
@@ -475,16 +475,16 @@ namespace ePower_DMC
 			switch (menuItem.Index)
 			{
 			case 0:
-				Module.SetDeviceValue(this.pDM, 90, 4u);
+				Module.DmSetObject(this.pDM, 90, 4u);
 				break;
 			case 1:
-				Module.SetDeviceValue(this.pDM, 90, 3u);
+				Module.DmSetObject(this.pDM, 90, 3u);
 				break;
 			case 2:
-				Module.SetDeviceValue(this.pDM, 90, 2u);
+				Module.DmSetObject(this.pDM, 90, 2u);
 				break;
 			case 3:
-				Module.SetDeviceValue(this.pDM, 90, 1u);
+				Module.DmSetObject(this.pDM, 90, 1u);
 				break;
 			}
 		}
@@ -503,29 +503,29 @@ namespace ePower_DMC
 				// Top and bottom entries write the exact maximum and minimum; the intermediate
 				// entries use integer percentages of the range. Example: min 0, max 15 and "60%"
 				// gives 15 * 6 / 10 = 9.
-				Module.SetDeviceValue(this.pDM, 82, (uint)(*(int*)((byte*)this.pDM + 84)));
+				Module.DmSetObject(this.pDM, 82, (uint)(*(int*)((byte*)this.pDM + 84)));
 				break;
 			case 1:
 				level = range * 8 / 10 + minLevel;
-				Module.SetDeviceValue(this.pDM, 82, (uint)level);
+				Module.DmSetObject(this.pDM, 82, (uint)level);
 				break;
 			case 2:
 				level = range * 6 / 10 + minLevel;
-				Module.SetDeviceValue(this.pDM, 82, (uint)level);
+				Module.DmSetObject(this.pDM, 82, (uint)level);
 				break;
 			case 3:
 				level = range * 4 / 10 + minLevel;
-				Module.SetDeviceValue(this.pDM, 82, (uint)level);
+				Module.DmSetObject(this.pDM, 82, (uint)level);
 				break;
 			case 4:
 				level = range * 2 / 10 + minLevel;
-				Module.SetDeviceValue(this.pDM, 82, (uint)level);
+				Module.DmSetObject(this.pDM, 82, (uint)level);
 				break;
 			case 5:
-				Module.SetDeviceValue(this.pDM, 82, (uint)(*(int*)((byte*)this.pDM + 80)));
+				Module.DmSetObject(this.pDM, 82, (uint)(*(int*)((byte*)this.pDM + 80)));
 				break;
 			default:
-				Module.SetDeviceValue(this.pDM, 82, (uint)(*(int*)((byte*)this.pDM + 84)));
+				Module.DmSetObject(this.pDM, 82, (uint)(*(int*)((byte*)this.pDM + 84)));
 				break;
 			}
 		}
@@ -583,9 +583,9 @@ namespace ePower_DMC
 			uint standbyTimeout;
 			uint timerMs;
 			schemeId = (int)(Module.GetActiveSchemeId(*(int*)((byte*)this.pDM + 4)));
-			Module.LoadSchemePolicy(*(int*)((byte*)this.pDM + 4), schemeId);
-			standbyTimeout = Module.GetStandbyTimeout(*(int*)((byte*)this.pDM + 4));
-			hibernateTimeout = Module.GetHibernateTimeout(*(int*)((byte*)this.pDM + 4));
+			Module.SchemeRead((PwrScheme*)*(int*)((byte*)this.pDM + 4), schemeId);
+			standbyTimeout = Module.SchemeGetStandbyTimeout((PwrScheme*)*(int*)((byte*)this.pDM + 4));
+			hibernateTimeout = Module.SchemeGetHibernateTimeout((PwrScheme*)*(int*)((byte*)this.pDM + 4));
 			if (standbyTimeout >= 10u)
 			{
 				// Away-mode delay is half the standby timeout, converted from minutes to

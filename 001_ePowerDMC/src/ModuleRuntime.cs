@@ -1,0 +1,201 @@
+// The C++ runtime helpers (std string and set, ATL strings and COM pointers) that Module.cs calls
+// and does not hold, each written from its callers and the members beside it.
+using System;
+using System.Runtime.InteropServices;
+
+internal partial class Module
+{
+    /// <summary>npos: "to the end of the string".</summary>
+    public static uint gi = uint.MaxValue;
+
+    /// <summary>Bit 0: the platform check ran (SelectPlatformThunk).</summary>
+    public static uint adf;
+
+    /// <summary>The platform check's result: true on the Win9x family.</summary>
+    public static bool ade;
+
+    /// <summary>The name and description every applied scheme is written under (SchemeApply).</summary>
+    public static unsafe sbyte* CurPolInUse_sName = (sbyte*)Marshal.StringToHGlobalAnsi("ePower");
+    public static unsafe sbyte* CurPolInUse_sDesc = (sbyte*)Marshal.StringToHGlobalAnsi("ePower current policy");
+
+    /// <summary>Raises an HRESULT as an exception (AtlThrow).</summary>
+    public static void aqo(int hr)
+    {
+        throw new COMException(null, hr);
+    }
+
+    /// <summary>Sets the string's size (offset 20) and writes the terminator after it.</summary>
+    public static unsafe void apf(std.f* self, uint newSize)
+    {
+        *(int*)((nint)self + 20) = (int)newSize;
+        *(StringPtr(self) + newSize) = 0;
+    }
+
+    /// <summary>Moves the text to a heap block of at least newSize (rounded up to 16 - 1), keeping oldLength characters.</summary>
+    public static unsafe void apj(std.f* self, uint newSize, uint oldLength)
+    {
+        uint capacity = newSize | 15u;
+        sbyte* buffer = AllocatorAllocate((std.o*)self, capacity + 1u);
+        if (0u < oldLength) CharCopy(buffer, StringPtr(self), oldLength);
+        StringTidy(self, true, 0u);
+        *(int*)((nint)self + 4) = (int)buffer;
+        *(int*)((nint)self + 24) = (int)capacity;
+        apf(self, oldLength);
+    }
+
+    public static unsafe std.f* aoz(std.f* self, sbyte* ptr, uint count)
+    {
+        if (StringGrow(self, count, false))
+        {
+            CharCopy(StringPtr(self), ptr, count);
+            apf(self, count);
+        }
+        return self;
+    }
+
+    /// <summary>Adds a reference to the locale implementation (its count at offset 4).</summary>
+    public static unsafe void aov(int locimp)
+    {
+        if (locimp != 0) InterlockedIncrement((int*)(locimp + 4));
+    }
+
+    /// <summary>The battery device is opened on first use, so the handle starts invalid.</summary>
+    public static unsafe int aps(Battery* self)
+    {
+        return -1;
+    }
+
+    public static unsafe ushort* aqx(ATL.CComBSTR* src)
+    {
+        ushort* text = (ushort*)*(int*)src;
+        return text == null ? null : SysAllocStringByteLen((sbyte*)text, SysStringByteLen(text));
+    }
+
+    /// <summary>IUnknown through its vtable: slot 1 AddRef, slot 2 Release.</summary>
+    private static unsafe uint ComCall(int unknown, int slot)
+    {
+        return ((delegate* unmanaged[Stdcall]<int, uint>)*(int*)(*(int*)unknown + slot * 4))(unknown);
+    }
+
+    public static unsafe void arr(ATL.cc* self, int lp)
+    {
+        *(int*)self = lp;
+        if (lp != 0) ComCall(lp, 1);
+    }
+
+    public static unsafe void aru(ATL.cd* self)
+    {
+        if (*(int*)self != 0) ComCall(*(int*)self, 2);
+    }
+
+    public static unsafe void ase(ATL.cd* self, IUnknown* lp)
+    {
+        arr((ATL.cc*)self, (int)lp);
+    }
+
+    /// <summary>Frees every node and then the head.</summary>
+    public static unsafe void avw(std.dd* self)
+    {
+        SetEraseSubtree(self, (std.dh._Node*)*(int*)SetRoot(self));
+        delete((void*)*(int*)((nint)self + 4));
+        *(int*)((nint)self + 4) = 0;
+        *(int*)((nint)self + 8) = 0;
+    }
+
+    /// <summary>A head node whose links point at itself, black (color 1).</summary>
+    public static unsafe std.dh._Node* awp(std.dd* self)
+    {
+        std.dh._Node* head = NodeAllocatorAllocate((std.dl*)((nint)self + 1), 1u);
+        *(int*)head = *(int*)((nint)head + 4) = *(int*)((nint)head + 8) = (int)head;
+        *(sbyte*)((nint)head + 16) = 1;
+        *(sbyte*)((nint)head + 17) = 0;
+        return head;
+    }
+
+    /// <summary>Display switching through the VGA object: offset 8 the mode to set, 144 the device name.</summary>
+    public static unsafe int bcc(VGA* self)
+    {
+        return ChangeDisplaySettingsA((_devicemodeA*)((nint)self + 8), 0u) == 0 ? 1 : 0;
+    }
+
+    public static unsafe int bcd(VGA* self)
+    {
+        return ChangeDisplaySettingsExA((sbyte*)((nint)self + 144), null, null, 0u, null) == 0 ? 1 : 0;
+    }
+
+    public static unsafe int bcb(VGA* self)
+    {
+        return ChangeDisplaySettingsA(null, 0u) == 0 ? 1 : 0;
+    }
+
+    public static unsafe void bcz(SchemeSink* self)
+    {
+        delete(self);
+    }
+
+    public static unsafe void bdd(EventSink* self)
+    {
+        delete(self);
+    }
+
+    /// <summary>Drops a reference to string data (count at 12); the last one frees the block.</summary>
+    public static unsafe void bdi(ATL.CStringData* data)
+    {
+        if (InterlockedDecrement((int*)((nint)data + 12)) <= 0) free(data);
+    }
+
+    /// <summary>The shared empty string: a header (16 bytes) with a locked count and one NUL.</summary>
+    public static unsafe ATL.CStringData* bfx()
+    {
+        if (nilString == null)
+        {
+            nilString = (ATL.CStringData*)malloc(20u);
+            memset(nilString, 0, 20u);
+            *(int*)((nint)nilString + 12) = 2;
+        }
+        return nilString;
+    }
+
+    private static unsafe ATL.CStringData* nilString;
+
+    public static unsafe void bfr(ATL.gb* self, ATL.CStringData* nil)
+    {
+        *(int*)((nint)nil + 12) += 1;
+        CStringAttach(self, nil);
+    }
+
+    /// <summary>Empties the string (CString::Empty).</summary>
+    public static unsafe void bft(ATL.gb* self)
+    {
+        CStringBaseDestruct(self);
+        bfr(self, bfx());
+    }
+
+    /// <summary>Sets the length after a write into the buffer (ReleaseBuffer).</summary>
+    public static unsafe void bge(ATL.gb* self, int length)
+    {
+        if (length < 0) length = (int)strlen(CStringGetChars(self));
+        *(int*)((nint)CStringGetData(self) + 4) = length;
+        *(CStringGetChars(self) + length) = 0;
+    }
+
+    /// <summary>A private copy of shared data with room for nLength characters (Fork).</summary>
+    public static unsafe void bgg(ATL.gb* self, int nLength)
+    {
+        ATL.CStringData* old = CStringGetData(self);
+        int length = *(int*)((nint)old + 4);
+        ATL.CStringData* data = (ATL.CStringData*)malloc((uint)(16 + nLength + 1));
+        *(int*)((nint)data + 4) = length;
+        *(int*)((nint)data + 8) = nLength;
+        *(int*)((nint)data + 12) = 1;
+        CopyChars((sbyte*)StringDataGetData(data), (sbyte*)StringDataGetData(old), length + 1);
+        bdi(old);
+        CStringAttach(self, data);
+    }
+
+    /// <summary>Grows private data to newLength characters (Reallocate).</summary>
+    public static unsafe void bgh(ATL.gb* self, int newLength)
+    {
+        bgg(self, newLength);
+    }
+}

@@ -1,0 +1,194 @@
+// DMC_Form's members its own code wires up and nobody wrote: the constructor, the start, the window
+// procedure (power changes and the pages' message 2048 queries), the scheme menu, the launch and
+// exit items, the tray tooltip, the timers and the removal of Windows' own battery icon.
+using System;
+using System.Diagnostics;
+using System.Resources;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace ePower_DMC
+{
+    public partial class DMC_Form
+    {
+        private const int WM_POWERBROADCAST = 0x218, PBT_APMPOWERSTATUSCHANGE = 10, WM_EPOWER_QUERY = 2048;
+
+        public unsafe DMC_Form()
+        {
+            this.InitializeComponent();
+            this.pRM = new ResourceManager("ePower_DMC.Strings", typeof(DMC_Form).Assembly);
+            this.Init_IconList();
+            this.pDM = Module.DmCreate();
+            Module.DmLoadBrightnessRange(this.pDM);
+            Module.DmLoadProcessorVendor(this.pDM);
+            Module.DmApplyFirstRunDefaults(this.pDM);
+            this.Update_Control_Language();
+            this.notifyIcon1.ContextMenu = this.contextMenu_PowerScheme;
+            this.OnPowerChange();
+            this.timer_TrapApp.Start();
+            this.EnhanceTimer.Start();
+        }
+
+        /// <summary>One instance: a second start finds the mutex and ends.</summary>
+        [STAThread]
+        public static unsafe void Main()
+        {
+            sbyte* name = stackalloc sbyte[] { (sbyte)'e', (sbyte)'P', (sbyte)'o', (sbyte)'w', (sbyte)'e', (sbyte)'r', (sbyte)'D', (sbyte)'M', (sbyte)'C', 0 };
+            Module.CreateMutexA(null, 1, name);
+            if (Module.GetLastError() == 183u) return;
+            SeedSettings();
+            DMC_Form form = new DMC_Form();
+            PowerBroadcast.Watch(form.Handle);
+            Application.Run(form);
+        }
+
+        /// <summary>The values the product's installer writes: unknown vendor and range (detected on first start), defaults not yet applied.</summary>
+        private static void SeedSettings()
+        {
+            RegistryKey key = Registry.LocalMachine.CreateSubKey("Software\\alririo\\ePower");
+            foreach (string name in new[] { "ProcessorVendor", "BrightnessMin", "BrightnessMax", "ePowerInitFlag" })
+            {
+                if (key.GetValue(name) == null) key.SetValue(name, name == "ePowerInitFlag" ? 0 : -1);
+            }
+            key.Close();
+        }
+
+        protected override unsafe void WndProc(ref Message m)
+        {
+            if (m.Msg == WM_POWERBROADCAST && (int)m.WParam == PBT_APMPOWERSTATUSCHANGE)
+            {
+                this.OnPowerChange();
+                // Battery figures settle over the next polls; OnPowerChange reads them again after the series.
+                *(int*)((byte*)this.pDM + 4724) = 0;
+                this.Battery_Polling_Count_ACDC = 0;
+                this.Batt_Polling_Timer_ACDC.Start();
+                m.Result = (IntPtr)1;
+                return;
+            }
+            if (m.Msg == WM_EPOWER_QUERY)
+            {
+                // 18 the graphics vendor, 19 its level, 80/84 the brightness range; any other a device object's value.
+                int query = (int)m.WParam;
+                int answer = query == 18 || query == 19 ? Laptop.Firmware.GetDevice(query)
+                    : query == 80 || query == 84 ? *(int*)((byte*)this.pDM + query)
+                    : Module.GetDeviceValue(this.pDM, query);
+                m.Result = (IntPtr)answer;
+                return;
+            }
+            base.WndProc(ref m);
+        }
+
+        /// <summary>Starts the ePower panel's program (EPOWER_PANEL, default ePowerPanel on the PATH).</summary>
+        private void notifyIconEx_TrayIcon_DoubleClick(object sender, EventArgs e)
+        {
+            string panel = Environment.GetEnvironmentVariable("EPOWER_PANEL");
+            try
+            {
+                Process.Start(string.IsNullOrEmpty(panel) ? "ePowerPanel" : panel);
+            }
+            catch (System.ComponentModel.Win32Exception exception)
+            {
+                Console.WriteLine(exception.Message);
+            }
+        }
+
+        private unsafe void menuItem_POWERSCHEME_GROUP_Click(object sender, EventArgs e)
+        {
+            MenuItem menuItem = (MenuItem)sender;
+            if (menuItem == this.menuItem_LaunchUI)
+            {
+                this.notifyIconEx_TrayIcon_DoubleClick(null, null);
+            }
+            else if (menuItem == this.menuItem_ExitDMC)
+            {
+                this.notifyIcon1.Visible = false;
+                Application.Exit();
+            }
+            else
+            {
+                Module.DmSetScheme(this.pDM, (int)menuItem.Tag);
+            }
+        }
+
+        /// <summary>Lists the schemes (records at 240 + 528 x index) above the launch and exit items, the current one (offset 100) checked.</summary>
+        private unsafe void Update_PowerScheme_Menu_V2()
+        {
+            int current = *(int*)((byte*)this.pDM + 100);
+            this.contextMenu_PowerScheme.MenuItems.Clear();
+            for (int i = 0; i < 8; i++)
+            {
+                if (!Module.SchemeExists(this.pDM, i)) continue;
+                MenuItem item = new MenuItem(new string((sbyte*)((byte*)this.pDM + 240 + i * 528)), this.menuItem_POWERSCHEME_GROUP_Click);
+                item.Tag = i;
+                item.RadioCheck = true;
+                item.Checked = i == current;
+                this.contextMenu_PowerScheme.MenuItems.Add(item);
+                if (i == current) this.menuItem_CurrentProfile.Text = item.Text;
+            }
+            this.contextMenu_PowerScheme.MenuItems.AddRange(new MenuItem[] { this.menuItem_PowerScheme_Seperator, this.menuItem_LaunchUI, this.menuItem_ExitDMC });
+        }
+
+        /// <summary>The tooltip: battery percent, power source and the away-mode delay.</summary>
+        private unsafe void notifyIcon1_MouseMove(object sender, MouseEventArgs e)
+        {
+            int awayMinutes = this.GetAwayModeTimer() / 60000;
+            string source = *(int*)((byte*)this.pDM + 60) != 0 ? "plugged in" : "on battery";
+            string battery = *(int*)((byte*)this.pDM + 64) != 0 ? *(int*)((byte*)this.pDM + 200) + "%, " : "no battery, ";
+            this.notifyIcon1.Text = battery + source + (awayMinutes > 0 ? ", away mode after " + awayMinutes + " min" : "");
+        }
+
+        /// <summary>
+        /// Removes Windows' own battery icon from the taskbar's notification toolbar (a host
+        /// program): finds the toolbar and drops the power meter's button. bTrapDone records that it
+        /// was removed.
+        /// </summary>
+        private unsafe void RmMsTrayIcon()
+        {
+            sbyte* trayClass = stackalloc sbyte[] { (sbyte)'S', (sbyte)'h', (sbyte)'e', (sbyte)'l', (sbyte)'l', (sbyte)'_', (sbyte)'T', (sbyte)'r', (sbyte)'a', (sbyte)'y', (sbyte)'W', (sbyte)'n', (sbyte)'d', 0 };
+            HWND__* tray = Module.FindWindowA(trayClass, null);
+            if (tray == null) return;
+            int buttons = Module.SendMessageA(tray, 1048u, 0u, 0);
+            uint processId = 0;
+            Module.GetWindowThreadProcessId(tray, &processId);
+            bx* remote = (bx*)Module.@new(8u);
+            Module.RemoteBufferConstruct(remote, processId, 2035711u, 4096u, 4u);
+            byte* button = stackalloc byte[20];
+            byte* trayData = stackalloc byte[24];
+            for (int i = 0; i < buttons && !this.bTrapDone; i++)
+            {
+                Module.SendMessageA(tray, 1047u, (uint)i, (int)Module.RemoteBufferGetAddress(remote));
+                if (Module.RemoteBufferReadButton(remote, (_TBBUTTON*)button) == 0) continue;
+                if (Module.RemoteBufferReadTrayData(remote, (TRAYDATA*)trayData, (void*)*(int*)(button + 12)) == 0) continue;
+                // uID 1225 is the power meter's battery icon.
+                if (*(int*)(trayData + 4) != 1225) continue;
+                byte* data = stackalloc byte[88];
+                *(int*)data = 88;
+                *(int*)(data + 4) = *(int*)trayData;
+                *(int*)(data + 8) = 1225;
+                this.bTrapDone = Module.Shell_NotifyIconA(2u, (_NOTIFYICONDATAA*)data) != 0;
+            }
+            Module.RemoteBufferDestruct(remote);
+            Module.delete(remote);
+        }
+
+        /// <summary>Keeps the icon current every 5 seconds, except while a full-screen program is in front.</summary>
+        private unsafe void EnhanceTimer_Tick(object sender, EventArgs e)
+        {
+            HWND__* foreground = Module.GetForegroundWindow();
+            this.bFullScreen = foreground != null && Control.FromHandle((IntPtr)foreground) is Form form
+                && form.Bounds == Screen.FromControl(form).Bounds;
+            if (!this.bFullScreen) this.OnPowerChange();
+        }
+
+        /// <summary>Retries removing Windows' battery icon every 10 seconds until it is gone.</summary>
+        private void timer_TrapApp_Tick(object sender, EventArgs e)
+        {
+            if (this.bTrapDone)
+            {
+                this.timer_TrapApp.Stop();
+                return;
+            }
+            this.RmMsTrayIcon();
+        }
+    }
+}
