@@ -14,9 +14,9 @@ internal partial class Module
     /// <summary>The platform check's result: true on the Win9x family.</summary>
     public static bool ade;
 
-    /// <summary>The name and description every applied scheme is written under (SchemeApply).</summary>
-    public static unsafe sbyte* CurPolInUse_sName = (sbyte*)Marshal.StringToHGlobalAnsi("ePower");
-    public static unsafe sbyte* CurPolInUse_sDesc = (sbyte*)Marshal.StringToHGlobalAnsi("ePower current policy");
+    /// <summary>The name and description an applied scheme is written under (SchemeApply): empty, so the scheme keeps its own.</summary>
+    public static unsafe sbyte* CurPolInUse_sName = (sbyte*)Marshal.StringToHGlobalAnsi("");
+    public static unsafe sbyte* CurPolInUse_sDesc = (sbyte*)Marshal.StringToHGlobalAnsi("");
 
     /// <summary>Raises an HRESULT as an exception (AtlThrow).</summary>
     public static void aqo(int hr)

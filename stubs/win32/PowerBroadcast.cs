@@ -3,6 +3,7 @@
 // laptop state is read each second and, on a change, the message is posted to the window through
 // the Windows Forms message queue.
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using Laptop;
 
@@ -11,7 +12,10 @@ public static class PowerBroadcast
     public static void Watch(IntPtr window)
     {
         Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
-        object message = Enum.ToObject(typeof(Form).Assembly.GetType("System.Windows.Forms.Msg"), 0x218);
+        Type msg = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+        MethodInfo post = xplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null,
+            new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+        object message = Enum.ToObject(msg, 0x218);
         string last = State();
         Timer timer = new Timer { Interval = 1000 };
         timer.Tick += (sender, e) =>
@@ -19,7 +23,7 @@ public static class PowerBroadcast
             string now = State();
             if (now == last) return;
             last = now;
-            xplat.GetMethod("PostMessage").Invoke(null, new object[] { window, message, (IntPtr)10, IntPtr.Zero });
+            post.Invoke(null, new object[] { window, message, (IntPtr)10, IntPtr.Zero });
         };
         timer.Start();
     }

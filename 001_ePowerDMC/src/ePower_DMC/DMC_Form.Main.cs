@@ -11,6 +11,10 @@ namespace ePower_DMC
 {
     public partial class DMC_Form
     {
+        private bool showSchemeMenu;
+
+        private System.Drawing.Point schemeMenuAt;
+
         private const int WM_POWERBROADCAST = 0x218, PBT_APMPOWERSTATUSCHANGE = 10, WM_EPOWER_QUERY = 2048;
 
         public unsafe DMC_Form()
@@ -23,7 +27,19 @@ namespace ePower_DMC
             Module.DmLoadProcessorVendor(this.pDM);
             Module.DmApplyFirstRunDefaults(this.pDM);
             this.Update_Control_Language();
-            this.notifyIcon1.ContextMenu = this.contextMenu_PowerScheme;
+            // As Windows' tray icon does on a right click: the Click handler's device menu first, then the
+            // icon's context menu, the power-scheme menu, once the device menu is closed.
+            this.notifyIcon1.MouseUp += (sender, e) =>
+            {
+                this.showSchemeMenu = e.Button == MouseButtons.Right;
+                this.schemeMenuAt = Control.MousePosition;
+            };
+            this.contextMenu_Device.Collapse += (sender, e) =>
+            {
+                if (!this.showSchemeMenu) return;
+                this.showSchemeMenu = false;
+                this.contextMenu_PowerScheme.Show(this, this.PointToClient(this.schemeMenuAt));
+            };
             this.OnPowerChange();
             this.timer_TrapApp.Start();
             this.EnhanceTimer.Start();
