@@ -7,6 +7,8 @@ using System.Threading;
 using Laptop;
 using Microsoft.Win32;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("tests")]
+
 internal partial class Module
 {
     private const string SettingsKey = "Software\\alririo\\ePower";
