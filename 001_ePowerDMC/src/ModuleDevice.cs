@@ -18,6 +18,9 @@ internal partial class Module
 
     public unsafe delegate byte PwrSchemesEnumProc(uint index, uint nameSize, sbyte* name, uint descSize, sbyte* desc, _POWER_POLICY* policy, nint lParam);
 
+    [DllImport("USER32.dll", ExactSpelling = true)]
+    public static extern unsafe int GetWindowRect(HWND__* hWnd, int* rect);
+
     [DllImport("POWRPROF.dll", ExactSpelling = true)]
     public static extern byte EnumPwrSchemes(PwrSchemesEnumProc callback, nint lParam);
 

@@ -4,6 +4,7 @@
 using System;
 using System.Diagnostics;
 using System.Resources;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
@@ -49,8 +50,7 @@ namespace ePower_DMC
         [STAThread]
         public static unsafe void Main()
         {
-            sbyte* name = stackalloc sbyte[] { (sbyte)'e', (sbyte)'P', (sbyte)'o', (sbyte)'w', (sbyte)'e', (sbyte)'r', (sbyte)'D', (sbyte)'M', (sbyte)'C', 0 };
-            Module.CreateMutexA(null, 1, name);
+            Module.CreateMutexA(null, 1, (sbyte*)Marshal.StringToHGlobalAnsi("ePowerDMC"));
             if (Module.GetLastError() == 183u) return;
             SeedSettings();
             DMC_Form form = new DMC_Form();
@@ -83,11 +83,9 @@ namespace ePower_DMC
             }
             if (m.Msg == WM_EPOWER_QUERY)
             {
-                // 18 the graphics vendor, 19 its level, 80/84 the brightness range; any other a device object's value.
+                // 18 the graphics vendor, 19 its level (firmware devices); any other a device object's value.
                 int query = (int)m.WParam;
-                int answer = query == 18 || query == 19 ? Laptop.Firmware.GetDevice(query)
-                    : query == 80 || query == 84 ? *(int*)((byte*)this.pDM + query)
-                    : Module.GetDeviceValue(this.pDM, query);
+                int answer = query == 18 || query == 19 ? Laptop.Firmware.GetDevice(query) : Module.GetDeviceValue(this.pDM, query);
                 m.Result = (IntPtr)answer;
                 return;
             }
@@ -153,34 +151,44 @@ namespace ePower_DMC
             this.notifyIcon1.Text = battery + source + (awayMinutes > 0 ? ", away mode after " + awayMinutes + " min" : "");
         }
 
+        /// <summary>The notification toolbar's window classes under the taskbar, then the class of Windows' own tray program's window.</summary>
+        private static readonly IntPtr[] trayClasses = Array.ConvertAll(
+            new[] { "Shell_TrayWnd", "TrayNotifyWnd", "SysPager", "ToolbarWindow32", "SystemTray_Main" }, Marshal.StringToHGlobalAnsi);
+
         /// <summary>
         /// Removes Windows' own battery icon from the taskbar's notification toolbar (a host
-        /// program): finds the toolbar and drops the power meter's button. bTrapDone records that it
-        /// was removed.
+        /// program): reads each button's tray data out of the taskbar's process and deletes the icon
+        /// whose window belongs to Windows' tray program. bTrapDone records that it was removed.
         /// </summary>
         private unsafe void RmMsTrayIcon()
         {
-            sbyte* trayClass = stackalloc sbyte[] { (sbyte)'S', (sbyte)'h', (sbyte)'e', (sbyte)'l', (sbyte)'l', (sbyte)'_', (sbyte)'T', (sbyte)'r', (sbyte)'a', (sbyte)'y', (sbyte)'W', (sbyte)'n', (sbyte)'d', 0 };
-            HWND__* tray = Module.FindWindowA(trayClass, null);
-            if (tray == null) return;
-            int buttons = Module.SendMessageA(tray, 1048u, 0u, 0);
+            HWND__* toolbar = Module.FindWindowA((sbyte*)trayClasses[0], null);
+            for (int i = 1; i < 4 && toolbar != null; i++)
+            {
+                toolbar = Module.FindWindowExA(toolbar, null, (sbyte*)trayClasses[i], null);
+            }
+            if (toolbar == null) return;
             uint processId = 0;
-            Module.GetWindowThreadProcessId(tray, &processId);
+            Module.GetWindowThreadProcessId(toolbar, &processId);
             bx* remote = (bx*)Module.@new(8u);
             Module.RemoteBufferConstruct(remote, processId, 2035711u, 4096u, 4u);
             byte* button = stackalloc byte[20];
             byte* trayData = stackalloc byte[24];
+            sbyte* className = stackalloc sbyte[64];
+            byte* data = stackalloc byte[88];
+            int buttons = Module.SendMessageA(toolbar, 1048u, 0u, 0);
             for (int i = 0; i < buttons && !this.bTrapDone; i++)
             {
-                Module.SendMessageA(tray, 1047u, (uint)i, (int)Module.RemoteBufferGetAddress(remote));
+                // TB_GETBUTTON into the taskbar's process; dwData (offset 12) points at the tray data: hWnd, uID.
+                Module.SendMessageA(toolbar, 1047u, (uint)i, (int)Module.RemoteBufferGetAddress(remote));
                 if (Module.RemoteBufferReadButton(remote, (_TBBUTTON*)button) == 0) continue;
                 if (Module.RemoteBufferReadTrayData(remote, (TRAYDATA*)trayData, (void*)*(int*)(button + 12)) == 0) continue;
-                // uID 1225 is the power meter's battery icon.
-                if (*(int*)(trayData + 4) != 1225) continue;
-                byte* data = stackalloc byte[88];
+                Module.GetClassNameA((HWND__*)*(int*)trayData, className, 64);
+                if (Module.strcmp(className, (sbyte*)trayClasses[4]) != 0) continue;
+                Module.memset(data, 0, 88u);
                 *(int*)data = 88;
                 *(int*)(data + 4) = *(int*)trayData;
-                *(int*)(data + 8) = 1225;
+                *(int*)(data + 8) = *(int*)(trayData + 4);
                 this.bTrapDone = Module.Shell_NotifyIconA(2u, (_NOTIFYICONDATAA*)data) != 0;
             }
             Module.RemoteBufferDestruct(remote);
@@ -191,8 +199,10 @@ namespace ePower_DMC
         private unsafe void EnhanceTimer_Tick(object sender, EventArgs e)
         {
             HWND__* foreground = Module.GetForegroundWindow();
-            this.bFullScreen = foreground != null && Control.FromHandle((IntPtr)foreground) is Form form
-                && form.Bounds == Screen.FromControl(form).Bounds;
+            int* rect = stackalloc int[4];
+            System.Drawing.Rectangle screen = Screen.PrimaryScreen.Bounds;
+            this.bFullScreen = foreground != null && Module.GetWindowRect(foreground, rect) != 0
+                && rect[2] - rect[0] >= screen.Width && rect[3] - rect[1] >= screen.Height;
             if (!this.bFullScreen) this.OnPowerChange();
         }
 
