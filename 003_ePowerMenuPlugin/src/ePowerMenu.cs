@@ -7,7 +7,8 @@ namespace ePowerMenuPlugin
 {
     /// <summary>
     /// The power panel: the power-plan page and the battery page, each on its own tab. Each time the
-    /// panel is shown it reads the charger and batteries again.
+    /// panel is shown, and each time the battery tab comes to the front, it reads the charger and
+    /// batteries again.
     /// </summary>
     public class ePowerMenu : BaseMenu
     {
@@ -32,6 +33,7 @@ namespace ePowerMenuPlugin
             Text = ePower_MenuPluginStrRes.Alririo_ePower_Management;
             ClientSize = new Size(Math.Max(mainPage.Width, batteryPage.Width) + 8, Math.Max(mainPage.Height, batteryPage.Height) + tabMenu.HeightOfTab + 8);
             VisibleChanged += new EventHandler(ePowerMenu_VisibleChanged);
+            tabMenu.TabPageChangedEvent += new TabPageChangedHandler(tabMenu_TabPageChangedEvent);
         }
 
         private void AddPage(string title, System.Windows.Forms.Control page)
@@ -49,6 +51,13 @@ namespace ePowerMenuPlugin
                 mainPage.UpdatePowerStatus();
                 batteryPage.UpdateBatteryInfo();
             }
+        }
+
+        /// <summary>The battery page fills its figures only while it is visible, so it reads them again in front.</summary>
+        private void tabMenu_TabPageChangedEvent(object sender, EventArgs e)
+        {
+            if (tabMenu.SelectedTab.Contains(batteryPage))
+                batteryPage.UpdateBatteryInfo();
         }
     }
 }
