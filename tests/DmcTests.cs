@@ -143,6 +143,21 @@ public unsafe class DmcTests
     }
 
     [Fact]
+    public void SchemeMadeCurrentOutsideIsReadByThePollAndTheSwitchBySourceComparesWithIt()
+    {
+        using (var laptop = new LaptopFile(State))
+        using (var form = Start())
+        {
+            LaptopState.Set("scheme.active", 1);
+            Module.auv(Dm(form));
+            Call(form, "Update_PowerScheme_Menu_V2");
+            Assert.Equal("Portable", Get<MenuItem>(form, "menuItem_CurrentProfile").Text);
+            Call(form, "OnPowerChange");
+            Assert.Equal(0, LaptopState.GetInt("scheme.active", -1));
+        }
+    }
+
+    [Fact]
     public void UnpluggingAppliesTheBatterySchemeAndRunsSixPollsBeforeBatteryInfo()
     {
         using (var laptop = new LaptopFile(State))
@@ -200,7 +215,7 @@ public unsafe class DmcTests
     }
 
     [Fact]
-    public void BrightnessRangeIsTakenFromTheCacheOnlyWhenValid()
+    public void BrightnessRangeIsTakenFromTheCacheOnlyWhenValidAndMapsTheLevelWithinIt()
     {
         using (var laptop = new LaptopFile(State))
         {
@@ -212,6 +227,19 @@ public unsafe class DmcTests
             {
                 Assert.Equal(15, *(int*)((byte*)Dm(form) + 84));
                 Assert.Equal(15, Convert.ToInt32(Registry.LocalMachine.OpenSubKey("Software\\alririo\\ePower").GetValue("BrightnessMax")));
+            }
+            LaptopState.Set("dmc.brightness.min", 2);
+            LaptopState.Set("brightness.level", 1);
+            using (var form = Start(min: -1, max: -1))
+            {
+                Call(form, "Update_Device_Menu");
+                Assert.True(Get<MenuItem>(form, "menuItem_BRT_0").Checked);
+            }
+            LaptopState.Set("dmc.brightness.max", 2);
+            using (var form = Start(min: -1, max: -1))
+            {
+                Call(form, "Update_Device_Menu");
+                Assert.DoesNotContain(Get<MenuItem>(form, "menuItem_Brightness").MenuItems.Cast<MenuItem>(), m => m.Checked);
             }
         }
     }

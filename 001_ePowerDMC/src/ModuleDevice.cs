@@ -183,9 +183,13 @@ internal partial class Module
         }
     }
 
-    /// <summary>Offsets 60 (on AC) and 64 (a battery present) from the system power status.</summary>
+    /// <summary>
+    /// Offsets 60 (on AC) and 64 (a battery present) from the system power status, and the current
+    /// scheme (offset 100), which may have been made current outside the program, read again.
+    /// </summary>
     public static unsafe void RefreshPowerStatus(ePower_DM* self)
     {
+        *(int*)((nint)self + 100) = (int)GetActiveSchemeId(*(int*)((nint)self + 4));
         byte* status = stackalloc byte[12];
         if (GetSystemPowerStatus((_SYSTEM_POWER_STATUS*)status) == 0) return;
         *(int*)((nint)self + 60) = status[0] == 1 ? 1 : 0;

@@ -305,10 +305,11 @@ namespace ePower_DMC
 				int range = *(int*)((byte*)this.pDM + 84) - *(int*)((byte*)this.pDM + 80);
 				minLevel = *(int*)((byte*)this.pDM + 80);
 				// Maps the current level to a 0–10 step within [min, max]. Example: min 0, max
-				// 100, value 75 gives 750/100 = 7, so "80%" is checked. The division is unsigned,
-				// so a value below the minimum wraps to a huge step and checks "100%"; a zero
-				// range divides by zero.
-				int step = (int)((uint)(((int)value - minLevel) * 10) / (uint)range);
+				// 100, value 75 gives 750/100 = 7, so "80%" is checked. A value below the minimum
+				// checks the lowest entry; with no range (maximum equal to minimum) no level is
+				// checked.
+				if (range == 0) return;
+				int step = ((int)value - minLevel) * 10 / range;
 				if (step >= 9)
 				{
 					this.menuItem_BRT_100.Checked = (true);
