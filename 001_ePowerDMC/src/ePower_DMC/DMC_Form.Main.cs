@@ -55,6 +55,7 @@ namespace ePower_DMC
             SeedSettings();
             DMC_Form form = new DMC_Form();
             PowerBroadcast.Watch(form.Handle);
+            WindowMessages.Publish(form);
             Application.Run(form);
         }
 
