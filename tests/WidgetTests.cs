@@ -33,7 +33,7 @@ public class WidgetTests
     }
 
     [Fact]
-    public void StatesSwapLayoutOnlyAcrossAppUnexec()
+    public void StatesSwapLayoutOnlyAcrossAppUnexecAndOutOfAppDisable()
     {
         using (var widget = new EPMWidget())
         {
@@ -51,6 +51,11 @@ public class WidgetTests
             Assert.True(widget.labelBatteryStatic.Visible);
             Assert.True(widget.labelDisable.Visible);
             Assert.False(widget.labelLaunch.Visible || widget.imageButtonProfile.Enabled);
+
+            widget.ePowerStatus = State.AC;
+            Assert.True(widget.imageButtonProfile.Enabled);
+            Assert.True(Field<Label>(widget, "labelProfile").Visible);
+            Assert.False(widget.labelDisable.Visible);
         }
     }
 
@@ -147,6 +152,8 @@ public class WidgetTests
             widget.Profiles.Remove(saver);
             Assert.Equal(-1, widget.SelectedIndex);
             Assert.Null(saver.m_bmPic1);
+            Assert.Equal(2, raised);
+            Assert.Equal("", Field<Label>(widget, "labelProfile").Text);
         }
     }
 

@@ -106,14 +106,14 @@ namespace ePower_UI
         {
             set
             {
-                // Layout is swapped only when the state enters or leaves APPUNEXEC. Moves between
-                // other states keep the current background and controls, so CreateBG is not redone
-                // on every update.
+                // Layout is swapped only when the state enters APPUNEXEC or leaves APPUNEXEC or
+                // APPDISABLE. Moves between other states keep the current background and controls,
+                // so CreateBG is not redone on every update.
                 if (m_nStatus != EPMWidget.WidgetState.APPUNEXEC && value == EPMWidget.WidgetState.APPUNEXEC)
                 {
                     ePowerEnabled = false;
                 }
-                if (m_nStatus == EPMWidget.WidgetState.APPUNEXEC && value != EPMWidget.WidgetState.APPUNEXEC)
+                if (m_nStatus != value && (m_nStatus == EPMWidget.WidgetState.APPUNEXEC || m_nStatus == EPMWidget.WidgetState.APPDISABLE) && value != EPMWidget.WidgetState.APPUNEXEC)
                 {
                     ePowerEnabled = true;
                 }
@@ -202,6 +202,7 @@ namespace ePower_UI
                 this.labelPower.Visible = this.m_bEnable;
                 this.labelProfile.Visible = this.m_bEnable;
                 this.imageButtonProfile.Visible = this.m_bEnable;
+                this.imageButtonProfile.Enabled = true;
                 this.pictureDisableBG.Visible = !this.m_bEnable;
                 this.labelDisable.Visible = !this.m_bEnable;
                 // Launch and imageButtonProfile share location (89,62) and size 162x24. This
@@ -333,6 +334,10 @@ namespace ePower_UI
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                timerIcon.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -561,6 +566,7 @@ namespace ePower_UI
                 // (110,70,20,10) reads from (11,4) in the bitmap.
                 g.DrawImage(bmpLabel, rectClipRef, rectClipRef.Left - labelProfile.Left, rectClipRef.Top - labelProfile.Top, rectClipRef.Width, rectClipRef.Height, GraphicsUnit.Pixel);             
                 graphLabel.Dispose();
+                brushBackground.Dispose();
                 strFormat.Dispose();
                 brushText.Dispose();
                 bmpLabel.Dispose();                
@@ -751,8 +757,8 @@ namespace ePower_UI
             }
 
             // The selection follows the item by reference. If it moved, the index is updated and
-            // the event is raised. If it is no longer in the list, the index and marker are
-            // cleared.
+            // the event is raised. If it is no longer in the list, the index, marker and label are
+            // cleared and the event is raised.
             if (selectedIndex != -1 && itemSelcted != null)
             {
                 for (int i = 0; i < lstProfile.Count; i ++)
@@ -774,6 +780,11 @@ namespace ePower_UI
 
                 selectedIndex = -1;
                 itemSelcted.m_bmPic1 = null;
+                this.labelProfile.Text = "";
+                if (this._selectedIndexChanged != null)
+                {
+                    this._selectedIndexChanged(this, new EventArgs());
+                }
             }
             else
             {
