@@ -243,4 +243,29 @@ public unsafe class DmcTests
             }
         }
     }
+
+    [Fact]
+    public void RegistryDwordIsReadFromTheHiveItIsGiven()
+    {
+        const string path = "Software\\alririo\\ePowerTest";
+        Registry.LocalMachine.CreateSubKey(path).SetValue("Level", 1);
+        Registry.CurrentUser.CreateSubKey(path).SetValue("Level", 2);
+        IntPtr subKey = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(path);
+        IntPtr name = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi("Level");
+        try
+        {
+            uint data = 0;
+            Assert.Equal(1, Module.RegEditReadDword(null, (HKEY__*)(-2147483646), (sbyte*)subKey, (sbyte*)name, &data));
+            Assert.Equal(1u, data);
+            Assert.Equal(1, Module.RegEditReadDword(null, (HKEY__*)(-2147483647), (sbyte*)subKey, (sbyte*)name, &data));
+            Assert.Equal(2u, data);
+        }
+        finally
+        {
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(subKey);
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(name);
+            Registry.LocalMachine.DeleteSubKeyTree(path);
+            Registry.CurrentUser.DeleteSubKeyTree(path);
+        }
+    }
 }

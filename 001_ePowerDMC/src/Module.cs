@@ -2181,6 +2181,7 @@ internal partial class Module
             }
             else if (!bef(*(int*)self, (uint*)((nint)self + 80), (uint*)((nint)self + 84)))
             {
+                key.Close();
                 result = 0;
             }
             else
@@ -3734,7 +3735,7 @@ internal partial class Module
     }
     
     /// <summary>
-    /// Both branches open HKEY_LOCAL_MACHINE, so hKeyRoot does not change which hive is read. A
+    /// hKeyRoot names the hive that is read (HKEY_LOCAL_MACHINE, HKEY_CURRENT_USER, ...). A
     /// missing value surfaces as NullReferenceException and returns 0; a missing key also returns
     /// 0.
     /// </summary>
@@ -3745,7 +3746,7 @@ internal partial class Module
 
         if ((nint)hKeyRoot != -2147483646)
         {
-            key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(new string(szSubKey));
+            key = Microsoft.Win32.RegistryKey.OpenBaseKey((Microsoft.Win32.RegistryHive)(int)(nint)hKeyRoot, Microsoft.Win32.RegistryView.Default).OpenSubKey(new string(szSubKey));
         }
         else
         {
