@@ -33,9 +33,10 @@ public class HelpFileLauncherTests : IDisposable
     private static void CloseViewer()
     {
         Process viewer = Viewer;
+        int id = viewer == null ? 0 : viewer.Id;
         HelpFileLauncher.Close();
         for (int i = 0; i < 50 && Viewer != null; i++) Thread.Sleep(100);
-        if (viewer != null) Assert.True(viewer.HasExited);
+        if (viewer != null) Assert.Throws<ArgumentException>(() => Process.GetProcessById(id));
     }
 
     [Fact]
@@ -48,6 +49,7 @@ public class HelpFileLauncherTests : IDisposable
         Process first = Viewer;
         Assert.NotNull(first);
         Assert.False(first.HasExited);
+        int firstId = first.Id;
         Assert.EndsWith("\\Help Files\\ePM_de.CHM", ((ProcessStartInfo)Field("startInfo")).FileName);
 
         HelpFileLauncher.LaunchHelp(folder, "ePM", "Help");
@@ -57,7 +59,7 @@ public class HelpFileLauncherTests : IDisposable
         Assert.Null(Viewer);
         HelpFileLauncher.LaunchHelp(folder, "ePM", "Help");
         Assert.NotNull(Viewer);
-        Assert.NotEqual(first.Id, Viewer.Id);
+        Assert.NotEqual(firstId, Viewer.Id);
     }
 
     [Fact]

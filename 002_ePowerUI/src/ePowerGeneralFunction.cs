@@ -49,10 +49,12 @@ namespace ePower_UI
             {
                 // A missing key gives null here, so the next line throws and the empty catch
                 // leaves logging off.
-                Microsoft.Win32.RegistryKey regKey = hkeyLocalMachine.OpenSubKey(subkey, false);
-                if (Convert.ToInt32(regKey.GetValue(keyname)) == 1)
+                using (Microsoft.Win32.RegistryKey regKey = hkeyLocalMachine.OpenSubKey(subkey, false))
                 {
-                    bIsLog = true;
+                    if (Convert.ToInt32(regKey.GetValue(keyname)) == 1)
+                    {
+                        bIsLog = true;
+                    }
                 }
             }
             catch
@@ -75,9 +77,9 @@ namespace ePower_UI
             if (bIsLog == true)
             {
                 DateTime dtime = DateTime.Now;
-                // Month and day are not zero-padded, so month 1 and day 15 give the year followed
-                // by "115" in the file name.
-                string logPath = Environment.ExpandEnvironmentVariables("%PUBLIC%") + @"\Documents\Log\ePower_UI_" + dtime.Year.ToString() + dtime.Month.ToString() + dtime.Day.ToString() + ".txt";
+                // Month and day are zero-padded, so month 1 and day 15 give the year followed by
+                // "0115" in the file name.
+                string logPath = Environment.ExpandEnvironmentVariables("%PUBLIC%") + @"\Documents\Log\ePower_UI_" + dtime.Year.ToString() + dtime.Month.ToString("00") + dtime.Day.ToString("00") + ".txt";
 
                 try
                 {

@@ -219,12 +219,13 @@ namespace ePower_UI.Library
 
         /// <summary>
         /// Runs when the help process exits and takes the same lock as LaunchHelp, so the reference
-        /// is never cleared while a launch is checking it.
+        /// is never cleared while a launch is checking it. The exited process object is disposed.
         /// </summary>
         private static void helpFileProcess_Exited(object sender, EventArgs e)
         {
             lock (helpFileProcessLock)
             {
+                ((Process)sender).Dispose();
                 helpFileProcess = null;
             }
         }
