@@ -247,7 +247,7 @@ public unsafe class DmcTests
     [Fact]
     public void RegistryDwordIsReadFromTheHiveItIsGiven()
     {
-        const string path = "Software\\alririo\\ePowerTest";
+        const string path = "Software\\ePowerTest";
         Registry.LocalMachine.CreateSubKey(path).SetValue("Level", 1);
         Registry.CurrentUser.CreateSubKey(path).SetValue("Level", 2);
         IntPtr subKey = System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(path);
