@@ -149,7 +149,7 @@ public unsafe class DmcTests
         using (var form = Start())
         {
             LaptopState.Set("scheme.active", 1);
-            Module.auv(Dm(form));
+            Module.RefreshPowerStatus(Dm(form));
             Call(form, "Update_PowerScheme_Menu_V2");
             Assert.Equal("Portable", Get<MenuItem>(form, "menuItem_CurrentProfile").Text);
             Call(form, "OnPowerChange");

@@ -6,15 +6,15 @@ internal partial class Module
 {
     [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void bgk(std._Lockit* p0);
+    public static extern unsafe void LockitDestruct(std._Lockit* p0);
     
     [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std._Lockit* bgl(std._Lockit* p0, int p1);
+    public static extern unsafe std._Lockit* LockitConstruct(std._Lockit* p0, int p1);
     
     [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void bgm(std._String_base* p0);
+    public static extern unsafe void StringThrowOutOfRange(std._String_base* p0);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -26,7 +26,7 @@ internal partial class Module
     
     [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void bgn(std._String_base* p0);
+    public static extern unsafe void StringThrowLengthError(std._String_base* p0);
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -102,11 +102,11 @@ internal partial class Module
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void bgo(void* p0);
+    public static extern unsafe void DeleteArray(void* p0);
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* bgp(uint p0);
+    public static extern unsafe void* NewArray(uint p0);
     
     [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -375,15 +375,15 @@ internal partial class Module
     
     [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe exception* bgt(exception* p0);
+    public static extern unsafe exception* ExceptionConstruct(exception* p0);
     
     [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void bgu(exception* p0);
+    public static extern unsafe void ExceptionDestruct(exception* p0);
     
     [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe exception* bgt(exception* p0, exception* p1);
+    public static extern unsafe exception* ExceptionCopyConstruct(exception* p0, exception* p1);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -619,7 +619,7 @@ internal partial class Module
     
     [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe ushort* bgx(sbyte* p0);
+    public static extern unsafe ushort* ConvertStringToBSTR(sbyte* p0);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -631,7 +631,7 @@ internal partial class Module
     
     [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* bgy(ushort* p0);
+    public static extern unsafe sbyte* ConvertBSTRToString(ushort* p0);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -723,12 +723,12 @@ internal partial class Module
     public static unsafe std.locale* LocaleCopyConstruct(std.locale* self, std.locale* _Right)
     {
         *(int*)self = *(int*)_Right;
-        aov(*(int*)self);
+        LocaleAddRef(*(int*)self);
         
         return self;
     }
     
-    public static unsafe uint StringSize(std.f* self)
+    public static unsafe uint StringSize(std.basic_string* self)
     {
         int size = *(int*)((nint)self + 20);
         
@@ -741,11 +741,11 @@ internal partial class Module
     /// around the substring in place instead of copying, because copying would read from a buffer
     /// being overwritten.
     /// </summary>
-    public static unsafe std.f* StringAssignSubstring(std.f* self, std.f* _Right, uint _Roff, uint _Count)
+    public static unsafe std.basic_string* StringAssignSubstring(std.basic_string* self, std.basic_string* _Right, uint _Roff, uint _Count)
     {
         if (StringSize(_Right) < _Roff)
         {
-            bgm((std._String_base*)self);
+            StringThrowOutOfRange((std._String_base*)self);
         }
         
         uint count = StringSize(_Right) - _Roff;
@@ -758,16 +758,16 @@ internal partial class Module
         if ((nint)self == (nint)_Right)
         {
             // The tail is erased before the head so that _Roff still indexes the right characters.
-            StringErase(self, _Roff + count, gi);
+            StringErase(self, _Roff + count, npos);
             StringErase(self, 0u, _Roff);
         }
         else if (StringGrow(self, count, false))
         {
             CharCopy(StringPtr(self), (sbyte*)((nint)StringConstPtr(_Right) + (int)_Roff), count);
-            apf(self, count);
+            StringSetLength(self, count);
         }
         
-        std.f* result = self;
+        std.basic_string* result = self;
         
         return result;
     }
@@ -777,7 +777,7 @@ internal partial class Module
     /// When shrinking back to inline, up to _Newsize characters are copied out of the heap block
     /// before it is freed, and the capacity is reset to 15, the inline limit.
     /// </summary>
-    public static unsafe void StringTidy(std.f* self, [MarshalAs(UnmanagedType.U1)] bool _Built, uint _Newsize)
+    public static unsafe void StringTidy(std.basic_string* self, [MarshalAs(UnmanagedType.U1)] bool _Built, uint _Newsize)
     {
         if (_Built && 16u <= (uint)(*(int*)((nint)self + 24)))
         {
@@ -789,17 +789,17 @@ internal partial class Module
             }
             
             // The heap block held capacity plus one bytes for the terminator.
-            AllocatorDeallocate((std.o*)self, buffer, (uint)(*(int*)((nint)self + 24) + 1));
+            AllocatorDeallocate((std.allocator_char*)self, buffer, (uint)(*(int*)((nint)self + 24) + 1));
         }
         
         *(int*)((nint)self + 24) = 15;
-        apf(self, _Newsize);
+        StringSetLength(self, _Newsize);
     }
     
     /// <summary>
     /// Picks heap or inline storage using the same 16-character capacity threshold as StringTidy.
     /// </summary>
-    public static unsafe sbyte* StringConstPtr(std.f* self)
+    public static unsafe sbyte* StringConstPtr(std.basic_string* self)
     {
         nint ptr;
         
@@ -815,13 +815,13 @@ internal partial class Module
         return (sbyte*)ptr;
     }
     
-    public static unsafe std.w* StringValConstruct(std.w* self, std.o* _Al)
+    public static unsafe std._String_val* StringValConstruct(std._String_val* self, std.allocator_char* _Al)
     {
-        AllocatorCopyConstruct((std.o*)self, _Al);
+        AllocatorCopyConstruct((std.allocator_char*)self, _Al);
         return self;
     }
     
-    public static unsafe std.o* AllocatorCopyConstruct(std.o* self, std.o* other)
+    public static unsafe std.allocator_char* AllocatorCopyConstruct(std.allocator_char* self, std.allocator_char* other)
     {
         return self;
     }
@@ -830,11 +830,11 @@ internal partial class Module
     /// Erasing past the end is clamped, e.g. size 8, offset 5, count 10 removes 3. memmove is used
     /// because the source and destination ranges overlap.
     /// </summary>
-    public static unsafe std.f* StringErase(std.f* self, uint _Off, uint _Count)
+    public static unsafe std.basic_string* StringErase(std.basic_string* self, uint _Off, uint _Count)
     {
         if ((uint)(*(int*)((nint)self + 20)) < _Off)
         {
-            bgm((std._String_base*)self);
+            StringThrowOutOfRange((std._String_base*)self);
         }
         
         if ((uint)(*(int*)((nint)self + 20) - (int)_Off) < _Count)
@@ -846,10 +846,10 @@ internal partial class Module
         {
             CharMove((sbyte*)((nint)StringPtr(self) + (int)_Off), (sbyte*)((nint)StringPtr(self) + (int)_Off + (int)_Count), (uint)(*(int*)((nint)self + 20)) - _Off - _Count);
             uint newSize = (uint)(*(int*)((nint)self + 20)) - _Count;
-            apf(self, newSize);
+            StringSetLength(self, newSize);
         }
         
-        std.f* result = self;
+        std.basic_string* result = self;
         
         return result;
     }
@@ -860,16 +860,16 @@ internal partial class Module
     /// below 16, and just zeroes the length for size 0.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool StringGrow(std.f* self, uint _Newsize, [MarshalAs(UnmanagedType.U1)] bool _Trim)
+    public static unsafe bool StringGrow(std.basic_string* self, uint _Newsize, [MarshalAs(UnmanagedType.U1)] bool _Trim)
     {
         if (StringMaxSize(self) < _Newsize)
         {
-            bgn((std._String_base*)self);
+            StringThrowLengthError((std._String_base*)self);
         }
         
         if ((uint)(*(int*)((nint)self + 24)) < _Newsize)
         {
-            apj(self, _Newsize, (uint)(*(int*)((nint)self + 20)));
+            StringReallocate(self, _Newsize, (uint)(*(int*)((nint)self + 20)));
         }
         else if (_Trim && _Newsize < 16u)
         {
@@ -888,7 +888,7 @@ internal partial class Module
         }
         else if (_Newsize == 0u)
         {
-            apf(self, 0u);
+            StringSetLength(self, 0u);
         }
         
         byte result = (byte)(0u < _Newsize ? 1 : 0);
@@ -896,7 +896,7 @@ internal partial class Module
         return result != 0;
     }
     
-    public static unsafe sbyte* StringPtr(std.f* self)
+    public static unsafe sbyte* StringPtr(std.basic_string* self)
     {
         nint ptr;
         
@@ -912,7 +912,7 @@ internal partial class Module
         return (sbyte*)ptr;
     }
     
-    public static unsafe void AllocatorDeallocate(std.o* self, sbyte* _Ptr, uint count)
+    public static unsafe void AllocatorDeallocate(std.allocator_char* self, sbyte* _Ptr, uint count)
     {
         delete(_Ptr);
     }
@@ -920,9 +920,9 @@ internal partial class Module
     /// <summary>
     /// Keeps one slot free for the terminator, with a floor of 1.
     /// </summary>
-    public static unsafe uint StringMaxSize(std.f* self)
+    public static unsafe uint StringMaxSize(std.basic_string* self)
     {
-        uint max = AllocatorMaxSize((std.o*)self);
+        uint max = AllocatorMaxSize((std.allocator_char*)self);
         int result;
         
         if (max <= 1u)
@@ -937,13 +937,13 @@ internal partial class Module
         return (uint)result;
     }
     
-    public static unsafe sbyte* AllocatorAllocate(std.o* self, uint _Count)
+    public static unsafe sbyte* AllocatorAllocate(std.allocator_char* self, uint _Count)
     {
         sbyte* result = AllocateChars(_Count, null);
         return result;
     }
     
-    public static unsafe uint AllocatorMaxSize(std.o* self)
+    public static unsafe uint AllocatorMaxSize(std.allocator_char* self)
     {
         uint count = uint.MaxValue;
         uint result;
@@ -975,7 +975,7 @@ internal partial class Module
     {
         *(int*)((nint)self + 12) = -1;
         *(int*)((nint)self + 16) = -1;
-        *(int*)self = aps(self);
+        *(int*)self = BatteryInvalidHandle(self);
         
         return self;
     }
@@ -1128,7 +1128,7 @@ internal partial class Module
     
     public static unsafe ATL.aj* ComPtrCopyConstruct(ATL.aj* self, ATL.aj* lp)
     {
-        arr((ATL.cc*)self, *(int*)lp);
+        ComPtrSetAddRef((ATL.cc*)self, *(int*)lp);
         return self;
     }
     
@@ -1140,7 +1140,7 @@ internal partial class Module
     
     public static unsafe void ComPtrDestruct(ATL.al* self)
     {
-        aru((ATL.cd*)self);
+        ComPtrRelease((ATL.cd*)self);
     }
     
     /// <summary>
@@ -1149,13 +1149,13 @@ internal partial class Module
     /// </summary>
     public static unsafe ATL.CComBSTR* ComBstrCopyConstruct(ATL.CComBSTR* self, ATL.CComBSTR* src)
     {
-        *(int*)self = (int)aqx(src);
+        *(int*)self = (int)ComBstrCopy(src);
         
         if (!ComBstrIsNull(src))
         {
             if (*(int*)self == 0)
             {
-                aqo(-2147024882);
+                AtlThrow(-2147024882);
             }
         }
         
@@ -1233,14 +1233,14 @@ internal partial class Module
     public static unsafe ATL._ATL_WIN_MODULE70* WinModuleConstruct(ATL._ATL_WIN_MODULE70* self)
     {
         CriticalSectionConstruct((ATL.CComCriticalSection*)((nint)self + 4));
-        AtomArrayConstruct((ATL.cf*)((nint)self + 32));
+        AtomArrayConstruct((ATL.CSimpleArray*)((nint)self + 32));
         
         return self;
     }
     
     public static unsafe void WinModuleDestruct(ATL._ATL_WIN_MODULE70* self)
     {
-        AtomArrayDestruct((ATL.cf*)((nint)self + 32));
+        AtomArrayDestruct((ATL.CSimpleArray*)((nint)self + 32));
     }
     
     /// <summary>
@@ -1292,12 +1292,12 @@ internal partial class Module
         }
         else
         {
-            for (int index = 0; index < AtomArrayGetSize((ATL.cf*)((nint)pWinModule + 32)); index = index + 1)
+            for (int index = 0; index < AtomArrayGetSize((ATL.CSimpleArray*)((nint)pWinModule + 32)); index = index + 1)
             {
-                UnregisterClassA((sbyte*)*AtomArrayAt((ATL.cf*)((nint)pWinModule + 32), index), hInst);
+                UnregisterClassA((sbyte*)*AtomArrayAt((ATL.CSimpleArray*)((nint)pWinModule + 32), index), hInst);
             }
             
-            AtomArrayRemoveAll((ATL.cf*)((nint)pWinModule + 32));
+            AtomArrayRemoveAll((ATL.CSimpleArray*)((nint)pWinModule + 32));
             CriticalSectionTerm((ATL.CComCriticalSection*)((nint)pWinModule + 4));
             *(int*)pWinModule = 0;
             hr = 0;
@@ -1334,11 +1334,11 @@ internal partial class Module
     
     public static unsafe ATL.al* ComPtrBaseConstruct(ATL.al* self, IUnknown* lp)
     {
-        ase((ATL.cd*)self, lp);
+        ComPtrSetUnknown((ATL.cd*)self, lp);
         return self;
     }
     
-    public static unsafe ATL.cf* AtomArrayConstruct(ATL.cf* self)
+    public static unsafe ATL.CSimpleArray* AtomArrayConstruct(ATL.CSimpleArray* self)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
@@ -1347,12 +1347,12 @@ internal partial class Module
         return self;
     }
     
-    public static unsafe void AtomArrayDestruct(ATL.cf* self)
+    public static unsafe void AtomArrayDestruct(ATL.CSimpleArray* self)
     {
         AtomArrayRemoveAll(self);
     }
     
-    public static unsafe int AtomArrayGetSize(ATL.cf* self)
+    public static unsafe int AtomArrayGetSize(ATL.CSimpleArray* self)
     {
         int size = *(int*)((nint)self + 4);
         
@@ -1363,7 +1363,7 @@ internal partial class Module
     /// Safe to call on an empty array: the buffer is freed only when present, and both count and
     /// capacity are reset either way.
     /// </summary>
-    public static unsafe void AtomArrayRemoveAll(ATL.cf* self)
+    public static unsafe void AtomArrayRemoveAll(ATL.CSimpleArray* self)
     {
         if (*(int*)self != 0)
         {
@@ -1379,7 +1379,7 @@ internal partial class Module
     /// Bounds-checks against the stored count and raises an array-bounds exception rather than
     /// returning a bad address. Elements are 2 bytes wide, so index 3 sits 6 bytes past the base.
     /// </summary>
-    public static unsafe ushort* AtomArrayAt(ATL.cf* self, int nIndex)
+    public static unsafe ushort* AtomArrayAt(ATL.CSimpleArray* self, int nIndex)
     {
         if (nIndex < 0 || nIndex >= *(int*)((nint)self + 4))
         {
@@ -1395,7 +1395,7 @@ internal partial class Module
     /// it for one TBBUTTON. If OpenProcess fails, the handle stays 0 and no allocation is tried,
     /// which the read helpers check.
     /// </summary>
-    public static unsafe bx* RemoteBufferConstruct(bx* self, uint dwProcessId, uint dwDesiredAccess, uint flAllocationType, uint flProtect)
+    public static unsafe RemoteBuffer* RemoteBufferConstruct(RemoteBuffer* self, uint dwProcessId, uint dwDesiredAccess, uint flAllocationType, uint flProtect)
     {
         uint processId;
         
@@ -1418,7 +1418,7 @@ internal partial class Module
         return self;
     }
     
-    public static unsafe void RemoteBufferDestruct(bx* self)
+    public static unsafe void RemoteBufferDestruct(RemoteBuffer* self)
     {
         if (*(int*)self != 0)
         {
@@ -1437,7 +1437,7 @@ internal partial class Module
     /// Copies exactly 20 bytes, the size reserved in the constructor, and returns 0 without reading
     /// when either the process handle or the remote block is missing.
     /// </summary>
-    public static unsafe int RemoteBufferReadButton(bx* self, _TBBUTTON* data)
+    public static unsafe int RemoteBufferReadButton(RemoteBuffer* self, _TBBUTTON* data)
     {
         int read;
         
@@ -1459,7 +1459,7 @@ internal partial class Module
     /// Returns the remote address for the other process to write into, or null when the buffer was
     /// never set up.
     /// </summary>
-    public static unsafe _TBBUTTON* RemoteBufferGetAddress(bx* self)
+    public static unsafe _TBBUTTON* RemoteBufferGetAddress(RemoteBuffer* self)
     {
         int address;
         
@@ -1481,7 +1481,7 @@ internal partial class Module
     /// Reads a 24-byte record from an address in the other process. Only the process handle is
     /// needed here, since lpData is not part of the reserved block.
     /// </summary>
-    public static unsafe int RemoteBufferReadTrayData(bx* self, TRAYDATA* data, void* lpData)
+    public static unsafe int RemoteBufferReadTrayData(RemoteBuffer* self, TRAYDATA* data, void* lpData)
     {
         int read;
         
@@ -1515,13 +1515,13 @@ internal partial class Module
     
     public static unsafe sbyte* LogicErrorWhat(std.logic_error* self)
     {
-        sbyte* text = StringCStr((std.f*)((nint)self + 12));
+        sbyte* text = StringCStr((std.basic_string*)((nint)self + 12));
         return text;
     }
     
-    public static unsafe void WindowSetDestruct(std.cy* self)
+    public static unsafe void WindowSetDestruct(std.set* self)
     {
-        SetTreeDestruct((std.dd*)self);
+        SetTreeDestruct((std._Tree*)self);
     }
     
     public static unsafe int DmAlwaysSucceeds(ePower_DM* self)
@@ -1543,7 +1543,7 @@ internal partial class Module
         if (previous != *(int*)((nint)self + 100))
         {
             DmActivateScheme(self, SchemeIndex);
-            atf(self, SchemeIndex);
+            DmApplySchemeDeviceValues(self, SchemeIndex);
             *(int*)((nint)self + 100) = SchemeIndex;
             
             if (*(int*)((nint)self + 56) != 0)
@@ -1554,37 +1554,37 @@ internal partial class Module
                 {
                     case 0:
                     {
-                        ate(self, 1);
+                        DmSetGraphicsMode(self, 1);
                         break;
                     }
                     
                     case 1:
                     {
-                        ate(self, 1);
+                        DmSetGraphicsMode(self, 1);
                         break;
                     }
                     
                     case 2:
                     {
-                        ate(self, 1);
+                        DmSetGraphicsMode(self, 1);
                         break;
                     }
                     
                     case 3:
                     {
-                        ate(self, 1);
+                        DmSetGraphicsMode(self, 1);
                         break;
                     }
                     
                     case 4:
                     {
-                        ate(self, 2);
+                        DmSetGraphicsMode(self, 2);
                         break;
                     }
                     
                     default:
                     {
-                        ate(self, 1);
+                        DmSetGraphicsMode(self, 1);
                         break;
                     }
                 }
@@ -1592,11 +1592,11 @@ internal partial class Module
             
             if (*(int*)((nint)self + 4724) == 1)
             {
-                auv(self);
+                RefreshPowerStatus(self);
             }
             
             // Reports the new scheme through message 2304 once it is stored.
-            aun(self, 2304u, 1u, SchemeIndex);
+            DmNotifyWindows(self, 2304u, 1u, SchemeIndex);
         }
         
         *(int*)((nint)self + 88) = 0;
@@ -1607,8 +1607,8 @@ internal partial class Module
     }
     
     /// <summary>
-    /// Reads the scheme, writes it back and activates it. The report to aub uses 2 or 3 depending
-    /// on the aty result for the scheme. Returns 0 without reporting when the scheme cannot be
+    /// Reads the scheme, writes it back and activates it. The report to DmStoreSourceScheme uses 2 or 3 depending
+    /// on the DmIsOnAC result for the scheme. Returns 0 without reporting when the scheme cannot be
     /// read.
     /// </summary>
     public static unsafe int DmActivateScheme(ePower_DM* self, int SchemeIndex)
@@ -1619,16 +1619,16 @@ internal partial class Module
         {
             SchemeApply((PwrScheme*)*(int*)((nint)self + 4), true);
             
-            if (aty(self, SchemeIndex) != 0)
+            if (DmIsOnAC(self, SchemeIndex) != 0)
             {
-                aub(self, 2, (uint)SchemeIndex);
+                DmStoreSourceScheme(self, 2, (uint)SchemeIndex);
             }
             else
             {
-                aub(self, 3, (uint)SchemeIndex);
+                DmStoreSourceScheme(self, 3, (uint)SchemeIndex);
             }
             
-            aun(self, 2304u, 1u, SchemeIndex);
+            DmNotifyWindows(self, 2304u, 1u, SchemeIndex);
             result = 1;
         }
         else
@@ -1640,8 +1640,8 @@ internal partial class Module
     }
     
     /// <summary>
-    /// SchemeIndex -1 means "act on the device now"; any other index is passed on to atm to store
-    /// per scheme. The node type at offset 12 picks the back end (1 goes to bbd, 0 to bdu), and
+    /// SchemeIndex -1 means "act on the device now"; any other index is passed on to DmStoreSchemeDeviceEnabled to store
+    /// per scheme. The node type at offset 12 picks the back end (1 goes to InstallerSetDeviceEnabled, 0 to WmiSetDeviceEnabled), and
     /// 2305 is sent only after a change succeeds. A null node returns 0.
     /// </summary>
     public static unsafe int DmSetDeviceEnabled(ePower_DM* self, DEVICE_NODE* pDeviceNode, int bEnabled, int SchemeIndex, int bOnAC)
@@ -1656,22 +1656,22 @@ internal partial class Module
                 
                 if (*(int*)((nint)pDeviceNode + 12) == 1)
                 {
-                    done = bbd(*(int*)((nint)self + 8), pDeviceNode, bEnabled);
+                    done = InstallerSetDeviceEnabled(*(int*)((nint)self + 8), pDeviceNode, bEnabled);
                     
                     if (done != 0)
                     {
-                        aun(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), bEnabled);
+                        DmNotifyWindows(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), bEnabled);
                     }
                     
                     result = done;
                 }
                 else if (*(int*)((nint)pDeviceNode + 12) == 0)
                 {
-                    done = bdu(*(int*)self, *(int*)((nint)pDeviceNode + 8), bEnabled) ? 1 : 0;
+                    done = WmiSetDeviceEnabled(*(int*)self, *(int*)((nint)pDeviceNode + 8), bEnabled) ? 1 : 0;
                     
                     if (done != 0)
                     {
-                        aun(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), bEnabled);
+                        DmNotifyWindows(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), bEnabled);
                     }
                     
                     result = done;
@@ -1679,7 +1679,7 @@ internal partial class Module
             }
             else
             {
-                result = atm(self, pDeviceNode, bEnabled, SchemeIndex, bOnAC);
+                result = DmStoreSchemeDeviceEnabled(self, pDeviceNode, bEnabled, SchemeIndex, bOnAC);
             }
         }
         
@@ -1689,7 +1689,7 @@ internal partial class Module
     /// <summary>
     /// Type 0 nodes set a value directly. Type 2 nodes are CPU speed: vendor 2 (offset 124) writes
     /// the speed into the current power scheme; when offset 76 is set, the scheme is written and
-    /// ben is also told 6 for mode 1 and 0 otherwise; in every other case it falls back to
+    /// WmiSetCpuThrottle is also told 6 for mode 1 and 0 otherwise; in every other case it falls back to
     /// DmSetCpuSpeedLevel.
     /// </summary>
     public static unsafe int DmSetDeviceValue(ePower_DM* self, DEVICE_NODE* pDeviceNode, uint Value, int SchemeIndex, int bOnAC)
@@ -1704,11 +1704,11 @@ internal partial class Module
                 
                 if (*(int*)((nint)pDeviceNode + 12) == 0)
                 {
-                    done = bea(*(int*)self, *(int*)((nint)pDeviceNode + 8), Value) ? 1 : 0;
+                    done = WmiSetDeviceValue(*(int*)self, *(int*)((nint)pDeviceNode + 8), Value) ? 1 : 0;
                     
                     if (done != 0)
                     {
-                        aun(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), (int)Value);
+                        DmNotifyWindows(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), (int)Value);
                     }
                     
                     result = done;
@@ -1723,7 +1723,7 @@ internal partial class Module
                         
                         if (done != 0)
                         {
-                            aun(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), (int)Value);
+                            DmNotifyWindows(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), (int)Value);
                         }
                         
                         result = done;
@@ -1736,16 +1736,16 @@ internal partial class Module
                         
                         if (Value == 1u)
                         {
-                            ben(*(int*)self, 6u);
+                            WmiSetCpuThrottle(*(int*)self, 6u);
                         }
                         else
                         {
-                            ben(*(int*)self, 0u);
+                            WmiSetCpuThrottle(*(int*)self, 0u);
                         }
                         
                         if (done != 0)
                         {
-                            aun(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), (int)Value);
+                            DmNotifyWindows(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), (int)Value);
                         }
                         
                         result = done;
@@ -1756,7 +1756,7 @@ internal partial class Module
                         
                         if (done != 0)
                         {
-                            aun(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), (int)Value);
+                            DmNotifyWindows(self, 2305u, (ushort)(*(ushort*)pDeviceNode & 65535), (int)Value);
                         }
                         
                         result = done;
@@ -1765,7 +1765,7 @@ internal partial class Module
             }
             else
             {
-                result = atq(self, pDeviceNode, Value, SchemeIndex, bOnAC);
+                result = DmStoreSchemeDeviceValue(self, pDeviceNode, Value, SchemeIndex, bOnAC);
             }
         }
         
@@ -1773,7 +1773,7 @@ internal partial class Module
     }
     
     /// <summary>
-    /// Levels 1 to 4 map to ben codes 3, 4, 6 and 0. Any other level, including 0, still sends 0
+    /// Levels 1 to 4 map to WmiSetCpuThrottle codes 3, 4, 6 and 0. Any other level, including 0, still sends 0
     /// but returns failure.
     /// </summary>
     public static unsafe int DmSetCpuSpeedLevel(ePower_DM* self, uint CpuSpeedLevel)
@@ -1786,35 +1786,35 @@ internal partial class Module
         {
             case 0:
             {
-                ben(*(int*)self, 3u);
+                WmiSetCpuThrottle(*(int*)self, 3u);
                 result = 1;
                 break;
             }
             
             case 1:
             {
-                ben(*(int*)self, 4u);
+                WmiSetCpuThrottle(*(int*)self, 4u);
                 result = 1;
                 break;
             }
             
             case 2:
             {
-                ben(*(int*)self, 6u);
+                WmiSetCpuThrottle(*(int*)self, 6u);
                 result = 1;
                 break;
             }
             
             case 3:
             {
-                ben(*(int*)self, 0u);
+                WmiSetCpuThrottle(*(int*)self, 0u);
                 result = 1;
                 break;
             }
             
             default:
             {
-                ben(*(int*)self, 0u);
+                WmiSetCpuThrottle(*(int*)self, 0u);
                 result = 0;
                 break;
             }
@@ -1842,10 +1842,10 @@ internal partial class Module
             case 7:
             case 10:
             {
-                if (DmSetDeviceEnabled(self, atv(self, EpmObject), (int)ObjectValue, -1, 0) != 0)
+                if (DmSetDeviceEnabled(self, DmFindDeviceNode(self, EpmObject), (int)ObjectValue, -1, 0) != 0)
                 {
-                    DmSetSchemeObject(self, *(int*)((nint)self + 100), aty(self, *(int*)((nint)self + 100)), EpmObject, ObjectValue);
-                    auv(self);
+                    DmSetSchemeObject(self, *(int*)((nint)self + 100), DmIsOnAC(self, *(int*)((nint)self + 100)), EpmObject, ObjectValue);
+                    RefreshPowerStatus(self);
                     result = 0;
                 }
                 
@@ -1854,10 +1854,10 @@ internal partial class Module
             
             case 1:
             {
-                if (DmSetDeviceEnabled(self, atv(self, EpmObject), (int)ObjectValue, -1, 0) != 0)
+                if (DmSetDeviceEnabled(self, DmFindDeviceNode(self, EpmObject), (int)ObjectValue, -1, 0) != 0)
                 {
-                    DmSetSchemeObject(self, *(int*)((nint)self + 100), aty(self, *(int*)((nint)self + 100)), EpmObject, ObjectValue);
-                    auv(self);
+                    DmSetSchemeObject(self, *(int*)((nint)self + 100), DmIsOnAC(self, *(int*)((nint)self + 100)), EpmObject, ObjectValue);
+                    RefreshPowerStatus(self);
                     result = 0;
                 }
                 
@@ -1867,10 +1867,10 @@ internal partial class Module
             case 22:
             case 30:
             {
-                if (DmSetDeviceValue(self, atv(self, EpmObject), ObjectValue, -1, 0) != 0)
+                if (DmSetDeviceValue(self, DmFindDeviceNode(self, EpmObject), ObjectValue, -1, 0) != 0)
                 {
-                    DmSetSchemeObject(self, *(int*)((nint)self + 100), aty(self, *(int*)((nint)self + 100)), EpmObject, ObjectValue);
-                    auv(self);
+                    DmSetSchemeObject(self, *(int*)((nint)self + 100), DmIsOnAC(self, *(int*)((nint)self + 100)), EpmObject, ObjectValue);
+                    RefreshPowerStatus(self);
                     result = 0;
                 }
                 
@@ -1900,7 +1900,7 @@ internal partial class Module
             case 7:
             case 10:
             {
-                if (DmSetDeviceEnabled(self, atv(self, EpmObject), (int)ObjectValue, SchemeIndex, bOnAC) == 0)
+                if (DmSetDeviceEnabled(self, DmFindDeviceNode(self, EpmObject), (int)ObjectValue, SchemeIndex, bOnAC) == 0)
                 {
                     result = 31;
                 }
@@ -1914,7 +1914,7 @@ internal partial class Module
             
             case 1:
             {
-                if (DmSetDeviceEnabled(self, atv(self, EpmObject), (int)ObjectValue, SchemeIndex, bOnAC) == 0)
+                if (DmSetDeviceEnabled(self, DmFindDeviceNode(self, EpmObject), (int)ObjectValue, SchemeIndex, bOnAC) == 0)
                 {
                     result = 31;
                 }
@@ -1929,7 +1929,7 @@ internal partial class Module
             case 22:
             case 30:
             {
-                if (DmSetDeviceValue(self, atv(self, EpmObject), ObjectValue, SchemeIndex, bOnAC) == 0)
+                if (DmSetDeviceValue(self, DmFindDeviceNode(self, EpmObject), ObjectValue, SchemeIndex, bOnAC) == 0)
                 {
                     result = 31;
                 }
@@ -1943,7 +1943,7 @@ internal partial class Module
             
             case 51:
             {
-                if (auh(self, SchemeIndex, ObjectValue) == 0)
+                if (DmCanStoreSchemeValue(self, SchemeIndex, ObjectValue) == 0)
                 {
                     result = 31;
                 }
@@ -1961,21 +1961,21 @@ internal partial class Module
     }
     
     /// <summary>
-    /// Reports a mismatch only when atz allows it and the current scheme differs from the one
-    /// stored for the present power source: offset 104 when offset 60 is set, otherwise 108. ati
+    /// Reports a mismatch only when DmCanSwitchBySource allows it and the current scheme differs from the one
+    /// stored for the present power source: offset 104 when offset 60 is set, otherwise 108. RefreshPowerStatus
     /// refreshes the state first.
     /// </summary>
     public static unsafe int DmIsSchemeMismatch(ePower_DM* self)
     {
         int result;
         
-        if (atz(self) == 0)
+        if (DmCanSwitchBySource(self) == 0)
         {
             result = 0;
         }
         else
         {
-            ati(self);
+            RefreshPowerStatus(self);
             result = 0;
             
             if (*(int*)((nint)self + 60) != 0)
@@ -1995,14 +1995,14 @@ internal partial class Module
     }
     
     /// <summary>
-    /// Switches to the scheme stored for whichever power source offset 60 selects; atz returning 0
+    /// Switches to the scheme stored for whichever power source offset 60 selects; DmCanSwitchBySource returning 0
     /// blocks the switch.
     /// </summary>
     public static unsafe int DmApplyPowerSourceScheme(ePower_DM* self)
     {
         int result;
         
-        if (atz(self) == 0)
+        if (DmCanSwitchBySource(self) == 0)
         {
             result = 0;
         }
@@ -2025,7 +2025,7 @@ internal partial class Module
     
     public static unsafe void DmClearWindowSet(ePower_DM* self)
     {
-        SetClear((std.dd*)((nint)self + 228));
+        SetClear((std._Tree*)((nint)self + 228));
     }
     
     /// <summary>
@@ -2037,7 +2037,7 @@ internal partial class Module
         
         while (true)
         {
-            auv(manager);
+            RefreshPowerStatus(manager);
             Sleep(5000u);
         }
     }
@@ -2051,7 +2051,7 @@ internal partial class Module
         int schemeIndex = *(int*)((nint)self + 100);
         *(int*)((nint)self + 88) = 1;
         DmActivateScheme(self, schemeIndex);
-        atf(self, schemeIndex);
+        DmApplySchemeDeviceValues(self, schemeIndex);
         
         if (*(int*)((nint)self + 56) != 0)
         {
@@ -2059,44 +2059,44 @@ internal partial class Module
             {
                 case 0:
                 {
-                    ate(self, 1);
+                    DmSetGraphicsMode(self, 1);
                     break;
                 }
                 
                 case 1:
                 {
-                    ate(self, 1);
+                    DmSetGraphicsMode(self, 1);
                     break;
                 }
                 
                 case 2:
                 {
-                    ate(self, 1);
+                    DmSetGraphicsMode(self, 1);
                     break;
                 }
                 
                 case 3:
                 {
-                    ate(self, 1);
+                    DmSetGraphicsMode(self, 1);
                     break;
                 }
                 
                 case 4:
                 {
-                    ate(self, 2);
+                    DmSetGraphicsMode(self, 2);
                     break;
                 }
                 
                 default:
                 {
-                    ate(self, 1);
+                    DmSetGraphicsMode(self, 1);
                     break;
                 }
             }
         }
         
-        auv(self);
-        aun(self, 2304u, 1u, schemeIndex);
+        RefreshPowerStatus(self);
+        DmNotifyWindows(self, 2304u, 1u, schemeIndex);
         *(int*)((nint)self + 88) = 0;
         
         int result = 1;
@@ -2106,7 +2106,7 @@ internal partial class Module
     
     /// <summary>
     /// The cached vendor is trusted only when it is 1 or 2; anything else is detected again through
-    /// bec and written back. A missing value makes ToString throw, so a fresh key is not handled
+    /// WmiGetProcessorVendor and written back. A missing value makes ToString throw, so a fresh key is not handled
     /// here.
     /// </summary>
     public static unsafe int DmLoadProcessorVendor(ePower_DM* self)
@@ -2117,7 +2117,7 @@ internal partial class Module
         
         if ((object)key == null)
         {
-            *(int*)((nint)self + 124) = bec(*(int*)self);
+            *(int*)((nint)self + 124) = WmiGetProcessorVendor(*(int*)self);
             result = 1;
         }
         else
@@ -2132,7 +2132,7 @@ internal partial class Module
             }
             else
             {
-                *(int*)((nint)self + 124) = bec(*(int*)self);
+                *(int*)((nint)self + 124) = WmiGetProcessorVendor(*(int*)self);
                 key.SetValue("ProcessorVendor", *(int*)((nint)self + 124));
                 key.Close();
                 result = 1;
@@ -2144,7 +2144,7 @@ internal partial class Module
     
     /// <summary>
     /// The stored range is accepted only when the minimum is 0 and the maximum is 9 or 15;
-    /// otherwise bef queries the hardware and the result is cached. Returns 0 only when that query
+    /// otherwise WmiGetBrightnessRange queries the hardware and the result is cached. Returns 0 only when that query
     /// fails.
     /// </summary>
     public static unsafe int DmLoadBrightnessRange(ePower_DM* self)
@@ -2158,7 +2158,7 @@ internal partial class Module
         
         if ((object)key == null)
         {
-            if (!bef(*(int*)self, (uint*)((nint)self + 80), (uint*)((nint)self + 84)))
+            if (!WmiGetBrightnessRange(*(int*)self, (uint*)((nint)self + 80), (uint*)((nint)self + 84)))
             {
                 result = 0;
             }
@@ -2179,7 +2179,7 @@ internal partial class Module
                 key.Close();
                 result = 1;
             }
-            else if (!bef(*(int*)self, (uint*)((nint)self + 80), (uint*)((nint)self + 84)))
+            else if (!WmiGetBrightnessRange(*(int*)self, (uint*)((nint)self + 80), (uint*)((nint)self + 84)))
             {
                 key.Close();
                 result = 0;
@@ -2201,7 +2201,7 @@ internal partial class Module
     /// <summary>
     /// Runs once. The flag is written before the defaults are applied, so a failure part-way
     /// through is not retried on the next start. Vendor 2 gets CPU object 90 defaults, and a
-    /// matching atd value gets brightness object 82 defaults per scheme.
+    /// matching DmGetPlatform value gets brightness object 82 defaults per scheme.
     /// </summary>
     public static unsafe int DmApplyFirstRunDefaults(ePower_DM* self)
     {
@@ -2234,17 +2234,17 @@ internal partial class Module
                 if (*(int*)((nint)self + 124) == 2)
                 {
                     cpuObject = 90;
-                    atq(self, atv(self, cpuObject), 3u, 0, 1);
-                    atq(self, atv(self, cpuObject), 2u, 4, 0);
+                    DmStoreSchemeDeviceValue(self, DmFindDeviceNode(self, cpuObject), 3u, 0, 1);
+                    DmStoreSchemeDeviceValue(self, DmFindDeviceNode(self, cpuObject), 2u, 4, 0);
                 }
                 
-                if (atd(self) == 851968)
+                if (DmGetPlatform(self) == 851968)
                 {
                     brightnessObject = 82;
-                    atq(self, atv(self, brightnessObject), 7u, 0, 1);
-                    atq(self, atv(self, brightnessObject), 15u, 1, 0);
-                    atq(self, atv(self, brightnessObject), 7u, 2, 0);
-                    atq(self, atv(self, brightnessObject), 7u, 3, 0);
+                    DmStoreSchemeDeviceValue(self, DmFindDeviceNode(self, brightnessObject), 7u, 0, 1);
+                    DmStoreSchemeDeviceValue(self, DmFindDeviceNode(self, brightnessObject), 15u, 1, 0);
+                    DmStoreSchemeDeviceValue(self, DmFindDeviceNode(self, brightnessObject), 7u, 2, 0);
+                    DmStoreSchemeDeviceValue(self, DmFindDeviceNode(self, brightnessObject), 7u, 3, 0);
                 }
                 
                 result = 1;
@@ -2254,34 +2254,34 @@ internal partial class Module
         return result;
     }
     
-    public static unsafe void StringDestruct(std.f* self)
+    public static unsafe void StringDestruct(std.basic_string* self)
     {
         StringTidy(self, true, 0u);
     }
     
-    public static unsafe sbyte* StringCStr(std.f* self)
+    public static unsafe sbyte* StringCStr(std.basic_string* self)
     {
         sbyte* text = StringConstPtr(self);
         return text;
     }
     
-    public static unsafe void SetTreeDestruct(std.dd* self)
+    public static unsafe void SetTreeDestruct(std._Tree* self)
     {
-        avw(self);
+        SetFreeAll(self);
     }
     
-    public static unsafe std.dd.iterator* SetBegin(std.dd* self, std.dd.iterator* iterator)
+    public static unsafe std._Tree.iterator* SetBegin(std._Tree* self, std._Tree.iterator* iterator)
     {
-        IteratorConstruct(iterator, (std.dh._Node*)*(int*)SetLeftmost(self));
-        std.dd.iterator* result = iterator;
+        IteratorConstruct(iterator, (std._Tree_nod._Node*)*(int*)SetLeftmost(self));
+        std._Tree.iterator* result = iterator;
         
         return result;
     }
     
-    public static unsafe std.dd.iterator* SetEnd(std.dd* self, std.dd.iterator* iterator)
+    public static unsafe std._Tree.iterator* SetEnd(std._Tree* self, std._Tree.iterator* iterator)
     {
-        IteratorConstruct(iterator, (std.dh._Node*)*(int*)((nint)self + 4));
-        std.dd.iterator* result = iterator;
+        IteratorConstruct(iterator, (std._Tree_nod._Node*)*(int*)((nint)self + 4));
+        std._Tree.iterator* result = iterator;
         
         return result;
     }
@@ -2290,38 +2290,38 @@ internal partial class Module
     /// Frees every node, then points the root, leftmost and rightmost links back at the head
     /// sentinel and zeroes the count, which is the same state SetInit produces.
     /// </summary>
-    public static unsafe void SetClear(std.dd* self)
+    public static unsafe void SetClear(std._Tree* self)
     {
-        SetEraseSubtree(self, (std.dh._Node*)*(int*)SetRoot(self));
+        SetEraseSubtree(self, (std._Tree_nod._Node*)*(int*)SetRoot(self));
         *(int*)SetRoot(self) = *(int*)((nint)self + 4);
         *(int*)((nint)self + 8) = 0;
         *(int*)SetLeftmost(self) = *(int*)((nint)self + 4);
         *(int*)SetRightmost(self) = *(int*)((nint)self + 4);
     }
     
-    public static unsafe std.dd.iterator* IteratorConstruct(std.dd.iterator* self)
+    public static unsafe std._Tree.iterator* IteratorConstruct(std._Tree.iterator* self)
     {
-        ConstIteratorConstruct((std.dd.const_iterator*)self);
+        ConstIteratorConstruct((std._Tree.const_iterator*)self);
         return self;
     }
     
-    public static unsafe HWND__** IteratorDereference(std.dd.iterator* self)
+    public static unsafe HWND__** IteratorDereference(std._Tree.iterator* self)
     {
-        HWND__** value = ConstIteratorDereference((std.dd.const_iterator*)self);
+        HWND__** value = ConstIteratorDereference((std._Tree.const_iterator*)self);
         return value;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool ConstIteratorNotEqual(std.dd.const_iterator* self, std.dd.const_iterator* _Right)
+    public static unsafe bool ConstIteratorNotEqual(std._Tree.const_iterator* self, std._Tree.const_iterator* _Right)
     {
         byte result = (byte)(!ConstIteratorEqual(self, _Right) ? 1 : 0);
         
         return result != 0;
     }
     
-    public static unsafe std.f* StringAssign(std.f* self, sbyte* _Ptr)
+    public static unsafe std.basic_string* StringAssign(std.basic_string* self, sbyte* _Ptr)
     {
-        std.f* result = aoz(self, _Ptr, StringLength(_Ptr));
+        std.basic_string* result = StringAssignChars(self, _Ptr, StringLength(_Ptr));
         return result;
     }
     
@@ -2329,63 +2329,63 @@ internal partial class Module
     /// Byte 17 of a node flags the sentinel head. Every tree walk stops there instead of at a null
     /// pointer.
     /// </summary>
-    public static unsafe sbyte* NodeIsNil(std.dh._Node* _Pnode)
+    public static unsafe sbyte* NodeIsNil(std._Tree_nod._Node* _Pnode)
     {
         nint address = (nint)_Pnode + 17;
         return (sbyte*)address;
     }
     
-    public static unsafe HWND__** NodeKey(std.dh._Node* _Pnode)
+    public static unsafe HWND__** NodeKey(std._Tree_nod._Node* _Pnode)
     {
         HWND__** key = KeyOf(NodeValue(_Pnode));
         return key;
     }
     
-    public static unsafe std.dh._Node** NodeLeft(std.dh._Node* _Pnode)
+    public static unsafe std._Tree_nod._Node** NodeLeft(std._Tree_nod._Node* _Pnode)
     {
-        std.dh._Node* address = _Pnode;
-        return (std.dh._Node**)address;
+        std._Tree_nod._Node* address = _Pnode;
+        return (std._Tree_nod._Node**)address;
     }
     
-    public static unsafe std.dh._Node** NodeRight(std.dh._Node* _Pnode)
+    public static unsafe std._Tree_nod._Node** NodeRight(std._Tree_nod._Node* _Pnode)
     {
         nint address = (nint)_Pnode + 8;
-        return (std.dh._Node**)address;
+        return (std._Tree_nod._Node**)address;
     }
     
     /// <summary>
     /// Recurses only down right children and loops down left ones, so the stack depth follows
     /// right-spine length instead of node count.
     /// </summary>
-    public static unsafe void SetEraseSubtree(std.dd* self, std.dh._Node* _Rootnode)
+    public static unsafe void SetEraseSubtree(std._Tree* self, std._Tree_nod._Node* _Rootnode)
     {
-        std.dh._Node* node = _Rootnode;
+        std._Tree_nod._Node* node = _Rootnode;
         
         while (*NodeIsNil(node) == 0)
         {
-            SetEraseSubtree(self, (std.dh._Node*)*(int*)NodeRight(node));
-            node = (std.dh._Node*)*(int*)NodeLeft(node);
-            NodeAllocatorDestroy((std.dl*)((nint)self + 1), _Rootnode);
-            NodeAllocatorDeallocate((std.dl*)((nint)self + 1), _Rootnode, 1u);
+            SetEraseSubtree(self, (std._Tree_nod._Node*)*(int*)NodeRight(node));
+            node = (std._Tree_nod._Node*)*(int*)NodeLeft(node);
+            NodeAllocatorDestroy((std.allocator_Node*)((nint)self + 1), _Rootnode);
+            NodeAllocatorDeallocate((std.allocator_Node*)((nint)self + 1), _Rootnode, 1u);
             _Rootnode = node;
         }
     }
     
-    public static unsafe std.dh._Node** SetLeftmost(std.dd* self)
+    public static unsafe std._Tree_nod._Node** SetLeftmost(std._Tree* self)
     {
-        std.dh._Node** leftmost = NodeLeft((std.dh._Node*)*(int*)((nint)self + 4));
+        std._Tree_nod._Node** leftmost = NodeLeft((std._Tree_nod._Node*)*(int*)((nint)self + 4));
         return leftmost;
     }
     
-    public static unsafe std.dh._Node** SetRightmost(std.dd* self)
+    public static unsafe std._Tree_nod._Node** SetRightmost(std._Tree* self)
     {
-        std.dh._Node** rightmost = NodeRight((std.dh._Node*)*(int*)((nint)self + 4));
+        std._Tree_nod._Node** rightmost = NodeRight((std._Tree_nod._Node*)*(int*)((nint)self + 4));
         return rightmost;
     }
     
-    public static unsafe std.dh._Node** SetRoot(std.dd* self)
+    public static unsafe std._Tree_nod._Node** SetRoot(std._Tree* self)
     {
-        std.dh._Node** root = NodeParent((std.dh._Node*)*(int*)((nint)self + 4));
+        std._Tree_nod._Node** root = NodeParent((std._Tree_nod._Node*)*(int*)((nint)self + 4));
         return root;
     }
     
@@ -2395,7 +2395,7 @@ internal partial class Module
         return key;
     }
     
-    public static unsafe std.df* NodeAllocatorConstruct(std.df* self)
+    public static unsafe std.allocator_HWND* NodeAllocatorConstruct(std.allocator_HWND* self)
     {
         return self;
     }
@@ -2405,97 +2405,97 @@ internal partial class Module
     /// smaller ones.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool HwndLess(std.dg* self, HWND__** _Left, HWND__** _Right)
+    public static unsafe bool HwndLess(std.less* self, HWND__** _Left, HWND__** _Right)
     {
         byte result = (byte)((uint)(*(int*)_Left) < (uint)(*(int*)_Right) ? 1 : 0);
         
         return result != 0;
     }
     
-    public static unsafe std.dd.iterator* IteratorConstruct(std.dd.iterator* self, std.dh._Node* _Pnode)
+    public static unsafe std._Tree.iterator* IteratorConstruct(std._Tree.iterator* self, std._Tree_nod._Node* _Pnode)
     {
-        ConstIteratorConstruct((std.dd.const_iterator*)self, _Pnode);
+        ConstIteratorConstruct((std._Tree.const_iterator*)self, _Pnode);
         return self;
     }
     
-    public static unsafe std.dd.iterator* IteratorIncrement(std.dd.iterator* self)
+    public static unsafe std._Tree.iterator* IteratorIncrement(std._Tree.iterator* self)
     {
-        ConstIteratorIncrement((std.dd.const_iterator*)self);
-        std.dd.iterator* result = self;
+        ConstIteratorIncrement((std._Tree.const_iterator*)self);
+        std._Tree.iterator* result = self;
         
         return result;
     }
     
-    public static unsafe std.dd.iterator* IteratorDecrement(std.dd.iterator* self)
+    public static unsafe std._Tree.iterator* IteratorDecrement(std._Tree.iterator* self)
     {
-        ConstIteratorDecrement((std.dd.const_iterator*)self);
-        std.dd.iterator* result = self;
+        ConstIteratorDecrement((std._Tree.const_iterator*)self);
+        std._Tree.iterator* result = self;
         
         return result;
     }
     
-    public static unsafe std.dd.const_iterator* ConstIteratorConstruct(std.dd.const_iterator* self)
+    public static unsafe std._Tree.const_iterator* ConstIteratorConstruct(std._Tree.const_iterator* self)
     {
         *(int*)self = 0;
         return self;
     }
     
-    public static unsafe HWND__** ConstIteratorDereference(std.dd.const_iterator* self)
+    public static unsafe HWND__** ConstIteratorDereference(std._Tree.const_iterator* self)
     {
-        HWND__** value = NodeValue((std.dh._Node*)*(int*)self);
+        HWND__** value = NodeValue((std._Tree_nod._Node*)*(int*)self);
         return value;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool ConstIteratorEqual(std.dd.const_iterator* self, std.dd.const_iterator* _Right)
+    public static unsafe bool ConstIteratorEqual(std._Tree.const_iterator* self, std._Tree.const_iterator* _Right)
     {
         byte result = (byte)(*(int*)self == *(int*)_Right ? 1 : 0);
         
         return result != 0;
     }
     
-    public static unsafe std.dh._Node* ConstIteratorNode(std.dd.const_iterator* self)
+    public static unsafe std._Tree_nod._Node* ConstIteratorNode(std._Tree.const_iterator* self)
     {
         int node = *(int*)self;
-        return (std.dh._Node*)node;
+        return (std._Tree_nod._Node*)node;
     }
     
-    public static unsafe sbyte* NodeColor(std.dh._Node* _Pnode)
+    public static unsafe sbyte* NodeColor(std._Tree_nod._Node* _Pnode)
     {
         nint address = (nint)_Pnode + 16;
         return (sbyte*)address;
     }
     
-    public static unsafe std.dh._Node** NodeParent(std.dh._Node* _Pnode)
+    public static unsafe std._Tree_nod._Node** NodeParent(std._Tree_nod._Node* _Pnode)
     {
         nint address = (nint)_Pnode + 4;
-        return (std.dh._Node**)address;
+        return (std._Tree_nod._Node**)address;
     }
     
-    public static unsafe HWND__** NodeValue(std.dh._Node* _Pnode)
+    public static unsafe HWND__** NodeValue(std._Tree_nod._Node* _Pnode)
     {
         nint address = (nint)_Pnode + 12;
         return (HWND__**)address;
     }
     
-    public static unsafe uint SetMaxSize(std.dd* self)
+    public static unsafe uint SetMaxSize(std._Tree* self)
     {
-        uint max = NodeAllocatorMaxSize((std.df*)((nint)self + 3));
+        uint max = NodeAllocatorMaxSize((std.allocator_HWND*)((nint)self + 3));
         return max;
     }
     
-    public static unsafe std.dd.iterator* SetLowerBound(std.dd* self, std.dd.iterator* iterator, HWND__** _Keyval)
+    public static unsafe std._Tree.iterator* SetLowerBound(std._Tree* self, std._Tree.iterator* iterator, HWND__** _Keyval)
     {
         IteratorConstruct(iterator, SetLowerBoundNode(self, _Keyval));
-        std.dd.iterator* result = iterator;
+        std._Tree.iterator* result = iterator;
         
         return result;
     }
     
-    public static unsafe std.dd.iterator* SetUpperBound(std.dd* self, std.dd.iterator* iterator, HWND__** _Keyval)
+    public static unsafe std._Tree.iterator* SetUpperBound(std._Tree* self, std._Tree.iterator* iterator, HWND__** _Keyval)
     {
         IteratorConstruct(iterator, SetUpperBoundNode(self, _Keyval));
-        std.dd.iterator* result = iterator;
+        std._Tree.iterator* result = iterator;
         
         return result;
     }
@@ -2504,10 +2504,10 @@ internal partial class Module
     /// Creates the sentinel head whose parent is the root and whose left and right links are the
     /// leftmost and rightmost nodes. An empty set has all three pointing back at the head.
     /// </summary>
-    public static unsafe void SetInit(std.dd* self)
+    public static unsafe void SetInit(std._Tree* self)
     {
-        *(int*)((nint)self + 4) = (int)awp(self);
-        *NodeIsNil((std.dh._Node*)*(int*)((nint)self + 4)) = 1;
+        *(int*)((nint)self + 4) = (int)SetAllocateHead(self);
+        *NodeIsNil((std._Tree_nod._Node*)*(int*)((nint)self + 4)) = 1;
         *(int*)SetRoot(self) = *(int*)((nint)self + 4);
         *(int*)SetLeftmost(self) = *(int*)((nint)self + 4);
         *(int*)SetRightmost(self) = *(int*)((nint)self + 4);
@@ -2519,27 +2519,27 @@ internal partial class Module
     /// before the pivot is hooked into the parent (or becomes the root) so that no reference is
     /// lost.
     /// </summary>
-    public static unsafe void SetRotateLeft(std.dd* self, std.dh._Node* _Wherenode)
+    public static unsafe void SetRotateLeft(std._Tree* self, std._Tree_nod._Node* _Wherenode)
     {
-        std.dh._Node* pivot = (std.dh._Node*)*(int*)NodeRight(_Wherenode);
+        std._Tree_nod._Node* pivot = (std._Tree_nod._Node*)*(int*)NodeRight(_Wherenode);
         *(int*)NodeRight(_Wherenode) = *(int*)NodeLeft(pivot);
         
-        if (*NodeIsNil((std.dh._Node*)*(int*)NodeLeft(pivot)) == 0)
+        if (*NodeIsNil((std._Tree_nod._Node*)*(int*)NodeLeft(pivot)) == 0)
         {
-            *(int*)NodeParent((std.dh._Node*)*(int*)NodeLeft(pivot)) = (int)_Wherenode;
+            *(int*)NodeParent((std._Tree_nod._Node*)*(int*)NodeLeft(pivot)) = (int)_Wherenode;
         }
         
         *(int*)NodeParent(pivot) = *(int*)NodeParent(_Wherenode);
         
         if ((int)_Wherenode != *(int*)SetRoot(self))
         {
-            if ((int)_Wherenode != *(int*)NodeLeft((std.dh._Node*)*(int*)NodeParent(_Wherenode)))
+            if ((int)_Wherenode != *(int*)NodeLeft((std._Tree_nod._Node*)*(int*)NodeParent(_Wherenode)))
             {
-                *(int*)NodeRight((std.dh._Node*)*(int*)NodeParent(_Wherenode)) = (int)pivot;
+                *(int*)NodeRight((std._Tree_nod._Node*)*(int*)NodeParent(_Wherenode)) = (int)pivot;
             }
             else
             {
-                *(int*)NodeLeft((std.dh._Node*)*(int*)NodeParent(_Wherenode)) = (int)pivot;
+                *(int*)NodeLeft((std._Tree_nod._Node*)*(int*)NodeParent(_Wherenode)) = (int)pivot;
             }
         }
         else
@@ -2554,27 +2554,27 @@ internal partial class Module
     /// <summary>
     /// Mirror image of SetRotateLeft, using the pivot's right subtree.
     /// </summary>
-    public static unsafe void SetRotateRight(std.dd* self, std.dh._Node* _Wherenode)
+    public static unsafe void SetRotateRight(std._Tree* self, std._Tree_nod._Node* _Wherenode)
     {
-        std.dh._Node* pivot = (std.dh._Node*)*(int*)NodeLeft(_Wherenode);
+        std._Tree_nod._Node* pivot = (std._Tree_nod._Node*)*(int*)NodeLeft(_Wherenode);
         *(int*)NodeLeft(_Wherenode) = *(int*)NodeRight(pivot);
         
-        if (*NodeIsNil((std.dh._Node*)*(int*)NodeRight(pivot)) == 0)
+        if (*NodeIsNil((std._Tree_nod._Node*)*(int*)NodeRight(pivot)) == 0)
         {
-            *(int*)NodeParent((std.dh._Node*)*(int*)NodeRight(pivot)) = (int)_Wherenode;
+            *(int*)NodeParent((std._Tree_nod._Node*)*(int*)NodeRight(pivot)) = (int)_Wherenode;
         }
         
         *(int*)NodeParent(pivot) = *(int*)NodeParent(_Wherenode);
         
         if ((int)_Wherenode != *(int*)SetRoot(self))
         {
-            if ((int)_Wherenode != *(int*)NodeRight((std.dh._Node*)*(int*)NodeParent(_Wherenode)))
+            if ((int)_Wherenode != *(int*)NodeRight((std._Tree_nod._Node*)*(int*)NodeParent(_Wherenode)))
             {
-                *(int*)NodeLeft((std.dh._Node*)*(int*)NodeParent(_Wherenode)) = (int)pivot;
+                *(int*)NodeLeft((std._Tree_nod._Node*)*(int*)NodeParent(_Wherenode)) = (int)pivot;
             }
             else
             {
-                *(int*)NodeRight((std.dh._Node*)*(int*)NodeParent(_Wherenode)) = (int)pivot;
+                *(int*)NodeRight((std._Tree_nod._Node*)*(int*)NodeParent(_Wherenode)) = (int)pivot;
             }
         }
         else
@@ -2586,50 +2586,50 @@ internal partial class Module
         *(int*)NodeParent(_Wherenode) = (int)pivot;
     }
     
-    public static unsafe std.df* NodeAllocatorConstruct(std.df* self, std.df* other)
+    public static unsafe std.allocator_HWND* NodeAllocatorConstruct(std.allocator_HWND* self, std.allocator_HWND* other)
     {
         return self;
     }
     
-    public static unsafe void NodeAllocatorDeallocate(std.dl* self, std.dh._Node* _Ptr, uint count)
+    public static unsafe void NodeAllocatorDeallocate(std.allocator_Node* self, std._Tree_nod._Node* _Ptr, uint count)
     {
         delete(_Ptr);
     }
     
-    public static unsafe void NodeAllocatorDestroy(std.dl* self, std.dh._Node* _Ptr)
+    public static unsafe void NodeAllocatorDestroy(std.allocator_Node* self, std._Tree_nod._Node* _Ptr)
     {
         DestroyNode(_Ptr);
     }
     
-    public static unsafe void NodePtrAllocatorDestroy(std.dm* self, std.dh._Node** _Ptr)
+    public static unsafe void NodePtrAllocatorDestroy(std.allocator_Nodeptr* self, std._Tree_nod._Node** _Ptr)
     {
         DestroyNodePtr(_Ptr);
     }
     
-    public static unsafe std.dd.const_iterator* ConstIteratorConstruct(std.dd.const_iterator* self, std.dh._Node* _Pnode)
+    public static unsafe std._Tree.const_iterator* ConstIteratorConstruct(std._Tree.const_iterator* self, std._Tree_nod._Node* _Pnode)
     {
         *(int*)self = (int)_Pnode;
         return self;
     }
     
-    public static unsafe std.dd.const_iterator* ConstIteratorIncrement(std.dd.const_iterator* self)
+    public static unsafe std._Tree.const_iterator* ConstIteratorIncrement(std._Tree.const_iterator* self)
     {
         ConstIteratorInc(self);
-        std.dd.const_iterator* result = self;
+        std._Tree.const_iterator* result = self;
         
         return result;
     }
     
-    public static unsafe std.dd.const_iterator* ConstIteratorDecrement(std.dd.const_iterator* self)
+    public static unsafe std._Tree.const_iterator* ConstIteratorDecrement(std._Tree.const_iterator* self)
     {
         ConstIteratorDec(self);
-        std.dd.const_iterator* result = self;
+        std._Tree.const_iterator* result = self;
         
         return result;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool StringInside(std.f* self, sbyte* _Ptr)
+    public static unsafe bool StringInside(std.basic_string* self, sbyte* _Ptr)
     {
         int inside;
         
@@ -2645,7 +2645,7 @@ internal partial class Module
         return inside != 0;
     }
     
-    public static unsafe std.o* AllocatorConstruct(std.o* self)
+    public static unsafe std.allocator_char* AllocatorConstruct(std.allocator_char* self)
     {
         return self;
     }
@@ -2654,48 +2654,48 @@ internal partial class Module
     /// Returns the first node whose key is not less than the key, or the head when every key is
     /// smaller.
     /// </summary>
-    public static unsafe std.dh._Node* SetLowerBoundNode(std.dd* self, HWND__** _Keyval)
+    public static unsafe std._Tree_nod._Node* SetLowerBoundNode(std._Tree* self, HWND__** _Keyval)
     {
-        std.dh._Node* node = (std.dh._Node*)*(int*)SetRootPointer(self);
-        std.dh._Node* bound = (std.dh._Node*)*(int*)((nint)self + 4);
+        std._Tree_nod._Node* node = (std._Tree_nod._Node*)*(int*)SetRootPointer(self);
+        std._Tree_nod._Node* bound = (std._Tree_nod._Node*)*(int*)((nint)self + 4);
         
         while (*NodeIsNil(node) == 0)
         {
-            if (HwndLess((std.dg*)self, NodeKey(node), _Keyval))
+            if (HwndLess((std.less*)self, NodeKey(node), _Keyval))
             {
-                node = (std.dh._Node*)*(int*)NodeRight(node);
+                node = (std._Tree_nod._Node*)*(int*)NodeRight(node);
             }
             else
             {
                 bound = node;
-                node = (std.dh._Node*)*(int*)NodeLeft(node);
+                node = (std._Tree_nod._Node*)*(int*)NodeLeft(node);
             }
         }
         
-        std.dh._Node* result = bound;
+        std._Tree_nod._Node* result = bound;
         return result;
     }
     
-    public static unsafe std.dh._Node* SetMax(std.dh._Node* _Pnode)
+    public static unsafe std._Tree_nod._Node* SetMax(std._Tree_nod._Node* _Pnode)
     {
-        while (*NodeIsNil((std.dh._Node*)*(int*)NodeRight(_Pnode)) == 0)
+        while (*NodeIsNil((std._Tree_nod._Node*)*(int*)NodeRight(_Pnode)) == 0)
         {
-            _Pnode = (std.dh._Node*)*(int*)NodeRight(_Pnode);
+            _Pnode = (std._Tree_nod._Node*)*(int*)NodeRight(_Pnode);
         }
         
-        std.dh._Node* result = _Pnode;
+        std._Tree_nod._Node* result = _Pnode;
         
         return result;
     }
     
-    public static unsafe std.dh._Node* SetMin(std.dh._Node* _Pnode)
+    public static unsafe std._Tree_nod._Node* SetMin(std._Tree_nod._Node* _Pnode)
     {
-        while (*NodeIsNil((std.dh._Node*)*(int*)NodeLeft(_Pnode)) == 0)
+        while (*NodeIsNil((std._Tree_nod._Node*)*(int*)NodeLeft(_Pnode)) == 0)
         {
-            _Pnode = (std.dh._Node*)*(int*)NodeLeft(_Pnode);
+            _Pnode = (std._Tree_nod._Node*)*(int*)NodeLeft(_Pnode);
         }
         
-        std.dh._Node* result = _Pnode;
+        std._Tree_nod._Node* result = _Pnode;
         
         return result;
     }
@@ -2703,29 +2703,29 @@ internal partial class Module
     /// <summary>
     /// Returns the first node whose key is strictly greater than the key, or the head when none is.
     /// </summary>
-    public static unsafe std.dh._Node* SetUpperBoundNode(std.dd* self, HWND__** _Keyval)
+    public static unsafe std._Tree_nod._Node* SetUpperBoundNode(std._Tree* self, HWND__** _Keyval)
     {
-        std.dh._Node* node = (std.dh._Node*)*(int*)SetRootPointer(self);
-        std.dh._Node* bound = (std.dh._Node*)*(int*)((nint)self + 4);
+        std._Tree_nod._Node* node = (std._Tree_nod._Node*)*(int*)SetRootPointer(self);
+        std._Tree_nod._Node* bound = (std._Tree_nod._Node*)*(int*)((nint)self + 4);
         
         while (*NodeIsNil(node) == 0)
         {
-            if (HwndLess((std.dg*)self, _Keyval, NodeKey(node)))
+            if (HwndLess((std.less*)self, _Keyval, NodeKey(node)))
             {
                 bound = node;
-                node = (std.dh._Node*)*(int*)NodeLeft(node);
+                node = (std._Tree_nod._Node*)*(int*)NodeLeft(node);
             }
             else
             {
-                node = (std.dh._Node*)*(int*)NodeRight(node);
+                node = (std._Tree_nod._Node*)*(int*)NodeRight(node);
             }
         }
         
-        std.dh._Node* result = bound;
+        std._Tree_nod._Node* result = bound;
         return result;
     }
     
-    public static unsafe uint NodeAllocatorMaxSize(std.df* self)
+    public static unsafe uint NodeAllocatorMaxSize(std.allocator_HWND* self)
     {
         uint count = 1073741823u;
         uint result;
@@ -2742,9 +2742,9 @@ internal partial class Module
         return result;
     }
     
-    public static unsafe std.dh._Node* NodeAllocatorAllocate(std.dl* self, uint _Count)
+    public static unsafe std._Tree_nod._Node* NodeAllocatorAllocate(std.allocator_Node* self, uint _Count)
     {
-        std.dh._Node* nodes = AllocateNodes(_Count, null);
+        std._Tree_nod._Node* nodes = AllocateNodes(_Count, null);
         return nodes;
     }
     
@@ -2753,23 +2753,23 @@ internal partial class Module
     /// until it arrives from a right child; at the first node it stops rather than moving onto the
     /// head.
     /// </summary>
-    public static unsafe void ConstIteratorDec(std.dd.const_iterator* self)
+    public static unsafe void ConstIteratorDec(std._Tree.const_iterator* self)
     {
         if (*NodeIsNil(ConstIteratorNode(self)) != 0)
         {
             *(int*)self = *(int*)NodeRight(ConstIteratorNode(self));
         }
-        else if (*NodeIsNil((std.dh._Node*)*(int*)NodeLeft(ConstIteratorNode(self))) == 0)
+        else if (*NodeIsNil((std._Tree_nod._Node*)*(int*)NodeLeft(ConstIteratorNode(self))) == 0)
         {
-            *(int*)self = (int)SetMax((std.dh._Node*)*(int*)NodeLeft(ConstIteratorNode(self)));
+            *(int*)self = (int)SetMax((std._Tree_nod._Node*)*(int*)NodeLeft(ConstIteratorNode(self)));
         }
         else
         {
-            std.dh._Node* parent;
+            std._Tree_nod._Node* parent;
             
             while (true)
             {
-                parent = (std.dh._Node*)*(int*)NodeParent(ConstIteratorNode(self));
+                parent = (std._Tree_nod._Node*)*(int*)NodeParent(ConstIteratorNode(self));
                 
                 if (*NodeIsNil(parent) != 0)
                 {
@@ -2795,21 +2795,21 @@ internal partial class Module
     /// Incrementing the head is a no-op. With no right subtree, it climbs until it arrives from a
     /// left child, and past the last node it ends on the head.
     /// </summary>
-    public static unsafe void ConstIteratorInc(std.dd.const_iterator* self)
+    public static unsafe void ConstIteratorInc(std._Tree.const_iterator* self)
     {
         if (*NodeIsNil(ConstIteratorNode(self)) == 0)
         {
-            if (*NodeIsNil((std.dh._Node*)*(int*)NodeRight(ConstIteratorNode(self))) == 0)
+            if (*NodeIsNil((std._Tree_nod._Node*)*(int*)NodeRight(ConstIteratorNode(self))) == 0)
             {
-                *(int*)self = (int)SetMin((std.dh._Node*)*(int*)NodeRight(ConstIteratorNode(self)));
+                *(int*)self = (int)SetMin((std._Tree_nod._Node*)*(int*)NodeRight(ConstIteratorNode(self)));
             }
             else
             {
-                std.dh._Node* parent;
+                std._Tree_nod._Node* parent;
                 
                 while (true)
                 {
-                    parent = (std.dh._Node*)*(int*)NodeParent(ConstIteratorNode(self));
+                    parent = (std._Tree_nod._Node*)*(int*)NodeParent(ConstIteratorNode(self));
                     
                     if (*NodeIsNil(parent) != 0)
                     {
@@ -2832,7 +2832,7 @@ internal partial class Module
     /// <summary>
     /// New nodes are never the sentinel, so the is-nil byte always starts at 0.
     /// </summary>
-    public static unsafe std.dh._Node* NodeConstruct(std.dh._Node* self, std.dh._Node* _Larg, std.dh._Node* _Parg, std.dh._Node* _Rarg, HWND__** _Val, sbyte _Carg)
+    public static unsafe std._Tree_nod._Node* NodeConstruct(std._Tree_nod._Node* self, std._Tree_nod._Node* _Larg, std._Tree_nod._Node* _Parg, std._Tree_nod._Node* _Rarg, HWND__** _Val, sbyte _Carg)
     {
         *(int*)self = (int)_Larg;
         *(int*)((nint)self + 4) = (int)_Parg;
@@ -2844,25 +2844,25 @@ internal partial class Module
         return self;
     }
     
-    public static unsafe std.dh._Node** SetRootPointer(std.dd* self)
+    public static unsafe std._Tree_nod._Node** SetRootPointer(std._Tree* self)
     {
-        std.dh._Node** root = NodeParent((std.dh._Node*)*(int*)((nint)self + 4));
+        std._Tree_nod._Node** root = NodeParent((std._Tree_nod._Node*)*(int*)((nint)self + 4));
         return root;
     }
     
-    public static unsafe std.dh* TreeValConstruct(std.dh* self, std.dg* _Parg, std.df* _Al)
+    public static unsafe std._Tree_nod* TreeValConstruct(std._Tree_nod* self, std.less* _Parg, std.allocator_HWND* _Al)
     {
-        CompareHolderConstruct((std.dp*)self, *_Parg);
-        NodeAllocatorCopyConstruct((std.dl*)((nint)self + 1), _Al);
+        CompareHolderConstruct((std._Tset_traits*)self, *_Parg);
+        NodeAllocatorCopyConstruct((std.allocator_Node*)((nint)self + 1), _Al);
         return self;
     }
     
-    public static unsafe void NodePtrConstructAt(std.dm* self, std.dh._Node** _Ptr, std.dh._Node** _Val)
+    public static unsafe void NodePtrConstructAt(std.allocator_Nodeptr* self, std._Tree_nod._Node** _Ptr, std._Tree_nod._Node** _Val)
     {
         ConstructNodePtr(_Ptr, _Val);
     }
     
-    public static unsafe std.dp* CompareHolderConstruct(std.dp* self, std.dg _Parg)
+    public static unsafe std._Tset_traits* CompareHolderConstruct(std._Tset_traits* self, std.less _Parg)
     {
         return self;
     }
@@ -2874,15 +2874,15 @@ internal partial class Module
         *_Right = temp;
     }
     
-    public static unsafe void DestroyNode(std.dh._Node* _Ptr)
+    public static unsafe void DestroyNode(std._Tree_nod._Node* _Ptr)
     {
     }
     
-    public static unsafe void DestroyNodePtr(std.dh._Node** _Ptr)
+    public static unsafe void DestroyNodePtr(std._Tree_nod._Node** _Ptr)
     {
     }
     
-    public static unsafe std.dm* NodePtrAllocatorCopyConstruct(std.dm* self, std.df* other)
+    public static unsafe std.allocator_Nodeptr* NodePtrAllocatorCopyConstruct(std.allocator_Nodeptr* self, std.allocator_HWND* other)
     {
         return self;
     }
@@ -2890,14 +2890,14 @@ internal partial class Module
     /// <summary>
     /// Each node is 20 bytes: three links, the value, a colour byte and the is-nil byte.
     /// </summary>
-    public static unsafe std.dh._Node* AllocateNodes(uint _Count, std.dh._Node* hint)
+    public static unsafe std._Tree_nod._Node* AllocateNodes(uint _Count, std._Tree_nod._Node* hint)
     {
         void* nodes = @new(_Count * 20u);
         
-        return (std.dh._Node*)nodes;
+        return (std._Tree_nod._Node*)nodes;
     }
     
-    public static unsafe std.dl* NodeAllocatorCopyConstruct(std.dl* self, std.df* other)
+    public static unsafe std.allocator_Node* NodeAllocatorCopyConstruct(std.allocator_Node* self, std.allocator_HWND* other)
     {
         return self;
     }
@@ -2905,9 +2905,9 @@ internal partial class Module
     /// <summary>
     /// Placement-constructs a pointer in caller storage; nothing is allocated.
     /// </summary>
-    public static unsafe void ConstructNodePtr(std.dh._Node** _Ptr, std.dh._Node** _Val)
+    public static unsafe void ConstructNodePtr(std._Tree_nod._Node** _Ptr, std._Tree_nod._Node** _Val)
     {
-        std.dh._Node** slot = (std.dh._Node**)@new(4u, _Ptr);
+        std._Tree_nod._Node** slot = (std._Tree_nod._Node**)@new(4u, _Ptr);
         
         if (slot != null)
         {
@@ -2915,7 +2915,7 @@ internal partial class Module
         }
     }
     
-    public static unsafe std.bidirectional_iterator_tag* IteratorCategory(std.bidirectional_iterator_tag* self, std.dd.iterator* iterator)
+    public static unsafe std.bidirectional_iterator_tag* IteratorCategory(std.bidirectional_iterator_tag* self, std._Tree.iterator* iterator)
     {
         std.bidirectional_iterator_tag* result = self;
         return result;
@@ -3686,19 +3686,19 @@ internal partial class Module
             hr = error;
         }
         
-        aqo((int)hr);
+        AtlThrow((int)hr);
     }
     
     /// <summary>
     /// Picks the Win9x or NT variant once and publishes it into the thunk slot atomically, so
-    /// racing callers all store a valid function. Bit 0 of adf records that the platform check ran;
-    /// ade holds its result.
+    /// racing callers all store a valid function. Bit 0 of platformFlags records that the platform check ran;
+    /// isWin9xPlatform holds its result.
     /// </summary>
     public static unsafe void SelectPlatformThunk(void** ppThunk, void* pfnWin9x, void* pfnNT)
     {
-        if ((adf & 1u) == 0u)
+        if ((platformFlags & 1u) == 0u)
         {
-            adf = adf | 1u;
+            platformFlags = platformFlags | 1u;
             int isWin9x;
             
             // GetVersion sets the high bit only on the Win9x family, so a clear bit selects the NT
@@ -3712,12 +3712,12 @@ internal partial class Module
                 isWin9x = 1;
             }
             
-            ade = isWin9x != 0;
+            isWin9xPlatform = isWin9x != 0;
         }
         
         void* function = pfnNT;
         
-        if (ade)
+        if (isWin9xPlatform)
         {
             function = pfnWin9x;
         }
@@ -3778,7 +3778,7 @@ internal partial class Module
         return self;
     }
     
-    public static unsafe ATL.am* TempBufferConstruct(ATL.am* self)
+    public static unsafe ATL.CTempBuffer* TempBufferConstruct(ATL.CTempBuffer* self)
     {
         *(int*)self = 0;
         return self;
@@ -3787,7 +3787,7 @@ internal partial class Module
     /// <summary>
     /// The buffer is freed only when it points somewhere other than the inline storage at offset 4.
     /// </summary>
-    public static unsafe void TempBufferDestruct(ATL.am* self)
+    public static unsafe void TempBufferDestruct(ATL.CTempBuffer* self)
     {
         if (*(int*)self != (nint)self + 4)
         {
@@ -3795,27 +3795,27 @@ internal partial class Module
         }
     }
     
-    public static unsafe sbyte* TempBufferGet(ATL.am* self)
+    public static unsafe sbyte* TempBufferGet(ATL.CTempBuffer* self)
     {
         int buffer = *(int*)self;
         
         return (sbyte*)buffer;
     }
     
-    public static unsafe sbyte* TempBufferAllocate(ATL.am* self, uint nElements)
+    public static unsafe sbyte* TempBufferAllocate(ATL.CTempBuffer* self, uint nElements)
     {
         sbyte* buffer = TempBufferAllocateBytes(self, nElements);
         return buffer;
     }
     
-    public static unsafe ATL.eb* W2AConstruct(ATL.eb* self, ushort* psz)
+    public static unsafe ATL.CW2A* W2AConstruct(ATL.CW2A* self, ushort* psz)
     {
         *(int*)self = (int)((nint)self + 4);
         W2AInit(self, psz, GetThreadCodePage());
         return self;
     }
     
-    public static unsafe void W2ADestruct(ATL.eb* self)
+    public static unsafe void W2ADestruct(ATL.CW2A* self)
     {
         if (*(int*)self != (nint)self + 4)
         {
@@ -3823,7 +3823,7 @@ internal partial class Module
         }
     }
     
-    public static unsafe sbyte* W2AGet(ATL.eb* self)
+    public static unsafe sbyte* W2AGet(ATL.CW2A* self)
     {
         int buffer = *(int*)self;
         
@@ -3834,7 +3834,7 @@ internal partial class Module
     /// Requests of 128 bytes or less use the inline storage; larger ones go to the heap, and a
     /// failed allocation raises out-of-memory.
     /// </summary>
-    public static unsafe sbyte* TempBufferAllocateBytes(ATL.am* self, uint nBytes)
+    public static unsafe sbyte* TempBufferAllocateBytes(ATL.CTempBuffer* self, uint nBytes)
     {
         if (nBytes > 128u)
         {
@@ -3850,7 +3850,7 @@ internal partial class Module
         return (sbyte*)buffer;
     }
     
-    public static unsafe void TempBufferFreeHeap(ATL.am* self)
+    public static unsafe void TempBufferFreeHeap(ATL.CTempBuffer* self)
     {
         AtlFree((void*)*(int*)self);
     }
@@ -3860,7 +3860,7 @@ internal partial class Module
     /// fits. For example, 100 characters give 202 bytes, which exceeds 128 and moves the buffer to
     /// the heap. A null input yields a null result.
     /// </summary>
-    public static unsafe void W2AInit(ATL.eb* self, ushort* psz, uint nCodePage)
+    public static unsafe void W2AInit(ATL.CW2A* self, ushort* psz, uint nCodePage)
     {
         if (psz == null)
         {
@@ -3878,7 +3878,7 @@ internal partial class Module
                 
                 if (*(int*)self == 0)
                 {
-                    aqo(-2147024882);
+                    AtlThrow(-2147024882);
                 }
             }
             
@@ -3895,13 +3895,13 @@ internal partial class Module
         return (void*)data;
     }
     
-    public static unsafe void TempBufferAllocateHeap(ATL.am* self, uint nBytes)
+    public static unsafe void TempBufferAllocateHeap(ATL.CTempBuffer* self, uint nBytes)
     {
         sbyte* buffer = (sbyte*)AtlMalloc(nBytes);
         
         if (buffer == null)
         {
-            aqo(-2147024882);
+            AtlThrow(-2147024882);
         }
         
         *(int*)self = (int)buffer;
@@ -3923,7 +3923,7 @@ internal partial class Module
     }
     
     /// <summary>
-    /// Offset 8 takes precedence over offset 144, and bcb is the fallback. Only a result of exactly
+    /// Offset 8 takes precedence over offset 144, and VgaResetMode is the fallback. Only a result of exactly
     /// 1 counts as success.
     /// </summary>
     public static unsafe int VgaApply(VGA* self)
@@ -3932,7 +3932,7 @@ internal partial class Module
         
         if (*(int*)((nint)self + 8) != 0)
         {
-            if (bcc(self) == 1)
+            if (VgaChangeMode(self) == 1)
             {
                 result = 1;
             }
@@ -3943,7 +3943,7 @@ internal partial class Module
         }
         else if (*(int*)((nint)self + 144) != 0)
         {
-            if (bcd(self) == 1)
+            if (VgaChangeDeviceMode(self) == 1)
             {
                 result = 1;
             }
@@ -3952,7 +3952,7 @@ internal partial class Module
                 result = 0;
             }
         }
-        else if (bcb(self) == 1)
+        else if (VgaResetMode(self) == 1)
         {
             result = 1;
         }
@@ -4013,7 +4013,7 @@ internal partial class Module
     {
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 1;
-        *(int*)self = (int)bgx(s);
+        *(int*)self = (int)ConvertStringToBSTR(s);
         
         return self;
     }
@@ -4088,7 +4088,7 @@ internal partial class Module
         
         if (*(int*)((nint)self + 4) != 0)
         {
-            bgo((void*)*(int*)((nint)self + 4));
+            DeleteArray((void*)*(int*)((nint)self + 4));
         }
     }
     
@@ -4133,7 +4133,7 @@ internal partial class Module
     /// </summary>
     public static unsafe int WmiConnect(WMI* self)
     {
-        *(int*)((nint)self + 80) = bds(self, 1);
+        *(int*)((nint)self + 80) = WmiConnectServer(self, 1);
         int result;
         
         if (*(int*)((nint)self + 80) < 0)
@@ -4149,7 +4149,7 @@ internal partial class Module
         }
         else
         {
-            *(int*)((nint)self + 80) = bdq(self);
+            *(int*)((nint)self + 80) = WmiGetObject(self);
             
             if (*(int*)((nint)self + 80) < 0)
             {
@@ -4197,7 +4197,7 @@ internal partial class Module
     
     public static unsafe void* EventSinkDelete(EventSink* self, uint flags)
     {
-        bdd(self);
+        EventSinkDestruct(self);
         
         if ((flags & 1u) != 0u)
         {
@@ -4250,7 +4250,7 @@ internal partial class Module
     
     public static unsafe void* SchemeSinkDelete(SchemeSink* self, uint flags)
     {
-        bcz(self);
+        SchemeSinkDestruct(self);
         
         if ((flags & 1u) != 0u)
         {
@@ -4268,22 +4268,22 @@ internal partial class Module
         return result;
     }
     
-    public static unsafe ATL.ga* CStringConstruct(ATL.ga* self)
+    public static unsafe ATL.CString* CStringConstruct(ATL.CString* self)
     {
-        bfr((ATL.gb*)self, bfx());
+        CStringAttachNil((ATL.CSimpleString*)self, GetNilString());
         return self;
     }
     
-    public static unsafe void CStringDestruct(ATL.ga* self)
+    public static unsafe void CStringDestruct(ATL.CString* self)
     {
-        CStringBaseDestruct((ATL.gb*)self);
+        CStringBaseDestruct((ATL.CSimpleString*)self);
     }
     
     /// <summary>
     /// A null or empty source empties the string. Otherwise the ANSI length is measured first,
     /// excluding the terminator, so the buffer is sized exactly.
     /// </summary>
-    public static unsafe ATL.ga* CStringAssignWide(ATL.ga* self, ushort* pszSrc)
+    public static unsafe ATL.CString* CStringAssignWide(ATL.CString* self, ushort* pszSrc)
     {
         int length;
         
@@ -4300,55 +4300,55 @@ internal partial class Module
         
         if (destLength > 0)
         {
-            sbyte* buffer = CStringGetBuffer((ATL.gb*)self, destLength);
+            sbyte* buffer = CStringGetBuffer((ATL.CSimpleString*)self, destLength);
             WideToAnsi(buffer, destLength, pszSrc, -1);
-            CStringReleaseBuffer((ATL.gb*)self, destLength);
+            CStringReleaseBuffer((ATL.CSimpleString*)self, destLength);
         }
         else
         {
-            bft((ATL.gb*)self);
+            CStringEmpty((ATL.CSimpleString*)self);
         }
         
-        ATL.ga* result = self;
+        ATL.CString* result = self;
         
         return result;
     }
     
-    public static unsafe int CStringCompareNoCase(ATL.ga* self, sbyte* psz)
+    public static unsafe int CStringCompareNoCase(ATL.CString* self, sbyte* psz)
     {
-        int result = StringCompareNoCase(CStringGetChars((ATL.gb*)self), psz);
+        int result = StringCompareNoCase(CStringGetChars((ATL.CSimpleString*)self), psz);
         return result;
     }
     
-    public static unsafe sbyte* CStringGetString(ATL.gb* self)
+    public static unsafe sbyte* CStringGetString(ATL.CSimpleString* self)
     {
         int text = *(int*)self;
         
         return (sbyte*)text;
     }
     
-    public static unsafe void CStringBaseDestruct(ATL.gb* self)
+    public static unsafe void CStringBaseDestruct(ATL.CSimpleString* self)
     {
         ATL.CStringData* data = CStringGetData(self);
-        bdi(data);
+        StringDataRelease(data);
     }
     
-    public static unsafe sbyte* CStringGetBuffer(ATL.gb* self, int nMinBufferLength)
+    public static unsafe sbyte* CStringGetBuffer(ATL.CSimpleString* self, int nMinBufferLength)
     {
         sbyte* buffer = CStringPrepareWrite(self, nMinBufferLength);
         return buffer;
     }
     
-    public static unsafe sbyte* CStringGetChars(ATL.gb* self)
+    public static unsafe sbyte* CStringGetChars(ATL.CSimpleString* self)
     {
         int text = *(int*)self;
         
         return (sbyte*)text;
     }
     
-    public static unsafe void CStringReleaseBuffer(ATL.gb* self, int nNewLength)
+    public static unsafe void CStringReleaseBuffer(ATL.CSimpleString* self, int nNewLength)
     {
-        bge(self, nNewLength);
+        CStringSetLength(self, nNewLength);
     }
     
     public static unsafe int StringCompareNoCase(sbyte* pszA, sbyte* pszB)
@@ -4368,7 +4368,7 @@ internal partial class Module
         WideCharToMultiByte(GetThreadCodePage(), 0u, pszSrc, nSrcLength, pszDest, nDestLength, null, null);
     }
     
-    public static unsafe void CStringAttach(ATL.gb* self, ATL.CStringData* pData)
+    public static unsafe void CStringAttach(ATL.CSimpleString* self, ATL.CStringData* pData)
     {
         *(int*)self = (int)StringDataGetData(pData);
     }
@@ -4376,7 +4376,7 @@ internal partial class Module
     /// <summary>
     /// The header sits 16 bytes before the character data it points at.
     /// </summary>
-    public static unsafe ATL.CStringData* CStringGetData(ATL.gb* self)
+    public static unsafe ATL.CStringData* CStringGetData(ATL.CSimpleString* self)
     {
         int data = *(int*)self - 16;
         
@@ -4388,7 +4388,7 @@ internal partial class Module
     /// count negative) or it is too small (capacity minus length is negative). Only then does the
     /// slow path run.
     /// </summary>
-    public static unsafe sbyte* CStringPrepareWrite(ATL.gb* self, int nLength)
+    public static unsafe sbyte* CStringPrepareWrite(ATL.CSimpleString* self, int nLength)
     {
         ATL.CStringData* data = CStringGetData(self);
         int shortfall;
@@ -4411,7 +4411,7 @@ internal partial class Module
     /// that is too small grows by doubling up to 1024 and by 1024 after that, but never less than
     /// requested. For example, 600 becomes 1200 and 2000 becomes 3024.
     /// </summary>
-    public static unsafe void CStringPrepareWriteSlow(ATL.gb* self, int nLength)
+    public static unsafe void CStringPrepareWriteSlow(ATL.CSimpleString* self, int nLength)
     {
         int newLength;
         ATL.CStringData* data = CStringGetData(self);
@@ -4423,7 +4423,7 @@ internal partial class Module
         
         if (StringDataIsShared(data))
         {
-            bgg(self, nLength);
+            CStringFork(self, nLength);
         }
         else if (*(int*)((nint)data + 8) < nLength)
         {
@@ -4443,7 +4443,7 @@ internal partial class Module
                 newLength = nLength;
             }
             
-            bgh(self, newLength);
+            CStringReallocate(self, newLength);
         }
     }
     
@@ -4454,6 +4454,6 @@ internal partial class Module
     
     public static void ThrowMemoryException()
     {
-        aqo(-2147024882);
+        AtlThrow(-2147024882);
     }
 }

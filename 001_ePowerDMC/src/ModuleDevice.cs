@@ -61,7 +61,7 @@ internal partial class Module
         *(int*)((nint)self + 108) = Convert.ToInt32(key.GetValue("DCScheme", *(int*)((nint)self + 100)));
         key.Close();
         *(int*)((nint)self + 56) = Firmware.GetDevice(18) == 1 ? 1 : 0;
-        SetInit((std.dd*)((nint)self + 228));
+        SetInit((std._Tree*)((nint)self + 228));
         RefreshPowerStatus(self);
         *(int*)((nint)self + 4724) = 1;
         ePower_DM* manager = self;
@@ -70,29 +70,29 @@ internal partial class Module
     }
 
     // The WMI object's methods (the firmware).
-    public static unsafe int bds(WMI* self, int impersonate) { return Firmware.Connect(); }
-    public static unsafe int bdq(WMI* self) { return Firmware.Connect(); }
-    public static bool bea(int wmi, int device, uint value) { return Firmware.SetDevice(device, value); }
-    public static bool bdu(int wmi, int device, int enabled) { return Firmware.SetDevice(device, (uint)enabled); }
-    public static void ben(int wmi, uint throttle) { Firmware.Throttle = (int)throttle; }
-    public static int bec(int wmi) { return Firmware.CpuVendor; }
+    public static unsafe int WmiConnectServer(WMI* self, int impersonate) { return Firmware.Connect(); }
+    public static unsafe int WmiGetObject(WMI* self) { return Firmware.Connect(); }
+    public static bool WmiSetDeviceValue(int wmi, int device, uint value) { return Firmware.SetDevice(device, value); }
+    public static bool WmiSetDeviceEnabled(int wmi, int device, int enabled) { return Firmware.SetDevice(device, (uint)enabled); }
+    public static void WmiSetCpuThrottle(int wmi, uint throttle) { Firmware.Throttle = (int)throttle; }
+    public static int WmiGetProcessorVendor(int wmi) { return Firmware.CpuVendor; }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    public static unsafe bool bef(int wmi, uint* min, uint* max)
+    public static unsafe bool WmiGetBrightnessRange(int wmi, uint* min, uint* max)
     {
         return Firmware.GetBrightnessRange(out *min, out *max);
     }
 
     /// <summary>Enables a device through the device installer (offset 8); its firmware id is at node offset 8.</summary>
-    public static unsafe int bbd(int installer, DEVICE_NODE* node, int enabled)
+    public static unsafe int InstallerSetDeviceEnabled(int installer, DEVICE_NODE* node, int enabled)
     {
-        return bdu(installer, *(int*)((nint)node + 8), enabled) ? 1 : 0;
+        return WmiSetDeviceEnabled(installer, *(int*)((nint)node + 8), enabled) ? 1 : 0;
     }
 
     /// <summary>The platform id, which picks the brightness defaults of the first run.</summary>
-    public static unsafe int atd(ePower_DM* self) { return Firmware.Platform; }
+    public static unsafe int DmGetPlatform(ePower_DM* self) { return Firmware.Platform; }
 
-    public static unsafe DEVICE_NODE* atv(ePower_DM* self, ushort epmObject)
+    public static unsafe DEVICE_NODE* DmFindDeviceNode(ePower_DM* self, ushort epmObject)
     {
         for (int i = 0; i < deviceNodeCount; i++)
         {
@@ -101,8 +101,8 @@ internal partial class Module
         return null;
     }
 
-    /// <summary>Stores a device's value for a scheme and power source; atf applies it when the scheme is set.</summary>
-    public static unsafe int atq(ePower_DM* self, DEVICE_NODE* node, uint value, int schemeIndex, int bOnAC)
+    /// <summary>Stores a device's value for a scheme and power source; DmApplySchemeDeviceValues applies it when the scheme is set.</summary>
+    public static unsafe int DmStoreSchemeDeviceValue(ePower_DM* self, DEVICE_NODE* node, uint value, int schemeIndex, int bOnAC)
     {
         RegistryKey key = Registry.LocalMachine.CreateSubKey(SettingsKey + "\\Scheme" + schemeIndex);
         key.SetValue(*(ushort*)node + (bOnAC != 0 ? "AC" : "DC"), (int)value);
@@ -110,13 +110,13 @@ internal partial class Module
         return 1;
     }
 
-    public static unsafe int atm(ePower_DM* self, DEVICE_NODE* node, int enabled, int schemeIndex, int bOnAC)
+    public static unsafe int DmStoreSchemeDeviceEnabled(ePower_DM* self, DEVICE_NODE* node, int enabled, int schemeIndex, int bOnAC)
     {
-        return atq(self, node, (uint)enabled, schemeIndex, bOnAC);
+        return DmStoreSchemeDeviceValue(self, node, (uint)enabled, schemeIndex, bOnAC);
     }
 
     /// <summary>Applies the device values stored for the scheme and the present power source.</summary>
-    public static unsafe void atf(ePower_DM* self, int schemeIndex)
+    public static unsafe void DmApplySchemeDeviceValues(ePower_DM* self, int schemeIndex)
     {
         RegistryKey key = Registry.LocalMachine.OpenSubKey(SettingsKey + "\\Scheme" + schemeIndex);
         if (key == null) return;
@@ -130,19 +130,19 @@ internal partial class Module
     }
 
     /// <summary>Sets the graphics power mode (firmware device 19) a scheme asks for.</summary>
-    public static unsafe void ate(ePower_DM* self, int mode)
+    public static unsafe void DmSetGraphicsMode(ePower_DM* self, int mode)
     {
-        bea(*(int*)self, 19, (uint)mode);
+        WmiSetDeviceValue(*(int*)self, 19, (uint)mode);
     }
 
     /// <summary>Whether a scheme set now is the one for AC (the present power source).</summary>
-    public static unsafe int aty(ePower_DM* self, int schemeIndex)
+    public static unsafe int DmIsOnAC(ePower_DM* self, int schemeIndex)
     {
         return *(int*)((nint)self + 60);
     }
 
     /// <summary>Records the scheme for AC (2, offset 104) or battery (3, offset 108).</summary>
-    public static unsafe void aub(ePower_DM* self, int source, uint schemeIndex)
+    public static unsafe void DmStoreSourceScheme(ePower_DM* self, int source, uint schemeIndex)
     {
         *(int*)((nint)self + (source == 2 ? 104 : 108)) = (int)schemeIndex;
         RegistryKey key = Registry.LocalMachine.CreateSubKey(SettingsKey);
@@ -151,7 +151,7 @@ internal partial class Module
     }
 
     /// <summary>Switching by power source is possible when both stored schemes exist.</summary>
-    public static unsafe int atz(ePower_DM* self)
+    public static unsafe int DmCanSwitchBySource(ePower_DM* self)
     {
         return SchemeExists(self, *(int*)((nint)self + 104)) && SchemeExists(self, *(int*)((nint)self + 108)) ? 1 : 0;
     }
@@ -162,24 +162,22 @@ internal partial class Module
     }
 
     /// <summary>Object 111's value is kept only for a scheme that exists.</summary>
-    public static unsafe int auh(ePower_DM* self, int schemeIndex, uint value)
+    public static unsafe int DmCanStoreSchemeValue(ePower_DM* self, int schemeIndex, uint value)
     {
         return SchemeExists(self, schemeIndex) ? 1 : 0;
     }
 
-    public static unsafe void ati(ePower_DM* self) { RefreshPowerStatus(self); }
-    public static unsafe void auv(ePower_DM* self) { RefreshPowerStatus(self); }
 
     /// <summary>Posts a report (2304 scheme, 2305 device) to every window in the set at offset 228.</summary>
-    public static unsafe void aun(ePower_DM* self, uint message, uint wParam, int lParam)
+    public static unsafe void DmNotifyWindows(ePower_DM* self, uint message, uint wParam, int lParam)
     {
-        std.dd* set = (std.dd*)((nint)self + 228);
+        std._Tree* set = (std._Tree*)((nint)self + 228);
         if (*(int*)((nint)set + 4) == 0) return;
         int* it = stackalloc int[1], end = stackalloc int[1];
-        SetEnd(set, (std.dd.iterator*)end);
-        for (SetBegin(set, (std.dd.iterator*)it); ConstIteratorNotEqual((std.dd.const_iterator*)it, (std.dd.const_iterator*)end); IteratorIncrement((std.dd.iterator*)it))
+        SetEnd(set, (std._Tree.iterator*)end);
+        for (SetBegin(set, (std._Tree.iterator*)it); ConstIteratorNotEqual((std._Tree.const_iterator*)it, (std._Tree.const_iterator*)end); IteratorIncrement((std._Tree.iterator*)it))
         {
-            PostMessageA(*IteratorDereference((std.dd.iterator*)it), message, wParam, lParam);
+            PostMessageA(*IteratorDereference((std._Tree.iterator*)it), message, wParam, lParam);
         }
     }
 
@@ -231,7 +229,7 @@ internal partial class Module
     /// </summary>
     public static unsafe int GetDeviceValue(ePower_DM* self, int epmObject)
     {
-        DEVICE_NODE* node = atv(self, (ushort)epmObject);
+        DEVICE_NODE* node = DmFindDeviceNode(self, (ushort)epmObject);
         if (node == null) return -1;
         if (*(int*)((nint)node + 12) != 2) return Firmware.GetDevice(*(int*)((nint)node + 8));
         if (*(int*)((nint)self + 124) == 2 || *(int*)((nint)self + 76) != 0)

@@ -6,66 +6,66 @@ using System.Runtime.InteropServices;
 internal partial class Module
 {
     /// <summary>npos: "to the end of the string".</summary>
-    public static uint gi = uint.MaxValue;
+    public static uint npos = uint.MaxValue;
 
     /// <summary>Bit 0: the platform check ran (SelectPlatformThunk).</summary>
-    public static uint adf;
+    public static uint platformFlags;
 
     /// <summary>The platform check's result: true on the Win9x family.</summary>
-    public static bool ade;
+    public static bool isWin9xPlatform;
 
     /// <summary>The name and description an applied scheme is written under (SchemeApply): empty, so the scheme keeps its own.</summary>
     public static unsafe sbyte* CurPolInUse_sName = (sbyte*)Marshal.StringToHGlobalAnsi("");
     public static unsafe sbyte* CurPolInUse_sDesc = (sbyte*)Marshal.StringToHGlobalAnsi("");
 
     /// <summary>Raises an HRESULT as an exception (AtlThrow).</summary>
-    public static void aqo(int hr)
+    public static void AtlThrow(int hr)
     {
         throw new COMException(null, hr);
     }
 
     /// <summary>Sets the string's size (offset 20) and writes the terminator after it.</summary>
-    public static unsafe void apf(std.f* self, uint newSize)
+    public static unsafe void StringSetLength(std.basic_string* self, uint newSize)
     {
         *(int*)((nint)self + 20) = (int)newSize;
         *(StringPtr(self) + newSize) = 0;
     }
 
     /// <summary>Moves the text to a heap block of at least newSize (rounded up to 16 - 1), keeping oldLength characters.</summary>
-    public static unsafe void apj(std.f* self, uint newSize, uint oldLength)
+    public static unsafe void StringReallocate(std.basic_string* self, uint newSize, uint oldLength)
     {
         uint capacity = newSize | 15u;
-        sbyte* buffer = AllocatorAllocate((std.o*)self, capacity + 1u);
+        sbyte* buffer = AllocatorAllocate((std.allocator_char*)self, capacity + 1u);
         if (0u < oldLength) CharCopy(buffer, StringPtr(self), oldLength);
         StringTidy(self, true, 0u);
         *(int*)((nint)self + 4) = (int)buffer;
         *(int*)((nint)self + 24) = (int)capacity;
-        apf(self, oldLength);
+        StringSetLength(self, oldLength);
     }
 
-    public static unsafe std.f* aoz(std.f* self, sbyte* ptr, uint count)
+    public static unsafe std.basic_string* StringAssignChars(std.basic_string* self, sbyte* ptr, uint count)
     {
         if (StringGrow(self, count, false))
         {
             CharCopy(StringPtr(self), ptr, count);
-            apf(self, count);
+            StringSetLength(self, count);
         }
         return self;
     }
 
     /// <summary>Adds a reference to the locale implementation (its count at offset 4).</summary>
-    public static unsafe void aov(int locimp)
+    public static unsafe void LocaleAddRef(int locimp)
     {
         if (locimp != 0) InterlockedIncrement((int*)(locimp + 4));
     }
 
     /// <summary>The battery device is opened on first use, so the handle starts invalid.</summary>
-    public static unsafe int aps(Battery* self)
+    public static unsafe int BatteryInvalidHandle(Battery* self)
     {
         return -1;
     }
 
-    public static unsafe ushort* aqx(ATL.CComBSTR* src)
+    public static unsafe ushort* ComBstrCopy(ATL.CComBSTR* src)
     {
         ushort* text = (ushort*)*(int*)src;
         return text == null ? null : SysAllocStringByteLen((sbyte*)text, SysStringByteLen(text));
@@ -77,35 +77,35 @@ internal partial class Module
         return ((delegate* unmanaged[Stdcall]<int, uint>)*(int*)(*(int*)unknown + slot * 4))(unknown);
     }
 
-    public static unsafe void arr(ATL.cc* self, int lp)
+    public static unsafe void ComPtrSetAddRef(ATL.cc* self, int lp)
     {
         *(int*)self = lp;
         if (lp != 0) ComCall(lp, 1);
     }
 
-    public static unsafe void aru(ATL.cd* self)
+    public static unsafe void ComPtrRelease(ATL.cd* self)
     {
         if (*(int*)self != 0) ComCall(*(int*)self, 2);
     }
 
-    public static unsafe void ase(ATL.cd* self, IUnknown* lp)
+    public static unsafe void ComPtrSetUnknown(ATL.cd* self, IUnknown* lp)
     {
-        arr((ATL.cc*)self, (int)lp);
+        ComPtrSetAddRef((ATL.cc*)self, (int)lp);
     }
 
     /// <summary>Frees every node and then the head.</summary>
-    public static unsafe void avw(std.dd* self)
+    public static unsafe void SetFreeAll(std._Tree* self)
     {
-        SetEraseSubtree(self, (std.dh._Node*)*(int*)SetRoot(self));
+        SetEraseSubtree(self, (std._Tree_nod._Node*)*(int*)SetRoot(self));
         delete((void*)*(int*)((nint)self + 4));
         *(int*)((nint)self + 4) = 0;
         *(int*)((nint)self + 8) = 0;
     }
 
     /// <summary>A head node whose links point at itself, black (color 1).</summary>
-    public static unsafe std.dh._Node* awp(std.dd* self)
+    public static unsafe std._Tree_nod._Node* SetAllocateHead(std._Tree* self)
     {
-        std.dh._Node* head = NodeAllocatorAllocate((std.dl*)((nint)self + 1), 1u);
+        std._Tree_nod._Node* head = NodeAllocatorAllocate((std.allocator_Node*)((nint)self + 1), 1u);
         *(int*)head = *(int*)((nint)head + 4) = *(int*)((nint)head + 8) = (int)head;
         *(sbyte*)((nint)head + 16) = 1;
         *(sbyte*)((nint)head + 17) = 0;
@@ -113,39 +113,39 @@ internal partial class Module
     }
 
     /// <summary>Display switching through the VGA object: offset 8 the mode to set, 144 the device name.</summary>
-    public static unsafe int bcc(VGA* self)
+    public static unsafe int VgaChangeMode(VGA* self)
     {
         return ChangeDisplaySettingsA((_devicemodeA*)((nint)self + 8), 0u) == 0 ? 1 : 0;
     }
 
-    public static unsafe int bcd(VGA* self)
+    public static unsafe int VgaChangeDeviceMode(VGA* self)
     {
         return ChangeDisplaySettingsExA((sbyte*)((nint)self + 144), null, null, 0u, null) == 0 ? 1 : 0;
     }
 
-    public static unsafe int bcb(VGA* self)
+    public static unsafe int VgaResetMode(VGA* self)
     {
         return ChangeDisplaySettingsA(null, 0u) == 0 ? 1 : 0;
     }
 
-    public static unsafe void bcz(SchemeSink* self)
+    public static unsafe void SchemeSinkDestruct(SchemeSink* self)
     {
         delete(self);
     }
 
-    public static unsafe void bdd(EventSink* self)
+    public static unsafe void EventSinkDestruct(EventSink* self)
     {
         delete(self);
     }
 
     /// <summary>Drops a reference to string data (count at 12); the last one frees the block.</summary>
-    public static unsafe void bdi(ATL.CStringData* data)
+    public static unsafe void StringDataRelease(ATL.CStringData* data)
     {
         if (InterlockedDecrement((int*)((nint)data + 12)) <= 0) free(data);
     }
 
     /// <summary>The shared empty string: a header (16 bytes) with a locked count and one NUL.</summary>
-    public static unsafe ATL.CStringData* bfx()
+    public static unsafe ATL.CStringData* GetNilString()
     {
         if (nilString == null)
         {
@@ -158,21 +158,21 @@ internal partial class Module
 
     private static unsafe ATL.CStringData* nilString;
 
-    public static unsafe void bfr(ATL.gb* self, ATL.CStringData* nil)
+    public static unsafe void CStringAttachNil(ATL.CSimpleString* self, ATL.CStringData* nil)
     {
         *(int*)((nint)nil + 12) += 1;
         CStringAttach(self, nil);
     }
 
     /// <summary>Empties the string (CString::Empty).</summary>
-    public static unsafe void bft(ATL.gb* self)
+    public static unsafe void CStringEmpty(ATL.CSimpleString* self)
     {
         CStringBaseDestruct(self);
-        bfr(self, bfx());
+        CStringAttachNil(self, GetNilString());
     }
 
     /// <summary>Sets the length after a write into the buffer (ReleaseBuffer).</summary>
-    public static unsafe void bge(ATL.gb* self, int length)
+    public static unsafe void CStringSetLength(ATL.CSimpleString* self, int length)
     {
         if (length < 0) length = (int)strlen(CStringGetChars(self));
         *(int*)((nint)CStringGetData(self) + 4) = length;
@@ -180,7 +180,7 @@ internal partial class Module
     }
 
     /// <summary>A private copy of shared data with room for nLength characters (Fork).</summary>
-    public static unsafe void bgg(ATL.gb* self, int nLength)
+    public static unsafe void CStringFork(ATL.CSimpleString* self, int nLength)
     {
         ATL.CStringData* old = CStringGetData(self);
         int length = *(int*)((nint)old + 4);
@@ -189,13 +189,13 @@ internal partial class Module
         *(int*)((nint)data + 8) = nLength;
         *(int*)((nint)data + 12) = 1;
         CopyChars((sbyte*)StringDataGetData(data), (sbyte*)StringDataGetData(old), length + 1);
-        bdi(old);
+        StringDataRelease(old);
         CStringAttach(self, data);
     }
 
     /// <summary>Grows private data to newLength characters (Reallocate).</summary>
-    public static unsafe void bgh(ATL.gb* self, int newLength)
+    public static unsafe void CStringReallocate(ATL.CSimpleString* self, int newLength)
     {
-        bgg(self, newLength);
+        CStringFork(self, newLength);
     }
 }

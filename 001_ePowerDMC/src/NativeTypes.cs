@@ -22,7 +22,7 @@ public struct _RTL_CRITICAL_SECTION { } public struct _SECURITY_ATTRIBUTES { } p
 public struct _SP_DEVICE_INTERFACE_DATA { } public struct _SP_DEVICE_INTERFACE_DETAIL_DATA_A { } public struct _SP_DEVINFO_DATA { }
 public struct _SP_DEVINSTALL_PARAMS_A { } public struct _STARTUPINFOA { } public struct _SYSTEM_POWER_STATUS { }
 public struct _TBBUTTON { } public struct _devicemodeA { } public struct _iobuf { } public struct _s__ThrowInfo { }
-public struct Battery { } public struct bx { } public struct CRegEdit { } public struct CSetupDI { } public struct EventSink { }
+public struct Battery { } public struct RemoteBuffer { } public struct CRegEdit { } public struct CSetupDI { } public struct EventSink { }
 public struct exception { } public struct HDC__ { } public struct HICON__ { } public struct HINSTANCE__ { } public struct HKEY__ { }
 public struct HWND__ { } public struct IUnknown { } public struct IWbemClassObject { } public struct IWbemObjectSink { }
 public struct SC_HANDLE__ { } public struct SchemeSink { } public struct tagSOLE_AUTHENTICATION_SERVICE { } public struct TRAYDATA { }
@@ -32,15 +32,17 @@ namespace ATL
 {
     public struct CAtlBaseModule { } public struct CAtlException { } public struct CComBSTR { } public struct CComCriticalSection { }
     public struct CComVariant { } public struct CHandle { } public struct CRegKey { } public struct CStringData { }
-    public struct _ATL_WIN_MODULE70 { } public struct aj { } public struct ak { } public struct al { } public struct am { }
-    public struct cc { } public struct cd { } public struct cf { } public struct eb { } public struct ga { } public struct gb { }
+    public struct _ATL_WIN_MODULE70 { } public struct aj { } public struct ak { } public struct al { } public struct CTempBuffer { }
+    public struct cc { } public struct cd { } public struct CSimpleArray { } public struct CW2A { } public struct CString { }
+    public struct CSimpleString { }
     namespace _ATL_SAFE_ALLOCA_IMPL { public struct ai { public struct CAtlSafeAllocBufferNode { } } }
 }
 
 namespace std
 {
     public struct _Lockit { } public struct _String_base { } public struct _Timevec { } public struct bidirectional_iterator_tag { }
-    public struct cy { } public struct d { } public struct dd { public struct iterator { } public struct const_iterator { } }
-    public struct df { } public struct dg { } public struct dh { public struct _Node { } } public struct dl { } public struct dm { }
-    public struct dp { } public struct f { } public struct locale { } public struct logic_error { } public struct o { } public struct w { }
+    public struct set { } public struct d { } public struct _Tree { public struct iterator { } public struct const_iterator { } }
+    public struct allocator_HWND { } public struct less { } public struct _Tree_nod { public struct _Node { } }
+    public struct allocator_Node { } public struct allocator_Nodeptr { } public struct _Tset_traits { } public struct basic_string { }
+    public struct locale { } public struct logic_error { } public struct allocator_char { } public struct _String_val { }
 }

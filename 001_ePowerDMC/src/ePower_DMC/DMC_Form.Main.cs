@@ -171,7 +171,7 @@ namespace ePower_DMC
             if (toolbar == null) return;
             uint processId = 0;
             Module.GetWindowThreadProcessId(toolbar, &processId);
-            bx* remote = (bx*)Module.@new(8u);
+            RemoteBuffer* remote = (RemoteBuffer*)Module.@new(8u);
             Module.RemoteBufferConstruct(remote, processId, 2035711u, 4096u, 4u);
             byte* button = stackalloc byte[20];
             byte* trayData = stackalloc byte[24];
