@@ -684,16 +684,12 @@ internal partial class Module
     
     public static unsafe sbyte* CharCopy(sbyte* _First1, sbyte* _First2, uint _Count)
     {
-        void* result = memcpy(_First1, _First2, _Count);
-        
-        return (sbyte*)result;
+        return (sbyte*)memcpy(_First1, _First2, _Count);
     }
     
     public static unsafe sbyte* CharMove(sbyte* _First1, sbyte* _First2, uint _Count)
     {
-        void* result = memmove(_First1, _First2, _Count);
-        
-        return (sbyte*)result;
+        return (sbyte*)memmove(_First1, _First2, _Count);
     }
     
     public static unsafe std.d* DCopyConstruct(std.d* self, std.d* other)
@@ -715,9 +711,7 @@ internal partial class Module
     {
         *(int*)self = *(int*)_Right;
         *(int*)_Right = 0;
-        std._Timevec* result = self;
-        
-        return result;
+        return self;
     }
     
     public static unsafe std.locale* LocaleCopyConstruct(std.locale* self, std.locale* _Right)
@@ -730,9 +724,7 @@ internal partial class Module
     
     public static unsafe uint StringSize(std.basic_string* self)
     {
-        int size = *(int*)((nint)self + 20);
-        
-        return (uint)size;
+        return (uint)*(int*)((nint)self + 20);
     }
     
     /// <summary>
@@ -767,9 +759,7 @@ internal partial class Module
             StringSetLength(self, count);
         }
         
-        std.basic_string* result = self;
-        
-        return result;
+        return self;
     }
     
     /// <summary>
@@ -849,9 +839,7 @@ internal partial class Module
             StringSetLength(self, newSize);
         }
         
-        std.basic_string* result = self;
-        
-        return result;
+        return self;
     }
     
     /// <summary>
@@ -891,9 +879,7 @@ internal partial class Module
             StringSetLength(self, 0u);
         }
         
-        byte result = (byte)(0u < _Newsize ? 1 : 0);
-        
-        return result != 0;
+        return 0u < _Newsize;
     }
     
     public static unsafe sbyte* StringPtr(std.basic_string* self)
@@ -939,8 +925,7 @@ internal partial class Module
     
     public static unsafe sbyte* AllocatorAllocate(std.allocator_char* self, uint _Count)
     {
-        sbyte* result = AllocateChars(_Count, null);
-        return result;
+        return AllocateChars(_Count, null);
     }
     
     public static unsafe uint AllocatorMaxSize(std.allocator_char* self)
@@ -962,9 +947,7 @@ internal partial class Module
     
     public static unsafe sbyte* AllocateChars(uint _Count, sbyte* hint)
     {
-        void* result = @new(_Count);
-        
-        return (sbyte*)result;
+        return (sbyte*)@new(_Count);
     }
     
     /// <summary>
@@ -991,9 +974,7 @@ internal partial class Module
         // no device node is ever created. On failure the invalid handle value is passed straight
         // back to the caller.
         handle = CreateFileA(pszDevicePath, 3221225472u, 3u, null, 3u, 0u, null);
-        void* result = handle;
-        
-        return result;
+        return handle;
     }
     
     /// <summary>
@@ -1026,9 +1007,7 @@ internal partial class Module
     public static unsafe uint BstrDataAddRef(_bstr_t.Data_t* self)
     {
         InterlockedIncrement((int*)((nint)self + 8));
-        int count = *(int*)((nint)self + 8);
-        
-        return (uint)count;
+        return (uint)*(int*)((nint)self + 8);
     }
     
     /// <summary>
@@ -1049,9 +1028,7 @@ internal partial class Module
     /// </summary>
     public static unsafe void* InterlockedExchangePointer(void** pp, void* pNew)
     {
-        int previous = InterlockedExchange((int*)pp, (int)pNew);
-        
-        return (void*)previous;
+        return (void*)InterlockedExchange((int*)pp, (int)pNew);
     }
     
     /// <summary>
@@ -1059,9 +1036,7 @@ internal partial class Module
     /// </summary>
     public static uint GetThreadCodePage()
     {
-        int codePage = 3;
-        
-        return (uint)codePage;
+        return 3u;
     }
     
     public static unsafe void AtlRaiseException(uint dwExceptionCode, uint dwExceptionFlags)
@@ -1106,24 +1081,18 @@ internal partial class Module
             }
         }
         
-        int result = hr;
-        
-        return result;
+        return hr;
     }
     
     public static unsafe int CriticalSectionTerm(ATL.CComCriticalSection* self)
     {
         DeleteCriticalSection((_RTL_CRITICAL_SECTION*)self);
-        int result = 0;
-        
-        return result;
+        return 0;
     }
     
     public static unsafe HINSTANCE__* GetModuleInstance(ATL.CAtlBaseModule* self)
     {
-        int instance = *(int*)((nint)self + 4);
-        
-        return (HINSTANCE__*)instance;
+        return (HINSTANCE__*)*(int*)((nint)self + 4);
     }
     
     public static unsafe ATL.aj* ComPtrCopyConstruct(ATL.aj* self, ATL.aj* lp)
@@ -1165,9 +1134,7 @@ internal partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool ComBstrIsNull(ATL.CComBSTR* self)
     {
-        byte result = (byte)(*(int*)self == 0 ? 1 : 0);
-        
-        return result != 0;
+        return *(int*)self == 0;
     }
     
     /// <summary>
@@ -1184,9 +1151,7 @@ internal partial class Module
     
     public static unsafe int ComVariantCopy(ATL.CComVariant* self, tagVARIANT* pSrc)
     {
-        int hr = VariantCopy((tagVARIANT*)self, pSrc);
-        
-        return hr;
+        return VariantCopy((tagVARIANT*)self, pSrc);
     }
     
     /// <summary>
@@ -1225,9 +1190,7 @@ internal partial class Module
     {
         void* handle = (void*)*(int*)self;
         *(int*)self = 0;
-        void* result = handle;
-        
-        return result;
+        return handle;
     }
     
     public static unsafe ATL._ATL_WIN_MODULE70* WinModuleConstruct(ATL._ATL_WIN_MODULE70* self)
@@ -1258,9 +1221,7 @@ internal partial class Module
     {
         HKEY__* key = (HKEY__*)*(int*)self;
         *(int*)self = 0;
-        HKEY__* result = key;
-        
-        return result;
+        return key;
     }
     
     public static unsafe void RegKeyAttach(ATL.CRegKey* self, HKEY__* hKey)
@@ -1354,9 +1315,7 @@ internal partial class Module
     
     public static unsafe int AtomArrayGetSize(ATL.CSimpleArray* self)
     {
-        int size = *(int*)((nint)self + 4);
-        
-        return size;
+        return *(int*)((nint)self + 4);
     }
     
     /// <summary>
@@ -1386,8 +1345,7 @@ internal partial class Module
             AtlRaiseException(3221225612u, 1u);
         }
         
-        int address = *(int*)self + nIndex * 2;
-        return (ushort*)address;
+        return (ushort*)(*(int*)self + nIndex * 2);
     }
     
     /// <summary>
@@ -1450,9 +1408,7 @@ internal partial class Module
             read = 0;
         }
         
-        int result = read;
-        
-        return result;
+        return read;
     }
     
     /// <summary>
@@ -1472,9 +1428,7 @@ internal partial class Module
             address = 0;
         }
         
-        int result = address;
-        
-        return (_TBBUTTON*)result;
+        return (_TBBUTTON*)address;
     }
     
     /// <summary>
@@ -1499,8 +1453,7 @@ internal partial class Module
     
     public static unsafe void* @new(uint size, void* _Where)
     {
-        void* result = _Where;
-        return result;
+        return _Where;
     }
     
     public static unsafe void delete(void* pointer, void* where)
@@ -1509,14 +1462,12 @@ internal partial class Module
     
     public static unsafe uint StringLength(sbyte* _First)
     {
-        uint length = strlen(_First);
-        return length;
+        return strlen(_First);
     }
     
     public static unsafe sbyte* LogicErrorWhat(std.logic_error* self)
     {
-        sbyte* text = StringCStr((std.basic_string*)((nint)self + 12));
-        return text;
+        return StringCStr((std.basic_string*)((nint)self + 12));
     }
     
     public static unsafe void WindowSetDestruct(std.set* self)
@@ -1526,8 +1477,7 @@ internal partial class Module
     
     public static unsafe int DmAlwaysSucceeds(ePower_DM* self)
     {
-        int result = 1;
-        return result;
+        return 1;
     }
     
     /// <summary>
@@ -1601,9 +1551,7 @@ internal partial class Module
         
         *(int*)((nint)self + 88) = 0;
         
-        int result = 1;
-        
-        return result;
+        return 1;
     }
     
     /// <summary>
@@ -2099,9 +2047,7 @@ internal partial class Module
         DmNotifyWindows(self, 2304u, 1u, schemeIndex);
         *(int*)((nint)self + 88) = 0;
         
-        int result = 1;
-        
-        return result;
+        return 1;
     }
     
     /// <summary>
@@ -2261,8 +2207,7 @@ internal partial class Module
     
     public static unsafe sbyte* StringCStr(std.basic_string* self)
     {
-        sbyte* text = StringConstPtr(self);
-        return text;
+        return StringConstPtr(self);
     }
     
     public static unsafe void SetTreeDestruct(std._Tree* self)
@@ -2273,17 +2218,13 @@ internal partial class Module
     public static unsafe std._Tree.iterator* SetBegin(std._Tree* self, std._Tree.iterator* iterator)
     {
         IteratorConstruct(iterator, (std._Tree_nod._Node*)*(int*)SetLeftmost(self));
-        std._Tree.iterator* result = iterator;
-        
-        return result;
+        return iterator;
     }
     
     public static unsafe std._Tree.iterator* SetEnd(std._Tree* self, std._Tree.iterator* iterator)
     {
         IteratorConstruct(iterator, (std._Tree_nod._Node*)*(int*)((nint)self + 4));
-        std._Tree.iterator* result = iterator;
-        
-        return result;
+        return iterator;
     }
     
     /// <summary>
@@ -2307,22 +2248,18 @@ internal partial class Module
     
     public static unsafe HWND__** IteratorDereference(std._Tree.iterator* self)
     {
-        HWND__** value = ConstIteratorDereference((std._Tree.const_iterator*)self);
-        return value;
+        return ConstIteratorDereference((std._Tree.const_iterator*)self);
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool ConstIteratorNotEqual(std._Tree.const_iterator* self, std._Tree.const_iterator* _Right)
     {
-        byte result = (byte)(!ConstIteratorEqual(self, _Right) ? 1 : 0);
-        
-        return result != 0;
+        return !ConstIteratorEqual(self, _Right);
     }
     
     public static unsafe std.basic_string* StringAssign(std.basic_string* self, sbyte* _Ptr)
     {
-        std.basic_string* result = StringAssignChars(self, _Ptr, StringLength(_Ptr));
-        return result;
+        return StringAssignChars(self, _Ptr, StringLength(_Ptr));
     }
     
     /// <summary>
@@ -2331,26 +2268,22 @@ internal partial class Module
     /// </summary>
     public static unsafe sbyte* NodeIsNil(std._Tree_nod._Node* _Pnode)
     {
-        nint address = (nint)_Pnode + 17;
-        return (sbyte*)address;
+        return (sbyte*)((nint)_Pnode + 17);
     }
     
     public static unsafe HWND__** NodeKey(std._Tree_nod._Node* _Pnode)
     {
-        HWND__** key = KeyOf(NodeValue(_Pnode));
-        return key;
+        return KeyOf(NodeValue(_Pnode));
     }
     
     public static unsafe std._Tree_nod._Node** NodeLeft(std._Tree_nod._Node* _Pnode)
     {
-        std._Tree_nod._Node* address = _Pnode;
-        return (std._Tree_nod._Node**)address;
+        return (std._Tree_nod._Node**)_Pnode;
     }
     
     public static unsafe std._Tree_nod._Node** NodeRight(std._Tree_nod._Node* _Pnode)
     {
-        nint address = (nint)_Pnode + 8;
-        return (std._Tree_nod._Node**)address;
+        return (std._Tree_nod._Node**)((nint)_Pnode + 8);
     }
     
     /// <summary>
@@ -2373,26 +2306,22 @@ internal partial class Module
     
     public static unsafe std._Tree_nod._Node** SetLeftmost(std._Tree* self)
     {
-        std._Tree_nod._Node** leftmost = NodeLeft((std._Tree_nod._Node*)*(int*)((nint)self + 4));
-        return leftmost;
+        return NodeLeft((std._Tree_nod._Node*)*(int*)((nint)self + 4));
     }
     
     public static unsafe std._Tree_nod._Node** SetRightmost(std._Tree* self)
     {
-        std._Tree_nod._Node** rightmost = NodeRight((std._Tree_nod._Node*)*(int*)((nint)self + 4));
-        return rightmost;
+        return NodeRight((std._Tree_nod._Node*)*(int*)((nint)self + 4));
     }
     
     public static unsafe std._Tree_nod._Node** SetRoot(std._Tree* self)
     {
-        std._Tree_nod._Node** root = NodeParent((std._Tree_nod._Node*)*(int*)((nint)self + 4));
-        return root;
+        return NodeParent((std._Tree_nod._Node*)*(int*)((nint)self + 4));
     }
     
     public static unsafe HWND__** KeyOf(HWND__** _Val)
     {
-        HWND__** key = _Val;
-        return key;
+        return _Val;
     }
     
     public static unsafe std.allocator_HWND* NodeAllocatorConstruct(std.allocator_HWND* self)
@@ -2407,9 +2336,7 @@ internal partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool HwndLess(std.less* self, HWND__** _Left, HWND__** _Right)
     {
-        byte result = (byte)((uint)(*(int*)_Left) < (uint)(*(int*)_Right) ? 1 : 0);
-        
-        return result != 0;
+        return (uint)(*(int*)_Left) < (uint)(*(int*)_Right);
     }
     
     public static unsafe std._Tree.iterator* IteratorConstruct(std._Tree.iterator* self, std._Tree_nod._Node* _Pnode)
@@ -2421,17 +2348,13 @@ internal partial class Module
     public static unsafe std._Tree.iterator* IteratorIncrement(std._Tree.iterator* self)
     {
         ConstIteratorIncrement((std._Tree.const_iterator*)self);
-        std._Tree.iterator* result = self;
-        
-        return result;
+        return self;
     }
     
     public static unsafe std._Tree.iterator* IteratorDecrement(std._Tree.iterator* self)
     {
         ConstIteratorDecrement((std._Tree.const_iterator*)self);
-        std._Tree.iterator* result = self;
-        
-        return result;
+        return self;
     }
     
     public static unsafe std._Tree.const_iterator* ConstIteratorConstruct(std._Tree.const_iterator* self)
@@ -2442,62 +2365,50 @@ internal partial class Module
     
     public static unsafe HWND__** ConstIteratorDereference(std._Tree.const_iterator* self)
     {
-        HWND__** value = NodeValue((std._Tree_nod._Node*)*(int*)self);
-        return value;
+        return NodeValue((std._Tree_nod._Node*)*(int*)self);
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool ConstIteratorEqual(std._Tree.const_iterator* self, std._Tree.const_iterator* _Right)
     {
-        byte result = (byte)(*(int*)self == *(int*)_Right ? 1 : 0);
-        
-        return result != 0;
+        return *(int*)self == *(int*)_Right;
     }
     
     public static unsafe std._Tree_nod._Node* ConstIteratorNode(std._Tree.const_iterator* self)
     {
-        int node = *(int*)self;
-        return (std._Tree_nod._Node*)node;
+        return (std._Tree_nod._Node*)*(int*)self;
     }
     
     public static unsafe sbyte* NodeColor(std._Tree_nod._Node* _Pnode)
     {
-        nint address = (nint)_Pnode + 16;
-        return (sbyte*)address;
+        return (sbyte*)((nint)_Pnode + 16);
     }
     
     public static unsafe std._Tree_nod._Node** NodeParent(std._Tree_nod._Node* _Pnode)
     {
-        nint address = (nint)_Pnode + 4;
-        return (std._Tree_nod._Node**)address;
+        return (std._Tree_nod._Node**)((nint)_Pnode + 4);
     }
     
     public static unsafe HWND__** NodeValue(std._Tree_nod._Node* _Pnode)
     {
-        nint address = (nint)_Pnode + 12;
-        return (HWND__**)address;
+        return (HWND__**)((nint)_Pnode + 12);
     }
     
     public static unsafe uint SetMaxSize(std._Tree* self)
     {
-        uint max = NodeAllocatorMaxSize((std.allocator_HWND*)((nint)self + 3));
-        return max;
+        return NodeAllocatorMaxSize((std.allocator_HWND*)((nint)self + 3));
     }
     
     public static unsafe std._Tree.iterator* SetLowerBound(std._Tree* self, std._Tree.iterator* iterator, HWND__** _Keyval)
     {
         IteratorConstruct(iterator, SetLowerBoundNode(self, _Keyval));
-        std._Tree.iterator* result = iterator;
-        
-        return result;
+        return iterator;
     }
     
     public static unsafe std._Tree.iterator* SetUpperBound(std._Tree* self, std._Tree.iterator* iterator, HWND__** _Keyval)
     {
         IteratorConstruct(iterator, SetUpperBoundNode(self, _Keyval));
-        std._Tree.iterator* result = iterator;
-        
-        return result;
+        return iterator;
     }
     
     /// <summary>
@@ -2615,17 +2526,13 @@ internal partial class Module
     public static unsafe std._Tree.const_iterator* ConstIteratorIncrement(std._Tree.const_iterator* self)
     {
         ConstIteratorInc(self);
-        std._Tree.const_iterator* result = self;
-        
-        return result;
+        return self;
     }
     
     public static unsafe std._Tree.const_iterator* ConstIteratorDecrement(std._Tree.const_iterator* self)
     {
         ConstIteratorDec(self);
-        std._Tree.const_iterator* result = self;
-        
-        return result;
+        return self;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
@@ -2672,8 +2579,7 @@ internal partial class Module
             }
         }
         
-        std._Tree_nod._Node* result = bound;
-        return result;
+        return bound;
     }
     
     public static unsafe std._Tree_nod._Node* SetMax(std._Tree_nod._Node* _Pnode)
@@ -2683,9 +2589,7 @@ internal partial class Module
             _Pnode = (std._Tree_nod._Node*)*(int*)NodeRight(_Pnode);
         }
         
-        std._Tree_nod._Node* result = _Pnode;
-        
-        return result;
+        return _Pnode;
     }
     
     public static unsafe std._Tree_nod._Node* SetMin(std._Tree_nod._Node* _Pnode)
@@ -2695,9 +2599,7 @@ internal partial class Module
             _Pnode = (std._Tree_nod._Node*)*(int*)NodeLeft(_Pnode);
         }
         
-        std._Tree_nod._Node* result = _Pnode;
-        
-        return result;
+        return _Pnode;
     }
     
     /// <summary>
@@ -2721,8 +2623,7 @@ internal partial class Module
             }
         }
         
-        std._Tree_nod._Node* result = bound;
-        return result;
+        return bound;
     }
     
     public static unsafe uint NodeAllocatorMaxSize(std.allocator_HWND* self)
@@ -2744,8 +2645,7 @@ internal partial class Module
     
     public static unsafe std._Tree_nod._Node* NodeAllocatorAllocate(std.allocator_Node* self, uint _Count)
     {
-        std._Tree_nod._Node* nodes = AllocateNodes(_Count, null);
-        return nodes;
+        return AllocateNodes(_Count, null);
     }
     
     /// <summary>
@@ -2846,8 +2746,7 @@ internal partial class Module
     
     public static unsafe std._Tree_nod._Node** SetRootPointer(std._Tree* self)
     {
-        std._Tree_nod._Node** root = NodeParent((std._Tree_nod._Node*)*(int*)((nint)self + 4));
-        return root;
+        return NodeParent((std._Tree_nod._Node*)*(int*)((nint)self + 4));
     }
     
     public static unsafe std._Tree_nod* TreeValConstruct(std._Tree_nod* self, std.less* _Parg, std.allocator_HWND* _Al)
@@ -2892,9 +2791,7 @@ internal partial class Module
     /// </summary>
     public static unsafe std._Tree_nod._Node* AllocateNodes(uint _Count, std._Tree_nod._Node* hint)
     {
-        void* nodes = @new(_Count * 20u);
-        
-        return (std._Tree_nod._Node*)nodes;
+        return (std._Tree_nod._Node*)@new(_Count * 20u);
     }
     
     public static unsafe std.allocator_Node* NodeAllocatorCopyConstruct(std.allocator_Node* self, std.allocator_HWND* other)
@@ -2917,8 +2814,7 @@ internal partial class Module
     
     public static unsafe std.bidirectional_iterator_tag* IteratorCategory(std.bidirectional_iterator_tag* self, std._Tree.iterator* iterator)
     {
-        std.bidirectional_iterator_tag* result = self;
-        return result;
+        return self;
     }
     
     /// <summary>
@@ -2949,9 +2845,7 @@ internal partial class Module
             ok = false;
         }
         
-        bool result = ok;
-        
-        return result;
+        return ok;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
@@ -2968,9 +2862,7 @@ internal partial class Module
             ok = false;
         }
         
-        bool result = ok;
-        
-        return result;
+        return ok;
     }
     
     /// <summary>
@@ -2985,9 +2877,7 @@ internal partial class Module
         WriteProcessorPwrScheme((uint)(*(int*)((nint)self + 4)), (_MACHINE_PROCESSOR_POWER_POLICY*)((nint)self + 152));
         ok = true;
         
-        bool result = ok;
-        
-        return result;
+        return ok;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
@@ -2998,9 +2888,7 @@ internal partial class Module
         DeletePwrScheme((uint)(*(int*)((nint)self + 4)));
         ok = true;
         
-        bool result = ok;
-        
-        return result;
+        return ok;
     }
     
     /// <summary>
@@ -3038,9 +2926,7 @@ internal partial class Module
             }
         }
         
-        int result = mode;
-        
-        return result;
+        return mode;
     }
     
     /// <summary>
@@ -3088,15 +2974,12 @@ internal partial class Module
         
         ok = true;
         
-        bool result = ok;
-        
-        return result;
+        return ok;
     }
     
     public static unsafe int SchemeGetThrottle(PwrScheme* self)
     {
-        byte throttle = *(byte*)((nint)self + 84);
-        return throttle;
+        return *(byte*)((nint)self + 84);
     }
     
     /// <summary>
@@ -3110,9 +2993,7 @@ internal partial class Module
         *(sbyte*)((nint)self + 85) = (sbyte)Throttle;
         ok = true;
         
-        bool result = ok;
-        
-        return result;
+        return ok;
     }
     
     /// <summary>
@@ -3121,8 +3002,7 @@ internal partial class Module
     /// </summary>
     public static unsafe uint SchemeGetMonitorTimeout(PwrScheme* self)
     {
-        uint minutes = (uint)(*(int*)((nint)self + 64)) / 60u;
-        return minutes;
+        return (uint)(*(int*)((nint)self + 64)) / 60u;
     }
     
     /// <summary>
@@ -3138,15 +3018,12 @@ internal partial class Module
         *(int*)((nint)self + 68) = (int)seconds;
         ok = true;
         
-        bool result = ok;
-        
-        return result;
+        return ok;
     }
     
     public static unsafe uint SchemeGetDiskTimeout(PwrScheme* self)
     {
-        uint minutes = (uint)(*(int*)((nint)self + 72)) / 60u;
-        return minutes;
+        return (uint)(*(int*)((nint)self + 72)) / 60u;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
@@ -3159,9 +3036,7 @@ internal partial class Module
         *(int*)((nint)self + 76) = (int)seconds;
         ok = true;
         
-        bool result = ok;
-        
-        return result;
+        return ok;
     }
     
     /// <summary>
@@ -3215,9 +3090,7 @@ internal partial class Module
             ok = false;
         }
         
-        bool result = ok;
-        
-        return result;
+        return ok;
     }
     
     /// <summary>
@@ -3291,9 +3164,7 @@ internal partial class Module
             ok = false;
         }
         
-        bool result = ok;
-        
-        return result;
+        return ok;
     }
     
     /// <summary>
@@ -3561,9 +3432,7 @@ internal partial class Module
             enabled = false;
         }
         
-        bool result = enabled;
-        
-        return result;
+        return enabled;
     }
     
     public static unsafe void SchemeSetPasswordLogon(PwrScheme* self, [MarshalAs(UnmanagedType.U1)] bool Enable)
@@ -3595,9 +3464,7 @@ internal partial class Module
             enabled = false;
         }
         
-        bool result = enabled;
-        
-        return result;
+        return enabled;
     }
     
     public static unsafe void SchemeSetTrayIcon(PwrScheme* self, int Enable)
@@ -3651,15 +3518,12 @@ internal partial class Module
             }
         }
         
-        bool result = ok;
-        
-        return result;
+        return ok;
     }
     
     public static unsafe void* AtlMalloc(uint nBytes)
     {
-        void* memory = malloc(nBytes);
-        return memory;
+        return malloc(nBytes);
     }
     
     public static unsafe void AtlFree(void* p)
@@ -3797,15 +3661,12 @@ internal partial class Module
     
     public static unsafe sbyte* TempBufferGet(ATL.CTempBuffer* self)
     {
-        int buffer = *(int*)self;
-        
-        return (sbyte*)buffer;
+        return (sbyte*)*(int*)self;
     }
     
     public static unsafe sbyte* TempBufferAllocate(ATL.CTempBuffer* self, uint nElements)
     {
-        sbyte* buffer = TempBufferAllocateBytes(self, nElements);
-        return buffer;
+        return TempBufferAllocateBytes(self, nElements);
     }
     
     public static unsafe ATL.CW2A* W2AConstruct(ATL.CW2A* self, ushort* psz)
@@ -3825,9 +3686,7 @@ internal partial class Module
     
     public static unsafe sbyte* W2AGet(ATL.CW2A* self)
     {
-        int buffer = *(int*)self;
-        
-        return (sbyte*)buffer;
+        return (sbyte*)*(int*)self;
     }
     
     /// <summary>
@@ -3845,9 +3704,7 @@ internal partial class Module
             *(int*)self = (int)((nint)self + 4);
         }
         
-        int buffer = *(int*)self;
-        
-        return (sbyte*)buffer;
+        return (sbyte*)*(int*)self;
     }
     
     public static unsafe void TempBufferFreeHeap(ATL.CTempBuffer* self)
@@ -3891,8 +3748,7 @@ internal partial class Module
     
     public static unsafe void* SafeAllocNodeData(ATL._ATL_SAFE_ALLOCA_IMPL.ai.CAtlSafeAllocBufferNode* self)
     {
-        nint data = (nint)self + 8;
-        return (void*)data;
+        return (void*)((nint)self + 8);
     }
     
     public static unsafe void TempBufferAllocateHeap(ATL.CTempBuffer* self, uint nBytes)
@@ -3918,8 +3774,7 @@ internal partial class Module
     
     public static unsafe int _tcscmp(sbyte* _s1, sbyte* _s2)
     {
-        int result = _mbscmp((byte*)_s1, (byte*)_s2);
-        return result;
+        return _mbscmp((byte*)_s1, (byte*)_s2);
     }
     
     /// <summary>
@@ -3975,8 +3830,7 @@ internal partial class Module
     
     public static unsafe int GuidEquals(_GUID* guidOne, _GUID* guidOther)
     {
-        int equal = IsEqualGUID(guidOne, guidOther);
-        return equal;
+        return IsEqualGUID(guidOne, guidOther);
     }
     
     public static unsafe void BstrDestruct(_bstr_t* self)
@@ -4054,21 +3908,17 @@ internal partial class Module
             delete(self);
         }
         
-        _bstr_t.Data_t* result = self;
-        
-        return result;
+        return self;
     }
     
     public static unsafe ushort** BstrDataGetWString(_bstr_t.Data_t* self)
     {
-        _bstr_t.Data_t* address = self;
-        return (ushort**)address;
+        return (ushort**)self;
     }
     
     public static unsafe void* BstrDataNew(uint sz)
     {
-        void* memory = @new(sz);
-        return memory;
+        return @new(sz);
     }
     
     public static unsafe void BstrDataDestruct(_bstr_t.Data_t* self)
@@ -4105,25 +3955,20 @@ internal partial class Module
     
     public static unsafe void* StringDataGetData(ATL.CStringData* self)
     {
-        nint data = (nint)self + 16;
-        return (void*)data;
+        return (void*)((nint)self + 16);
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool StringDataIsLocked(ATL.CStringData* self)
     {
         // A negative reference count marks locked data.
-        byte result = (byte)(*(int*)((nint)self + 12) < 0 ? 1 : 0);
-        
-        return result != 0;
+        return *(int*)((nint)self + 12) < 0;
     }
     
     [return: MarshalAs(UnmanagedType.U1)]
     public static unsafe bool StringDataIsShared(ATL.CStringData* self)
     {
-        byte result = (byte)(*(int*)((nint)self + 12) > 1 ? 1 : 0);
-        
-        return result != 0;
+        return *(int*)((nint)self + 12) > 1;
     }
     
     /// <summary>
@@ -4166,9 +4011,7 @@ internal partial class Module
     
     public static unsafe uint EventSinkAddRef(EventSink* self)
     {
-        int count = InterlockedIncrement((int*)((nint)self + 4));
-        
-        return (uint)count;
+        return (uint)InterlockedIncrement((int*)((nint)self + 4));
     }
     
     /// <summary>
@@ -4190,9 +4033,7 @@ internal partial class Module
             }
         }
         
-        int result = count;
-        
-        return (uint)result;
+        return (uint)count;
     }
     
     public static unsafe void* EventSinkDelete(EventSink* self, uint flags)
@@ -4204,9 +4045,7 @@ internal partial class Module
             delete(self);
         }
         
-        EventSink* result = self;
-        
-        return result;
+        return self;
     }
     
     /// <summary>
@@ -4214,15 +4053,12 @@ internal partial class Module
     /// </summary>
     public static unsafe int EventSinkSetStatus(EventSink* self, int lFlags, int hResult, ushort* strParam, IWbemClassObject* pObjParam)
     {
-        int result = 0;
-        return result;
+        return 0;
     }
     
     public static unsafe uint SchemeSinkAddRef(SchemeSink* self)
     {
-        int count = InterlockedIncrement((int*)((nint)self + 4));
-        
-        return (uint)count;
+        return (uint)InterlockedIncrement((int*)((nint)self + 4));
     }
     
     /// <summary>
@@ -4243,9 +4079,7 @@ internal partial class Module
             }
         }
         
-        int result = count;
-        
-        return (uint)result;
+        return (uint)count;
     }
     
     public static unsafe void* SchemeSinkDelete(SchemeSink* self, uint flags)
@@ -4257,15 +4091,12 @@ internal partial class Module
             delete(self);
         }
         
-        SchemeSink* result = self;
-        
-        return result;
+        return self;
     }
     
     public static unsafe int SchemeSinkSetStatus(SchemeSink* self, int lFlags, int hResult, ushort* strParam, IWbemClassObject* pObjParam)
     {
-        int result = 0;
-        return result;
+        return 0;
     }
     
     public static unsafe ATL.CString* CStringConstruct(ATL.CString* self)
@@ -4309,22 +4140,17 @@ internal partial class Module
             CStringEmpty((ATL.CSimpleString*)self);
         }
         
-        ATL.CString* result = self;
-        
-        return result;
+        return self;
     }
     
     public static unsafe int CStringCompareNoCase(ATL.CString* self, sbyte* psz)
     {
-        int result = StringCompareNoCase(CStringGetChars((ATL.CSimpleString*)self), psz);
-        return result;
+        return StringCompareNoCase(CStringGetChars((ATL.CSimpleString*)self), psz);
     }
     
     public static unsafe sbyte* CStringGetString(ATL.CSimpleString* self)
     {
-        int text = *(int*)self;
-        
-        return (sbyte*)text;
+        return (sbyte*)*(int*)self;
     }
     
     public static unsafe void CStringBaseDestruct(ATL.CSimpleString* self)
@@ -4335,15 +4161,12 @@ internal partial class Module
     
     public static unsafe sbyte* CStringGetBuffer(ATL.CSimpleString* self, int nMinBufferLength)
     {
-        sbyte* buffer = CStringPrepareWrite(self, nMinBufferLength);
-        return buffer;
+        return CStringPrepareWrite(self, nMinBufferLength);
     }
     
     public static unsafe sbyte* CStringGetChars(ATL.CSimpleString* self)
     {
-        int text = *(int*)self;
-        
-        return (sbyte*)text;
+        return (sbyte*)*(int*)self;
     }
     
     public static unsafe void CStringReleaseBuffer(ATL.CSimpleString* self, int nNewLength)
@@ -4353,14 +4176,12 @@ internal partial class Module
     
     public static unsafe int StringCompareNoCase(sbyte* pszA, sbyte* pszB)
     {
-        int result = _mbsicmp((byte*)pszA, (byte*)pszB);
-        return result;
+        return _mbsicmp((byte*)pszA, (byte*)pszB);
     }
     
     public static unsafe int WideToAnsiLength(ushort* pszSource)
     {
-        int length = WideCharToMultiByte(GetThreadCodePage(), 0u, pszSource, -1, null, 0, null, null) - 1;
-        return length;
+        return WideCharToMultiByte(GetThreadCodePage(), 0u, pszSource, -1, null, 0, null, null) - 1;
     }
     
     public static unsafe void WideToAnsi(sbyte* pszDest, int nDestLength, ushort* pszSrc, int nSrcLength)
@@ -4378,9 +4199,7 @@ internal partial class Module
     /// </summary>
     public static unsafe ATL.CStringData* CStringGetData(ATL.CSimpleString* self)
     {
-        int data = *(int*)self - 16;
-        
-        return (ATL.CStringData*)data;
+        return (ATL.CStringData*)(*(int*)self - 16);
     }
     
     /// <summary>
@@ -4401,9 +4220,7 @@ internal partial class Module
             CStringPrepareWriteSlow(self, nLength);
         }
         
-        int buffer = *(int*)self;
-        
-        return (sbyte*)buffer;
+        return (sbyte*)*(int*)self;
     }
     
     /// <summary>
