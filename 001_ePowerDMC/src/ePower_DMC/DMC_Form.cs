@@ -69,7 +69,7 @@ namespace ePower_DMC
 
 		private System.Windows.Forms.Timer timer_TrapApp;
 
-		private MenuItem menuItem1;
+		private MenuItem menuItem_OpenEPM_Seperator;
 
 		private NotifyIcon notifyIcon1;
 
@@ -83,7 +83,7 @@ namespace ePower_DMC
 		{
 			if (disposing && this.components != null)
 			{
-				((IDisposable)this.components).Dispose();
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -91,13 +91,8 @@ namespace ePower_DMC
 		private void InitializeComponent()
 		{
 			MenuItem[] brightnessItems, deviceItems, cpuItems, schemeItems;
-			ResourceManager resources = null;
-			deviceItems = null;
-			cpuItems = null;
-			brightnessItems = null;
-			schemeItems = null;
 			this.components = new System.ComponentModel.Container();
-			resources = new System.Resources.ResourceManager(typeof(DMC_Form));
+			ResourceManager resources = new System.Resources.ResourceManager(typeof(DMC_Form));
 			this.contextMenu_Device = new Alririo.Empowering.Windows.Forms.ContextMenu();
 			this.menuItem_CurrentProfile = new System.Windows.Forms.MenuItem();
 			this.menuItem_Device_Seperator = new System.Windows.Forms.MenuItem();
@@ -113,7 +108,7 @@ namespace ePower_DMC
 			this.menuItem_BRT_40 = new System.Windows.Forms.MenuItem();
 			this.menuItem_BRT_20 = new System.Windows.Forms.MenuItem();
 			this.menuItem_BRT_0 = new System.Windows.Forms.MenuItem();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
+			this.menuItem_OpenEPM_Seperator = new System.Windows.Forms.MenuItem();
 			this.menuItem_OpenEPM = new System.Windows.Forms.MenuItem();
 			this.contextMenu_PowerScheme = new Alririo.Empowering.Windows.Forms.ContextMenu();
 			this.menuItem_PowerScheme_Seperator = new System.Windows.Forms.MenuItem();
@@ -124,7 +119,7 @@ namespace ePower_DMC
 			this.EnhanceTimer = new System.Windows.Forms.Timer(this.components);
 			this.Batt_Polling_Timer_ACDC = new System.Windows.Forms.Timer(this.components);
 			this.notifyIcon1 = new System.Windows.Forms.NotifyIcon(this.components);
-			deviceItems = new System.Windows.Forms.MenuItem[] {this.menuItem_CurrentProfile, this.menuItem_Device_Seperator, this.menuItem_CpuSpeed, this.menuItem_Brightness, this.menuItem1, this.menuItem_OpenEPM};
+			deviceItems = new System.Windows.Forms.MenuItem[] {this.menuItem_CurrentProfile, this.menuItem_Device_Seperator, this.menuItem_CpuSpeed, this.menuItem_Brightness, this.menuItem_OpenEPM_Seperator, this.menuItem_OpenEPM};
 			this.contextMenu_Device.MenuItems.AddRange(deviceItems);
 			this.menuItem_CurrentProfile.DefaultItem = true;
 			this.menuItem_CurrentProfile.Index = 0;
@@ -169,8 +164,8 @@ namespace ePower_DMC
 			this.menuItem_BRT_0.Index = 5;
 			this.menuItem_BRT_0.Text = "0%";
 			this.menuItem_BRT_0.Click += new System.EventHandler(this.menuItem_BRIGHTNESS_GROUP_Click);
-			this.menuItem1.Index = 4;
-			this.menuItem1.Text = "-";
+			this.menuItem_OpenEPM_Seperator.Index = 4;
+			this.menuItem_OpenEPM_Seperator.Text = "-";
 			this.menuItem_OpenEPM.DefaultItem = true;
 			this.menuItem_OpenEPM.Index = 5;
 			this.menuItem_OpenEPM.Text = "Launch Alririo ePower Management";
@@ -187,16 +182,9 @@ namespace ePower_DMC
 			this.menuItem_ExitDMC.Text = "Exit DMC";
 			this.menuItem_ExitDMC.Click += new System.EventHandler(this.menuItem_POWERSCHEME_GROUP_Click);
 			this.imageList_TrayIcons.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-			Size imageSize;
-			imageSize = default(Size);
-			imageSize = new System.Drawing.Size(16, 16);
-			this.imageList_TrayIcons.ImageSize = imageSize;
+			this.imageList_TrayIcons.ImageSize = new System.Drawing.Size(16, 16);
 			this.imageList_TrayIcons.ImageStream = ((System.Windows.Forms.ImageListStreamer)resources.GetObject("imageList_TrayIcons.ImageStream"));
-			System.Drawing.Color transparentColor;
-			System.Drawing.Color color = System.Drawing.Color.Transparent;
-			System.Drawing.Color color3 = color;
-			transparentColor = color3;
-			this.imageList_TrayIcons.TransparentColor = transparentColor;
+			this.imageList_TrayIcons.TransparentColor = System.Drawing.Color.Transparent;
 			this.timer_TrapApp.Interval = 10000;
 			this.timer_TrapApp.Tick += new System.EventHandler(this.timer_TrapApp_Tick);
 			this.EnhanceTimer.Interval = 5000;
@@ -209,14 +197,8 @@ namespace ePower_DMC
 			this.notifyIcon1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.notifyIcon1_MouseMove);
 			this.notifyIcon1.DoubleClick += new System.EventHandler(this.notifyIconEx_TrayIcon_DoubleClick);
 			this.notifyIcon1.Click += new System.EventHandler(this.notifyIconEx_TrayIcon_RightClick);
-			Size size;
-			size = default(Size);
-			size = new System.Drawing.Size(5, 13);
-			this.AutoScaleBaseSize = size;
-			Size clientSize;
-			clientSize = default(Size);
-			clientSize = new System.Drawing.Size(184, -19);
-			this.ClientSize = clientSize;
+			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
+			this.ClientSize = new System.Drawing.Size(184, -19);
 			this.Icon = ((System.Drawing.Icon)resources.GetObject("$this.Icon"));
 			this.Name = "DMC_Form";
 			this.ShowInTaskbar = false;
@@ -243,20 +225,20 @@ namespace ePower_DMC
 		private void Update_Control_Language()
 		{
 			// Resource keys must exist in pRM. LaunchUI is shared by both launch items.
-			this.menuItem_CpuSpeed.Text = (this.pRM.GetString("CpuSpeed"));
-			this.menuItem_CPU_MAX.Text = (this.pRM.GetString("CpuMax"));
-			this.menuItem_CPU_HIGH.Text = (this.pRM.GetString("CpuHigh"));
-			this.menuItem_CPU_MEDIUM.Text = (this.pRM.GetString("CpuMedium"));
-			this.menuItem_CPU_LOW.Text = (this.pRM.GetString("CpuLow"));
-			this.menuItem_Brightness.Text = (this.pRM.GetString("Brightness"));
-			this.menuItem_BRT_100.Text = (this.pRM.GetString("br_100"));
-			this.menuItem_BRT_80.Text = (this.pRM.GetString("br_80"));
-			this.menuItem_BRT_60.Text = (this.pRM.GetString("br_60"));
-			this.menuItem_BRT_40.Text = (this.pRM.GetString("br_40"));
-			this.menuItem_BRT_20.Text = (this.pRM.GetString("br_20"));
-			this.menuItem_BRT_0.Text = (this.pRM.GetString("br_0"));
-			this.menuItem_LaunchUI.Text = (this.pRM.GetString("LaunchUI"));
-			this.menuItem_OpenEPM.Text = (this.pRM.GetString("LaunchUI"));
+			this.menuItem_CpuSpeed.Text = this.pRM.GetString("CpuSpeed");
+			this.menuItem_CPU_MAX.Text = this.pRM.GetString("CpuMax");
+			this.menuItem_CPU_HIGH.Text = this.pRM.GetString("CpuHigh");
+			this.menuItem_CPU_MEDIUM.Text = this.pRM.GetString("CpuMedium");
+			this.menuItem_CPU_LOW.Text = this.pRM.GetString("CpuLow");
+			this.menuItem_Brightness.Text = this.pRM.GetString("Brightness");
+			this.menuItem_BRT_100.Text = this.pRM.GetString("br_100");
+			this.menuItem_BRT_80.Text = this.pRM.GetString("br_80");
+			this.menuItem_BRT_60.Text = this.pRM.GetString("br_60");
+			this.menuItem_BRT_40.Text = this.pRM.GetString("br_40");
+			this.menuItem_BRT_20.Text = this.pRM.GetString("br_20");
+			this.menuItem_BRT_0.Text = this.pRM.GetString("br_0");
+			this.menuItem_LaunchUI.Text = this.pRM.GetString("LaunchUI");
+			this.menuItem_OpenEPM.Text = this.pRM.GetString("LaunchUI");
 		}
 
 		private unsafe void Update_Device_Menu()
@@ -282,16 +264,16 @@ namespace ePower_DMC
 				switch (value)
 				{
 				case 1u:
-					this.menuItem_CPU_LOW.Checked = (true);
+					this.menuItem_CPU_LOW.Checked = true;
 					break;
 				case 2u:
-					this.menuItem_CPU_MEDIUM.Checked = (true);
+					this.menuItem_CPU_MEDIUM.Checked = true;
 					break;
 				case 3u:
-					this.menuItem_CPU_HIGH.Checked = (true);
+					this.menuItem_CPU_HIGH.Checked = true;
 					break;
 				case 4u:
-					this.menuItem_CPU_MAX.Checked = (true);
+					this.menuItem_CPU_MAX.Checked = true;
 					break;
 				}
 			}
@@ -312,27 +294,27 @@ namespace ePower_DMC
 				int step = ((int)value - minLevel) * 10 / range;
 				if (step >= 9)
 				{
-					this.menuItem_BRT_100.Checked = (true);
+					this.menuItem_BRT_100.Checked = true;
 				}
 				else if (step >= 7)
 				{
-					this.menuItem_BRT_80.Checked = (true);
+					this.menuItem_BRT_80.Checked = true;
 				}
 				else if (step >= 5)
 				{
-					this.menuItem_BRT_60.Checked = (true);
+					this.menuItem_BRT_60.Checked = true;
 				}
 				else if (step >= 3)
 				{
-					this.menuItem_BRT_40.Checked = (true);
+					this.menuItem_BRT_40.Checked = true;
 				}
 				else if (step >= 1)
 				{
-					this.menuItem_BRT_20.Checked = (true);
+					this.menuItem_BRT_20.Checked = true;
 				}
 				else
 				{
-					this.menuItem_BRT_0.Checked = (true);
+					this.menuItem_BRT_0.Checked = true;
 				}
 			}
 		}
@@ -369,63 +351,62 @@ namespace ePower_DMC
 			{
 				if (*(int*)((byte*)this.pDM + 64) == 0)
 				{
-					this.notifyIcon1.Icon = (this.IconList[12]);
+					this.notifyIcon1.Icon = this.IconList[12];
 				}
 				else if ((uint)(*(int*)((byte*)this.pDM + 200)) >= 90u)
 				{
-					this.notifyIcon1.Icon = (this.IconList[11]);
+					this.notifyIcon1.Icon = this.IconList[11];
 				}
 				else if ((uint)(*(int*)((byte*)this.pDM + 200)) >= 70u)
 				{
-					this.notifyIcon1.Icon = (this.IconList[10]);
+					this.notifyIcon1.Icon = this.IconList[10];
 				}
 				else if ((uint)(*(int*)((byte*)this.pDM + 200)) >= 50u)
 				{
-					this.notifyIcon1.Icon = (this.IconList[9]);
+					this.notifyIcon1.Icon = this.IconList[9];
 				}
 				else if ((uint)(*(int*)((byte*)this.pDM + 200)) >= 30u)
 				{
-					this.notifyIcon1.Icon = (this.IconList[8]);
+					this.notifyIcon1.Icon = this.IconList[8];
 				}
 				else if ((uint)(*(int*)((byte*)this.pDM + 200)) >= 10u)
 				{
-					this.notifyIcon1.Icon = (this.IconList[7]);
+					this.notifyIcon1.Icon = this.IconList[7];
 				}
 				else
 				{
-					this.notifyIcon1.Icon = (this.IconList[6]);
+					this.notifyIcon1.Icon = this.IconList[6];
 				}
 			}
 			else if ((uint)(*(int*)((byte*)this.pDM + 200)) >= 90u)
 			{
-				this.notifyIcon1.Icon = (this.IconList[5]);
+				this.notifyIcon1.Icon = this.IconList[5];
 			}
 			else if ((uint)(*(int*)((byte*)this.pDM + 200)) >= 70u)
 			{
-				this.notifyIcon1.Icon = (this.IconList[4]);
+				this.notifyIcon1.Icon = this.IconList[4];
 			}
 			else if ((uint)(*(int*)((byte*)this.pDM + 200)) >= 50u)
 			{
-				this.notifyIcon1.Icon = (this.IconList[3]);
+				this.notifyIcon1.Icon = this.IconList[3];
 			}
 			else if ((uint)(*(int*)((byte*)this.pDM + 200)) >= 30u)
 			{
-				this.notifyIcon1.Icon = (this.IconList[2]);
+				this.notifyIcon1.Icon = this.IconList[2];
 			}
 			else if ((uint)(*(int*)((byte*)this.pDM + 200)) >= 10u)
 			{
-				this.notifyIcon1.Icon = (this.IconList[1]);
+				this.notifyIcon1.Icon = this.IconList[1];
 			}
 			else
 			{
-				this.notifyIcon1.Icon = (this.IconList[0]);
+				this.notifyIcon1.Icon = this.IconList[0];
 			}
 		}
 
 		private unsafe void menuItem_DEVICE_GROUP_Click(object sender, EventArgs e)
 		{
-			MenuItem menuItem = null;
-			menuItem = ((MenuItem)sender);
+			MenuItem menuItem = (MenuItem)sender;
 			// Compared by index, so any item sharing the OpenEPM index opens the main application
 			// instead of toggling a device.
 			if (menuItem.Index == this.menuItem_OpenEPM.Index)
@@ -469,8 +450,7 @@ namespace ePower_DMC
 
 		private unsafe void menuItem_CPU_GROUP_Click(object sender, EventArgs e)
 		{
-			MenuItem menuItem = null;
-			menuItem = ((MenuItem)sender);
+			MenuItem menuItem = (MenuItem)sender;
 			// Menu order Max, High, Medium, Low maps to device values 4 down to 1, the inverse of
 			// the mapping in Update_Device_Menu.
 			switch (menuItem.Index)
@@ -496,8 +476,7 @@ namespace ePower_DMC
 			int range = *(int*)((byte*)this.pDM + 84) - *(int*)((byte*)this.pDM + 80);
 			minLevel = *(int*)((byte*)this.pDM + 80);
 			level = range - 1;
-			MenuItem menuItem = null;
-			menuItem = ((MenuItem)sender);
+			MenuItem menuItem = (MenuItem)sender;
 			switch (menuItem.Index)
 			{
 			case 0:
@@ -535,46 +514,16 @@ namespace ePower_DMC
 		{
 			this.Update_Device_Menu();
 			this.Update_PowerScheme_Menu_V2();
-			Point point;
-			Point ret;
-			Point pos, _pos;
-			Point ret_pos, ret_point;
-			pos = default(Point);
-			point = default(Point);
-			ret_pos = default(Point);
-			ret_point = default(Point);
-			ret_pos = System.Windows.Forms.Control.MousePosition;
-			ret_point = System.Windows.Forms.Control.MousePosition;
-			pos = new System.Drawing.Point(ret_point.X, ret_pos.Y);
-			point = pos;
 			// The menu is shown relative to this form, so the screen cursor position is converted
 			// to client coordinates first.
-			_pos = this.PointToClient(point);
-			ret = _pos;
-			point = ret;
-			this.contextMenu_Device.Show(this, point);
+			this.contextMenu_Device.Show(this, this.PointToClient(System.Windows.Forms.Control.MousePosition));
 		}
 
 		private void notifyIconEx_TrayIcon_RightClick(object sender, EventArgs e)
 		{
 			this.Update_Device_Menu();
 			this.Update_PowerScheme_Menu_V2();
-			Point point;
-			Point ret;
-			Point pos, _pos;
-			Point ret_pos, ret_point;
-			pos = default(Point);
-			point = default(Point);
-			ret_pos = default(Point);
-			ret_point = default(Point);
-			ret_pos = System.Windows.Forms.Control.MousePosition;
-			ret_point = System.Windows.Forms.Control.MousePosition;
-			pos = new System.Drawing.Point(ret_point.X, ret_pos.Y);
-			point = pos;
-			_pos = this.PointToClient(point);
-			ret = _pos;
-			point = ret;
-			this.contextMenu_Device.Show(this, point);
+			this.contextMenu_Device.Show(this, this.PointToClient(System.Windows.Forms.Control.MousePosition));
 		}
 
 		private unsafe int GetAwayModeTimer()
@@ -583,7 +532,7 @@ namespace ePower_DMC
 			int schemeId;
 			uint standbyTimeout;
 			uint timerMs;
-			schemeId = (int)(Module.GetActiveSchemeId(*(int*)((byte*)this.pDM + 4)));
+			schemeId = (int)Module.GetActiveSchemeId(*(int*)((byte*)this.pDM + 4));
 			Module.SchemeRead((PwrScheme*)*(int*)((byte*)this.pDM + 4), schemeId);
 			standbyTimeout = Module.SchemeGetStandbyTimeout((PwrScheme*)*(int*)((byte*)this.pDM + 4));
 			hibernateTimeout = Module.SchemeGetHibernateTimeout((PwrScheme*)*(int*)((byte*)this.pDM + 4));
@@ -592,16 +541,16 @@ namespace ePower_DMC
 				// Away-mode delay is half the standby timeout, converted from minutes to
 				// milliseconds. Example: 20 minutes gives 20 * 60 / 2 * 1000 = 600000 ms. Timeouts
 				// under 10 minutes yield no delay.
-				timerMs = (standbyTimeout) * 60u / 2u * 1000u;
+				timerMs = standbyTimeout * 60u / 2u * 1000u;
 			}
 			else if (standbyTimeout == 0u && hibernateTimeout >= 10u)
 			{
-				timerMs = (hibernateTimeout) * 60u / 2u * 1000u;
+				timerMs = hibernateTimeout * 60u / 2u * 1000u;
 			}
 			else
 			{
 				// Zero means no away-mode delay applies to this scheme.
-				timerMs = (0);
+				timerMs = 0;
 			}
 			return (int)timerMs;
 		}
@@ -610,9 +559,7 @@ namespace ePower_DMC
 		{
 			// The count is read before incrementing, so six polls run (counts 0 to 5) and the
 			// seventh tick stops the timer; at 3000 ms per tick that is about 18 seconds.
-			int battery_Polling_Count_ACDC = this.Battery_Polling_Count_ACDC;
-			this.Battery_Polling_Count_ACDC++;
-			if (battery_Polling_Count_ACDC < 6)
+			if (this.Battery_Polling_Count_ACDC++ < 6)
 			{
 				Module.PollBatteryStatus(this.pDM);
 			}
