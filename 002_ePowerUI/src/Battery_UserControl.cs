@@ -33,7 +33,7 @@ namespace ePower_UI
             // Layout adjustment applies only when the DPI setting is not Free.
             if (ePowerMain_UserControl.this_dpi != DPISetting.Free)
             {
-                pictureBox1.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(66);
+                pictureBox1.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(ePower_UI_PIC.MainBtnBG);
 
                 int SeparateLine_Width = this.SeparateLine_General.Location.X + this.SeparateLine_General.Size.Width;
 
@@ -81,10 +81,10 @@ namespace ePower_UI
             // EnumBattery's count only picks the starting selection here: one or more batteries
             // select battery 1, none selects 0. UpdateBatteryInfo enumerates again and sets the
             // buttons itself.
-            int result = Batt_Power.EnumBattery(ref IsTwoBatteries);
+            int batteryCount = Batt_Power.EnumBattery(ref IsTwoBatteries);
 
 
-            if (result >= 1)
+            if (batteryCount >= 1)
             {
                 this.Select_Batt_Index = 1;
             }
@@ -146,7 +146,7 @@ namespace ePower_UI
 
             int Batt_Num = 1;
 
-            int result = 0;
+            int batteryCount = 0;
 
             // A status of 0 is treated as running on battery and 1 as on AC. Any other value with
             // a detected battery shows No_Battery_Is_Detected.
@@ -162,10 +162,10 @@ namespace ePower_UI
 
 
             /****************** Detect how many battery do you have. ****************************/
-            result = Batt_Power.EnumBattery(ref IsTwoBatteries);
+            batteryCount = Batt_Power.EnumBattery(ref IsTwoBatteries);
 
             /****************************** Set Battery Number !!! *********************/
-            if (result == 1)  //one battery
+            if (batteryCount == 1)  //one battery
             {
                     this.Select_Batt_Index = 1;
 
@@ -188,7 +188,7 @@ namespace ePower_UI
                         Batt_Num = 1;
                     }
             }
-            else if (result >= 2)  //Batt 1 & Batt 2
+            else if (batteryCount >= 2)  //Batt 1 & Batt 2
             {
                     // With two batteries the current selection is kept across refreshes. Only 0,
                     // left by an earlier no-battery pass, is moved to 1.
@@ -244,7 +244,7 @@ namespace ePower_UI
                     {
                         // With a single battery the percentage comes from the system-wide
                         // BatteryLifePercent, not from the capacity ratio.
-                        if (result == 1)
+                        if (batteryCount == 1)
                             {
                                 this.Show_Batt_Remaining.Text = ePowerMain_UserControl.PwrStatus.BatteryLifePercent.ToString() + "%";
                                 RemainingCapacityPercent = (uint)ePowerMain_UserControl.PwrStatus.BatteryLifePercent;
@@ -324,7 +324,7 @@ namespace ePower_UI
 
                         // A full capacity of 0 gives no ratio to compute, so the system
                         // BatteryLifePercent is used instead, with -1 shown as Unknown.
-                        if (result == 1)
+                        if (batteryCount == 1)
                         {
                             if (ePowerMain_UserControl.PwrStatus.BatteryLifePercent == -1)
                             {
@@ -422,13 +422,13 @@ namespace ePower_UI
                         this.Show_Batt_HibernateTime.Text = stringResources.Unknown;
                     }
 
-                    // Image 54 marks the selected battery button and 56 the unselected one. The
+                    // BatteryBtn_F marks the selected battery button and BatteryBtn_N the unselected one. The
                     // MouseLeave handlers restore the same pair.
-                    this.btn_Battery_1.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(54);
+                    this.btn_Battery_1.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(ePower_UI_PIC.BatteryBtn_F);
                 }
                 else
                 {
-                    this.btn_Battery_1.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(56);
+                    this.btn_Battery_1.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(ePower_UI_PIC.BatteryBtn_N);
                 }
             }
 
@@ -575,11 +575,11 @@ namespace ePower_UI
                         this.Show_Batt_HibernateTime.Text = stringResources.Unknown;
                     }
 
-                    this.btn_Battery_2.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(54);
+                    this.btn_Battery_2.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(ePower_UI_PIC.BatteryBtn_F);
                 }
                 else
                 {
-                    this.btn_Battery_2.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(56);
+                    this.btn_Battery_2.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(ePower_UI_PIC.BatteryBtn_N);
                 }
             }
 
@@ -634,35 +634,35 @@ namespace ePower_UI
         /// </summary>
         private void btn_Battery_1_MouseEnter(object sender, EventArgs e)
         {
-            this.btn_Battery_1.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(55);
+            this.btn_Battery_1.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(ePower_UI_PIC.BatteryBtn_H);
         }
 
         private void btn_Battery_1_MouseLeave(object sender, EventArgs e)
         {
             if (this.Select_Batt_Index == 1)
             {
-                this.btn_Battery_1.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(54);
+                this.btn_Battery_1.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(ePower_UI_PIC.BatteryBtn_F);
             }
             else
             {
-                this.btn_Battery_1.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(56);
+                this.btn_Battery_1.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(ePower_UI_PIC.BatteryBtn_N);
             }
         }
 
         private void btn_Battery_2_MouseEnter(object sender, EventArgs e)
         {
-            this.btn_Battery_2.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(55);
+            this.btn_Battery_2.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(ePower_UI_PIC.BatteryBtn_H);
         }
 
         private void btn_Battery_2_MouseLeave(object sender, EventArgs e)
         {
             if (this.Select_Batt_Index == 2)
             {
-                this.btn_Battery_2.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(54);
+                this.btn_Battery_2.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(ePower_UI_PIC.BatteryBtn_F);
             }
             else
             {
-                this.btn_Battery_2.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(56);
+                this.btn_Battery_2.BackgroundImage = (Bitmap)ePowerMain_UserControl.m_PIC.Get_ePower_PIC(ePower_UI_PIC.BatteryBtn_N);
             }
         }
 

@@ -199,14 +199,14 @@ namespace ePower_UI
 
             // The last entry (Never) is left out of both searches. If no match is found, the Never
             // index is used.
-            int len;
+            int index;
             if (bLargeThan)
             {
                 //find "bigger than" , starts form small list
-                for (len = 0; len < target_array.Count - 1; len++)
+                for (index = 0; index < target_array.Count - 1; index++)
                 {
                     // With target [1,5,10,0] and base 5, this picks index 2 (value 10).
-                    if ((UInt32)target_array[len] > (UInt32)base_array[base_cbx.SelectedIndex])
+                    if ((UInt32)target_array[index] > (UInt32)base_array[base_cbx.SelectedIndex])
                     {
                         break; //find it
                     }
@@ -215,10 +215,10 @@ namespace ePower_UI
             else
             {
                 //find "small than" , starts form large list
-                for (len = target_array.Count - 2; len >= 0; len--)
+                for (index = target_array.Count - 2; index >= 0; index--)
                 {
                     // With target [1,5,10,0] and base 5, this picks index 0 (value 1).
-                    if ((UInt32)target_array[len] < (UInt32)base_array[base_cbx.SelectedIndex])
+                    if ((UInt32)target_array[index] < (UInt32)base_array[base_cbx.SelectedIndex])
                     {
                         break; //find it
                     }
@@ -226,13 +226,13 @@ namespace ePower_UI
             }
 
             // Only the downward search can end at -1. The upward search ends at Count-1 by itself.
-            if (len < 0)
+            if (index < 0)
             {
-                len = target_array.Count - 1;
+                index = target_array.Count - 1;
             }
 
             //finded select it
-            target_cbx.SelectedIndex = len;
+            target_cbx.SelectedIndex = index;
             return 0;
         }
 

@@ -333,7 +333,7 @@ namespace ePower_UI
             this.btnDeleteProfile.TextRendering = System.Drawing.Text.TextRenderingHint.SystemDefault;
             this.btnDeleteProfile.TextVisible = false;
             this.btnDeleteProfile.UseVisualStyleBackColor = false;
-            this.btnDeleteProfile.Click += new System.EventHandler(this.imageButton2_Click);
+            this.btnDeleteProfile.Click += new System.EventHandler(this.btnDeleteProfile_Click);
             // 
             // ShowBattLife_Label
             // 
@@ -470,7 +470,7 @@ namespace ePower_UI
             this.btnCreateProfile.TextRendering = System.Drawing.Text.TextRenderingHint.SystemDefault;
             this.btnCreateProfile.TextVisible = false;
             this.btnCreateProfile.UseVisualStyleBackColor = false;
-            this.btnCreateProfile.Click += new System.EventHandler(this.imageButton1_Click);
+            this.btnCreateProfile.Click += new System.EventHandler(this.btnCreateProfile_Click);
             // 
             // btnSave
             // 

@@ -323,7 +323,7 @@ namespace ePower_UI
         }
 
         /// <summary>Create plan: asks for a name and makes a plan from the shown one.</summary>
-        private void imageButton1_Click(object sender, EventArgs e)
+        private void btnCreateProfile_Click(object sender, EventArgs e)
         {
             string name = AskPlanName();
             if (name == null)
@@ -368,7 +368,7 @@ namespace ePower_UI
         }
 
         /// <summary>Delete plan: removes the user plan after confirmation; an active one hands over to Balanced.</summary>
-        private void imageButton2_Click(object sender, EventArgs e)
+        private void btnDeleteProfile_Click(object sender, EventArgs e)
         {
             if (UserSchemeGuid == Guid.Empty ||
                 MessageBox.Show(this, stringResources.Are_You_Sure_You_Want_To_Delete_This_Power_Plan, stringResources.DeleteThisPlan,

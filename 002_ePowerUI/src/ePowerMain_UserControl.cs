@@ -82,25 +82,25 @@ namespace ePower_UI
 
             // These unscaled images are assigned for every DPI. The Custom200 branch below
             // overwrites them with resized copies, so this block has to stay ahead of it.
-            btnCreateProfile.HoverImage = (Bitmap)m_PIC.Get_ePower_PIC(34);
-            btnCreateProfile.PressedImage = (Bitmap)m_PIC.Get_ePower_PIC(36);
-            btnCreateProfile.DisabledImage = (Bitmap)m_PIC.Get_ePower_PIC(33);
-            btnCreateProfile.NormalImage = (Bitmap)m_PIC.Get_ePower_PIC(35);
+            btnCreateProfile.HoverImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.AddBtn_H);
+            btnCreateProfile.PressedImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.AddBtn_P);
+            btnCreateProfile.DisabledImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.AddBtn_D);
+            btnCreateProfile.NormalImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.AddBtn_N);
       
-            btnDeleteProfile.HoverImage = (Bitmap)m_PIC.Get_ePower_PIC(38);
-            btnDeleteProfile.PressedImage = (Bitmap)m_PIC.Get_ePower_PIC(40);
-            btnDeleteProfile.NormalImage = (Bitmap)m_PIC.Get_ePower_PIC(39);
-            btnDeleteProfile.DisabledImage = (Bitmap)m_PIC.Get_ePower_PIC(37);
+            btnDeleteProfile.HoverImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DeleteBtn_H);
+            btnDeleteProfile.PressedImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DeleteBtn_P);
+            btnDeleteProfile.NormalImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DeleteBtn_N);
+            btnDeleteProfile.DisabledImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DeleteBtn_D);
 
-            btnMorePwrOption.NormalImage = (Bitmap)m_PIC.Get_ePower_PIC(47);
-            btnMorePwrOption.HoverImage = (Bitmap)m_PIC.Get_ePower_PIC(46);
-            btnMorePwrOption.PressedImage = (Bitmap)m_PIC.Get_ePower_PIC(48);
-            btnMorePwrOption.DisabledImage = (Bitmap)m_PIC.Get_ePower_PIC(45);
+            btnMorePwrOption.NormalImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.MorePwrOptionBtn_N);
+            btnMorePwrOption.HoverImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.MorePwrOptionBtn_H);
+            btnMorePwrOption.PressedImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.MorePwrOptionBtn_P);
+            btnMorePwrOption.DisabledImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.MorePwrOptionBtn_D);
    
-            btnViewProfile.HoverImage = (Bitmap)m_PIC.Get_ePower_PIC(42);
-            btnViewProfile.PressedImage = (Bitmap)m_PIC.Get_ePower_PIC(44);
-            btnViewProfile.NormalImage = (Bitmap)m_PIC.Get_ePower_PIC(43);
-            btnViewProfile.DisabledImage = (Bitmap)m_PIC.Get_ePower_PIC(41);
+            btnViewProfile.HoverImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DropDownBtn_H);
+            btnViewProfile.PressedImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DropDownBtn_P);
+            btnViewProfile.NormalImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DropDownBtn_N);
+            btnViewProfile.DisabledImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DropDownBtn_D);
 
             // Shown here for every theme and DPI, so they are visible whatever state the designer
             // file leaves them in.
@@ -122,7 +122,7 @@ namespace ePower_UI
             {
                 label1.Size = new System.Drawing.Size(label1.Size.Width + 2, label1.Size.Height);
                 label2.Location = new System.Drawing.Point(label2.Location.X + 3, label2.Location.Y);
-                label2.Image = (Bitmap)m_PIC.Get_ePower_PIC(80);
+                label2.Image = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.BatteryInforBg_R);
 
                 tabPanel.Size = new System.Drawing.Size(tabPanel.Size.Width + 5, tabPanel.Size.Height);
                 tabSchemeSetting.Size = new System.Drawing.Size(tabSchemeSetting.Size.Width + 5, tabSchemeSetting.Size.Height);
@@ -131,41 +131,41 @@ namespace ePower_UI
             {
                 // At 200% the stock pictures are resized rather than taken as they are, so they
                 // fill the controls' scaled bounds.
-                label2.Image = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(80), label2.Width, label2.Height);
+                label2.Image = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.BatteryInforBg_R), label2.Width, label2.Height);
                 int nbtnWidth = btn_Profile_User.Width;
                 // Scale factor measured against a 123px reference height for the profile button.
                 // Example: a height of 246 gives 2.0, so the view button image takes its own
                 // height times 2.0, and the small icons below become 20 * 2.0 = 40px square.
                 double dbtnToOri = btn_Profile_User.Height / 123.0;
                 int nbtnHeight = (int)(btnViewProfile.Height * dbtnToOri);
-                btnViewProfile.HoverImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(42), nbtnWidth, nbtnHeight);
-                btnViewProfile.PressedImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(44), nbtnWidth, nbtnHeight);
-                btnViewProfile.NormalImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(43), nbtnWidth, nbtnHeight);
-                btnViewProfile.DisabledImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(41), nbtnWidth, nbtnHeight);
+                btnViewProfile.HoverImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DropDownBtn_H), nbtnWidth, nbtnHeight);
+                btnViewProfile.PressedImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DropDownBtn_P), nbtnWidth, nbtnHeight);
+                btnViewProfile.NormalImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DropDownBtn_N), nbtnWidth, nbtnHeight);
+                btnViewProfile.DisabledImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DropDownBtn_D), nbtnWidth, nbtnHeight);
                 // The create, delete and more-options icons share one square size, taken from a
                 // 20px base scaled by the factor above.
                 int nbtnSize = (int)(20 * dbtnToOri);
                 nbtnWidth = nbtnSize; nbtnHeight = nbtnSize;
-                btnCreateProfile.HoverImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(34), nbtnWidth, nbtnHeight);
-                btnCreateProfile.PressedImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(36), nbtnWidth, nbtnHeight);
-                btnCreateProfile.DisabledImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(33), nbtnWidth, nbtnHeight);
-                btnCreateProfile.NormalImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(35), nbtnWidth, nbtnHeight);
+                btnCreateProfile.HoverImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.AddBtn_H), nbtnWidth, nbtnHeight);
+                btnCreateProfile.PressedImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.AddBtn_P), nbtnWidth, nbtnHeight);
+                btnCreateProfile.DisabledImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.AddBtn_D), nbtnWidth, nbtnHeight);
+                btnCreateProfile.NormalImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.AddBtn_N), nbtnWidth, nbtnHeight);
 
                 nbtnWidth = nbtnSize; nbtnHeight = nbtnSize;
-                btnDeleteProfile.HoverImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(38), nbtnWidth, nbtnHeight);
-                btnDeleteProfile.PressedImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(40), nbtnWidth, nbtnHeight);
-                btnDeleteProfile.NormalImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(39), nbtnWidth, nbtnHeight);
-                btnDeleteProfile.DisabledImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(37), nbtnWidth, nbtnHeight);
+                btnDeleteProfile.HoverImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DeleteBtn_H), nbtnWidth, nbtnHeight);
+                btnDeleteProfile.PressedImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DeleteBtn_P), nbtnWidth, nbtnHeight);
+                btnDeleteProfile.NormalImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DeleteBtn_N), nbtnWidth, nbtnHeight);
+                btnDeleteProfile.DisabledImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.DeleteBtn_D), nbtnWidth, nbtnHeight);
 
                 nbtnWidth = nbtnSize; nbtnHeight = nbtnSize;
-                btnMorePwrOption.NormalImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(47), nbtnWidth, nbtnHeight);
-                btnMorePwrOption.HoverImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(46), nbtnWidth, nbtnHeight);
-                btnMorePwrOption.PressedImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(48), nbtnWidth, nbtnHeight);
-                btnMorePwrOption.DisabledImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(45), nbtnWidth, nbtnHeight);
+                btnMorePwrOption.NormalImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.MorePwrOptionBtn_N), nbtnWidth, nbtnHeight);
+                btnMorePwrOption.HoverImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.MorePwrOptionBtn_H), nbtnWidth, nbtnHeight);
+                btnMorePwrOption.PressedImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.MorePwrOptionBtn_P), nbtnWidth, nbtnHeight);
+                btnMorePwrOption.DisabledImage = Resize_Bitmap((Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.MorePwrOptionBtn_D), nbtnWidth, nbtnHeight);
             }
             // Set after the DPI branches, so every theme and scale gets the background from
             // whichever picture set was chosen.
-            panel1.BackgroundImage = (Bitmap)m_PIC.Get_ePower_PIC(66);
+            panel1.BackgroundImage = (Bitmap)m_PIC.Get_ePower_PIC(ePower_UI_PIC.MainBtnBG);
             ePowerGeneralFunction.logTime("--- Leave SetSchemeType() in ePower_UserControl");
         }
 
@@ -248,7 +248,7 @@ namespace ePower_UI
             if (DisplayTimer > 5 && DisplayTimer < 10)
             {
                 cbxDisplayTimer.Items.Add(new ImageItem(DisplayTimer.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
-                DisplayTimerTable.Add((uint)DisplayTimer);
+                DisplayTimerTable.Add(DisplayTimer);
             }
 
             cbxDisplayTimer.Items.Add(new ImageItem("10 " + ePower_UI.Resources.stringResources.Mins));
@@ -257,7 +257,7 @@ namespace ePower_UI
             if (DisplayTimer > 10 && DisplayTimer < 15)
             {
                 cbxDisplayTimer.Items.Add(new ImageItem(DisplayTimer.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
-                DisplayTimerTable.Add((uint)DisplayTimer);
+                DisplayTimerTable.Add(DisplayTimer);
             }
 
             cbxDisplayTimer.Items.Add(new ImageItem("15 " + ePower_UI.Resources.stringResources.Mins));
@@ -266,7 +266,7 @@ namespace ePower_UI
             if (DisplayTimer > 15 && DisplayTimer < 20)
             {
                 cbxDisplayTimer.Items.Add(new ImageItem(DisplayTimer.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
-                DisplayTimerTable.Add((uint)DisplayTimer);
+                DisplayTimerTable.Add(DisplayTimer);
             }
 
             cbxDisplayTimer.Items.Add(new ImageItem("20 " + ePower_UI.Resources.stringResources.Mins));
@@ -275,7 +275,7 @@ namespace ePower_UI
             if (DisplayTimer > 20 && DisplayTimer < 25)
             {
                 cbxDisplayTimer.Items.Add(new ImageItem(DisplayTimer.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
-                DisplayTimerTable.Add((uint)DisplayTimer);
+                DisplayTimerTable.Add(DisplayTimer);
             }
 
             cbxDisplayTimer.Items.Add(new ImageItem("25 " + ePower_UI.Resources.stringResources.Mins));
@@ -284,7 +284,7 @@ namespace ePower_UI
             if (DisplayTimer > 25 && DisplayTimer < 30)
             {
                 cbxDisplayTimer.Items.Add(new ImageItem(DisplayTimer.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
-                DisplayTimerTable.Add((uint)DisplayTimer);
+                DisplayTimerTable.Add(DisplayTimer);
             }
 
             cbxDisplayTimer.Items.Add(new ImageItem("30 " + ePower_UI.Resources.stringResources.Mins));
@@ -293,7 +293,7 @@ namespace ePower_UI
             if (DisplayTimer > 30 && DisplayTimer < 45)
             {
                 cbxDisplayTimer.Items.Add(new ImageItem(DisplayTimer.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
-                DisplayTimerTable.Add((uint)DisplayTimer);
+                DisplayTimerTable.Add(DisplayTimer);
             }
 
             cbxDisplayTimer.Items.Add(new ImageItem("45 " + ePower_UI.Resources.stringResources.Mins));
@@ -302,7 +302,7 @@ namespace ePower_UI
             if (DisplayTimer > 45 && DisplayTimer < 60)
             {
                 cbxDisplayTimer.Items.Add(new ImageItem(DisplayTimer.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
-                DisplayTimerTable.Add((uint)DisplayTimer);
+                DisplayTimerTable.Add(DisplayTimer);
             }
 
             cbxDisplayTimer.Items.Add(new ImageItem("1 " + ePower_UI.Resources.stringResources.Hour));
@@ -319,7 +319,7 @@ namespace ePower_UI
                 else
                     cbxDisplayTimer.Items.Add(new ImageItem("1 " + ePower_UI.Resources.stringResources.Hour + " " + Minutes.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
 
-                DisplayTimerTable.Add((uint)DisplayTimer);
+                DisplayTimerTable.Add(DisplayTimer);
             }
 
             cbxDisplayTimer.Items.Add(new ImageItem("2 " + ePower_UI.Resources.stringResources.Hours));
@@ -334,7 +334,7 @@ namespace ePower_UI
                 else
                     cbxDisplayTimer.Items.Add(new ImageItem("2 " + ePower_UI.Resources.stringResources.Hours + " " + Minutes.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
 
-                DisplayTimerTable.Add((uint)DisplayTimer);
+                DisplayTimerTable.Add(DisplayTimer);
             }
 
             cbxDisplayTimer.Items.Add(new ImageItem("3 " + ePower_UI.Resources.stringResources.Hours));
@@ -349,7 +349,7 @@ namespace ePower_UI
                 else
                     cbxDisplayTimer.Items.Add(new ImageItem("3 " + ePower_UI.Resources.stringResources.Hours + " " + Minutes.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
 
-                DisplayTimerTable.Add((uint)DisplayTimer);
+                DisplayTimerTable.Add(DisplayTimer);
             }
 
             cbxDisplayTimer.Items.Add(new ImageItem("4 " + ePower_UI.Resources.stringResources.Hours));
@@ -364,7 +364,7 @@ namespace ePower_UI
                 else
                     cbxDisplayTimer.Items.Add(new ImageItem("4 " + ePower_UI.Resources.stringResources.Hours + " " + Minutes.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
 
-                DisplayTimerTable.Add((uint)DisplayTimer);
+                DisplayTimerTable.Add(DisplayTimer);
             }
 
             cbxDisplayTimer.Items.Add(new ImageItem("5 " + ePower_UI.Resources.stringResources.Hours));
@@ -385,7 +385,7 @@ namespace ePower_UI
                 else
                 cbxDisplayTimer.Items.Add(new ImageItem(Hours.ToString() + " " + ePower_UI.Resources.stringResources.Hours + " " + Minutes.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
 
-                DisplayTimerTable.Add((uint)DisplayTimer);
+                DisplayTimerTable.Add(DisplayTimer);
             }
             
             // A zero timer maps to None, which always comes last, after every timed entry.
@@ -432,7 +432,7 @@ namespace ePower_UI
             if (SleepTimer > 5 && SleepTimer < 10)
             {
                 cbxSleepTimer.Items.Add(new ImageItem(SleepTimer.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
-                SleepTimerTable.Add((uint)SleepTimer);
+                SleepTimerTable.Add(SleepTimer);
             }
 
             cbxSleepTimer.Items.Add(new ImageItem("10" + " " + ePower_UI.Resources.stringResources.Mins));
@@ -441,7 +441,7 @@ namespace ePower_UI
             if (SleepTimer > 10 && SleepTimer < 15)
             {
                 cbxSleepTimer.Items.Add(new ImageItem(SleepTimer.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
-                SleepTimerTable.Add((uint)SleepTimer);
+                SleepTimerTable.Add(SleepTimer);
             }
 
             cbxSleepTimer.Items.Add(new ImageItem("15 " + ePower_UI.Resources.stringResources.Mins));
@@ -450,7 +450,7 @@ namespace ePower_UI
             if (SleepTimer > 15 && SleepTimer < 20)
             {
                 cbxSleepTimer.Items.Add(new ImageItem(SleepTimer.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
-                SleepTimerTable.Add((uint)SleepTimer);
+                SleepTimerTable.Add(SleepTimer);
             }
 
             cbxSleepTimer.Items.Add(new ImageItem("20 " + ePower_UI.Resources.stringResources.Mins));
@@ -459,7 +459,7 @@ namespace ePower_UI
             if (SleepTimer > 20 && SleepTimer < 25)
             {
                 cbxSleepTimer.Items.Add(new ImageItem(SleepTimer.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
-                SleepTimerTable.Add((uint)SleepTimer);
+                SleepTimerTable.Add(SleepTimer);
             }
 
             cbxSleepTimer.Items.Add(new ImageItem("25 " + ePower_UI.Resources.stringResources.Mins));
@@ -468,7 +468,7 @@ namespace ePower_UI
             if (SleepTimer > 25 && SleepTimer < 30)
             {
                 cbxSleepTimer.Items.Add(new ImageItem(SleepTimer.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
-                SleepTimerTable.Add((uint)SleepTimer);
+                SleepTimerTable.Add(SleepTimer);
             }
 
             cbxSleepTimer.Items.Add(new ImageItem("30 " + ePower_UI.Resources.stringResources.Mins));
@@ -477,7 +477,7 @@ namespace ePower_UI
             if (SleepTimer > 30 && SleepTimer < 45)
             {
                 cbxSleepTimer.Items.Add(new ImageItem(SleepTimer.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
-                SleepTimerTable.Add((uint)SleepTimer);
+                SleepTimerTable.Add(SleepTimer);
             }
 
             cbxSleepTimer.Items.Add(new ImageItem("45 " + ePower_UI.Resources.stringResources.Mins));
@@ -486,7 +486,7 @@ namespace ePower_UI
             if (SleepTimer > 45 && SleepTimer < 60)
             {
                 cbxSleepTimer.Items.Add(new ImageItem(SleepTimer.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
-                SleepTimerTable.Add((uint)SleepTimer);
+                SleepTimerTable.Add(SleepTimer);
             }
 
             cbxSleepTimer.Items.Add(new ImageItem("1 " + ePower_UI.Resources.stringResources.Hour));
@@ -502,7 +502,7 @@ namespace ePower_UI
                 else
                     cbxSleepTimer.Items.Add(new ImageItem("1 " + ePower_UI.Resources.stringResources.Hour + " " + Minutes.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
 
-                SleepTimerTable.Add((uint)SleepTimer);
+                SleepTimerTable.Add(SleepTimer);
             }
 
             cbxSleepTimer.Items.Add(new ImageItem("2 " + ePower_UI.Resources.stringResources.Hours));
@@ -517,7 +517,7 @@ namespace ePower_UI
                 else
                     cbxSleepTimer.Items.Add(new ImageItem("2 " + ePower_UI.Resources.stringResources.Hours + " " + Minutes.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
 
-                SleepTimerTable.Add((uint)SleepTimer);
+                SleepTimerTable.Add(SleepTimer);
             }
 
             cbxSleepTimer.Items.Add(new ImageItem("3 " + ePower_UI.Resources.stringResources.Hours));
@@ -532,7 +532,7 @@ namespace ePower_UI
                 else
                     cbxSleepTimer.Items.Add(new ImageItem("3 " + ePower_UI.Resources.stringResources.Hours + " " + Minutes.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
 
-                SleepTimerTable.Add((uint)SleepTimer);
+                SleepTimerTable.Add(SleepTimer);
             }
 
             cbxSleepTimer.Items.Add(new ImageItem("4 " + ePower_UI.Resources.stringResources.Hours));
@@ -547,7 +547,7 @@ namespace ePower_UI
                 else
                     cbxSleepTimer.Items.Add(new ImageItem("4 " + ePower_UI.Resources.stringResources.Hours + " " + Minutes.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
 
-                SleepTimerTable.Add((uint)SleepTimer);
+                SleepTimerTable.Add(SleepTimer);
             }
 
             cbxSleepTimer.Items.Add(new ImageItem("5 " + ePower_UI.Resources.stringResources.Hours));
@@ -566,7 +566,7 @@ namespace ePower_UI
                 else
                     cbxSleepTimer.Items.Add(new ImageItem(Hours.ToString() + " " + ePower_UI.Resources.stringResources.Hours + " " + Minutes.ToString() + " " + ePower_UI.Resources.stringResources.Mins));
 
-                SleepTimerTable.Add((uint)SleepTimer);
+                SleepTimerTable.Add(SleepTimer);
             }
 
             // A value of 0 maps to None, which closes the list.

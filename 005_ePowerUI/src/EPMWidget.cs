@@ -7,7 +7,6 @@ namespace ePower_UI
     using System.Drawing;
     using System.Drawing.Imaging;
     using System.Drawing.Text;
-    using System.Resources;
     using System.Windows.Forms;
     using Alririo.Empowering;
 
@@ -439,7 +438,6 @@ namespace ePower_UI
 
         private void InitializeComponent()
         {
-            ResourceManager resources = new ResourceManager(typeof(EPMWidget));
             this.imageButtonProfile = new Alririo.Empowering.Windows.Forms.ImageButton();
             this.Launch = new Alririo.Empowering.Windows.Forms.ImageButton();           
             this.pictureIcon = new PictureBox();
@@ -622,38 +620,33 @@ namespace ePower_UI
             if (map == null) return null;
             Graphics graph = Graphics.FromImage(map);
             if (graph == null) { map.Dispose(); return null; }
-            Bitmap bitMap;
             Rectangle rect;
             Rectangle rectClient = new Rectangle(0, 0, size.Width, size.Height);
-            bitMap = bmLeft;
-            if (bitMap != null)
+            if (bmLeft != null)
             {
-                rect = new Rectangle(rectClient.Left, rectClient.Top, bitMap.Width, rectClient.Height);
-                Alririo.Empowering.DrawingTools.Drawing.DrawTexture(graph, rect, bitMap);
+                rect = new Rectangle(rectClient.Left, rectClient.Top, bmLeft.Width, rectClient.Height);
+                Alririo.Empowering.DrawingTools.Drawing.DrawTexture(graph, rect, bmLeft);
                 rectClient = new Rectangle(rectClient.Left + rect.Width, rectClient.Top, rectClient.Width - rect.Width, rectClient.Bottom);
             }
 
-            bitMap = bmRight;
-            if (bitMap != null)
+            if (bmRight != null)
             {
-                rect = new Rectangle(rectClient.Right - bitMap.Width, rectClient.Top, bitMap.Width, rectClient.Height);
-                Alririo.Empowering.DrawingTools.Drawing.DrawTexture(graph, rect, bitMap);
+                rect = new Rectangle(rectClient.Right - bmRight.Width, rectClient.Top, bmRight.Width, rectClient.Height);
+                Alririo.Empowering.DrawingTools.Drawing.DrawTexture(graph, rect, bmRight);
                 rectClient = new Rectangle(rectClient.Left, rectClient.Top, rectClient.Width - rect.Width, rectClient.Bottom);
             }
 
-            bitMap = bmMid;
-            if (bitMap != null)
+            if (bmMid != null)
             {
-                Alririo.Empowering.DrawingTools.Drawing.DrawTexture(graph, rectClient, bitMap);
+                Alririo.Empowering.DrawingTools.Drawing.DrawTexture(graph, rectClient, bmMid);
             }
 
-            bitMap = bmArrow;
-            if (bitMap != null)
+            if (bmArrow != null)
             {
                 // Arrow sits g_nArrowMargin px from the right edge and 9 px down. For a 162 px
                 // button that puts it at x = 145.
-                rect = new Rectangle(size.Width - g_nArrowMargin, 9, bitMap.Width, bitMap.Height);
-                graph.DrawImage(bitMap, rect);
+                rect = new Rectangle(size.Width - g_nArrowMargin, 9, bmArrow.Width, bmArrow.Height);
+                graph.DrawImage(bmArrow, rect);
             }
 
             graph.Dispose();
