@@ -2057,18 +2057,17 @@ internal partial class Module
     /// </summary>
     public static unsafe int DmLoadProcessorVendor(ePower_DM* self)
     {
-        Microsoft.Win32.RegistryKey key = null;
-        key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("Software\\alririo\\ePower");
+        Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("Software\\alririo\\ePower");
         int result;
         
-        if ((object)key == null)
+        if (key == null)
         {
             *(int*)((nint)self + 124) = WmiGetProcessorVendor(*(int*)self);
             result = 1;
         }
         else
         {
-            int vendor = ((System.IConvertible)key.GetValue("ProcessorVendor").ToString()).ToInt32(null);
+            int vendor = Convert.ToInt32(key.GetValue("ProcessorVendor").ToString());
             
             if (vendor == 1 || vendor == 2)
             {
@@ -2102,7 +2101,7 @@ internal partial class Module
         key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("Software\\alririo\\ePower");
         int result;
         
-        if ((object)key == null)
+        if (key == null)
         {
             if (!WmiGetBrightnessRange(*(int*)self, (uint*)((nint)self + 80), (uint*)((nint)self + 84)))
             {
@@ -2115,8 +2114,8 @@ internal partial class Module
         }
         else
         {
-            min = ((System.IConvertible)key.GetValue("BrightnessMin").ToString()).ToInt32(null);
-            max = ((System.IConvertible)key.GetValue("BrightnessMax").ToString()).ToInt32(null);
+            min = Convert.ToInt32(key.GetValue("BrightnessMin").ToString());
+            max = Convert.ToInt32(key.GetValue("BrightnessMax").ToString());
             
             if (min == 0 && (max == 9 || max == 15))
             {
@@ -2151,11 +2150,10 @@ internal partial class Module
     /// </summary>
     public static unsafe int DmApplyFirstRunDefaults(ePower_DM* self)
     {
-        Microsoft.Win32.RegistryKey key = null;
-        key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("Software\\alririo\\ePower");
+        Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.CreateSubKey("Software\\alririo\\ePower");
         int result;
         
-        if ((object)key == null)
+        if (key == null)
         {
             result = 1;
         }
@@ -2164,7 +2162,7 @@ internal partial class Module
             ushort brightnessObject, cpuObject;
             
             int flagValue;
-            int initFlag = ((System.IConvertible)key.GetValue("ePowerInitFlag").ToString()).ToInt32(null);
+            int initFlag = Convert.ToInt32(key.GetValue("ePowerInitFlag").ToString());
             
             if (initFlag == 1)
             {
@@ -3617,17 +3615,17 @@ internal partial class Module
             key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(new string(szSubKey));
         }
         
-        if ((object)key != null)
+        if (key != null)
         {
             try
             {
-                *(int*)pdwData = ((System.IConvertible)key.GetValue(new string(szValueName)).ToString()).ToInt32(null);
+                *(int*)pdwData = Convert.ToInt32(key.GetValue(new string(szValueName)).ToString());
                 key.Close();
                 result = 1;
             }
             catch (System.NullReferenceException exception)
             {
-                System.Console.WriteLine(exception.Message.ToString());
+                System.Console.WriteLine(exception.Message);
                 key.Close();
                 result = 0;
             }
