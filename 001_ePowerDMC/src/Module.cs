@@ -6,43 +6,43 @@ internal partial class Module
 {
     [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void LockitDestruct(std._Lockit* p0);
+    public static extern unsafe void LockitDestruct(std._Lockit* self);
     
     [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe std._Lockit* LockitConstruct(std._Lockit* p0, int p1);
+    public static extern unsafe std._Lockit* LockitConstruct(std._Lockit* self, int kind);
     
     [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void StringThrowOutOfRange(std._String_base* p0);
+    public static extern unsafe void StringThrowOutOfRange(std._String_base* self);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* memcpy(void* p0, void* p1, uint p2);
+    public static extern unsafe void* memcpy(void* dest, void* src, uint count);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* memmove(void* p0, void* p1, uint p2);
+    public static extern unsafe void* memmove(void* dest, void* src, uint count);
     
     [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void StringThrowLengthError(std._String_base* p0);
+    public static extern unsafe void StringThrowLengthError(std._String_base* self);
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void delete(void* p0);
+    public static extern unsafe void delete(void* ptr);
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
+    public static extern unsafe void __CxxUnregisterExceptionObject(void* pStorage, int rethrow);
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
+    public static extern unsafe void _CxxThrowException(void* pExceptionObject, _s__ThrowInfo* pThrowInfo);
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
+    public static extern unsafe int __CxxRegisterExceptionObject(void* ppExcept, void* pStorage);
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -50,99 +50,99 @@ internal partial class Module
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int __CxxDetectRethrow(void* p0);
+    public static extern unsafe int __CxxDetectRethrow(void* ppExcept);
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
+    public static extern unsafe int __CxxExceptionFilter(void* ppExcept, void* pType, int adjectives, void* pBuildObj);
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* @new(uint p0);
+    public static extern unsafe void* @new(uint size);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetSystemPowerStatus(_SYSTEM_POWER_STATUS* p0);
+    public static extern unsafe int GetSystemPowerStatus(_SYSTEM_POWER_STATUS* lpSystemPowerStatus);
     
     [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetupDiDestroyDeviceInfoList(void* p0);
+    public static extern unsafe int SetupDiDestroyDeviceInfoList(void* DeviceInfoSet);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* GlobalFree(void* p0);
+    public static extern unsafe void* GlobalFree(void* hMem);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* strcpy(sbyte* p0, sbyte* p1);
+    public static extern unsafe sbyte* strcpy(sbyte* strDestination, sbyte* strSource);
     
     [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetupDiGetDeviceInterfaceDetailA(void* p0, _SP_DEVICE_INTERFACE_DATA* p1, _SP_DEVICE_INTERFACE_DETAIL_DATA_A* p2, uint p3, uint* p4, _SP_DEVINFO_DATA* p5);
+    public static extern unsafe int SetupDiGetDeviceInterfaceDetailA(void* DeviceInfoSet, _SP_DEVICE_INTERFACE_DATA* DeviceInterfaceData, _SP_DEVICE_INTERFACE_DETAIL_DATA_A* DeviceInterfaceDetailData, uint DeviceInterfaceDetailDataSize, uint* RequiredSize, _SP_DEVINFO_DATA* DeviceInfoData);
     
     [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetupDiEnumDeviceInterfaces(void* p0, _SP_DEVINFO_DATA* p1, _GUID* p2, uint p3, _SP_DEVICE_INTERFACE_DATA* p4);
+    public static extern unsafe int SetupDiEnumDeviceInterfaces(void* DeviceInfoSet, _SP_DEVINFO_DATA* DeviceInfoData, _GUID* InterfaceClassGuid, uint MemberIndex, _SP_DEVICE_INTERFACE_DATA* DeviceInterfaceData);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* GlobalAlloc(uint p0, uint p1);
+    public static extern unsafe void* GlobalAlloc(uint uFlags, uint dwBytes);
     
     [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* SetupDiGetClassDevsA(_GUID* p0, sbyte* p1, HWND__* p2, uint p3);
+    public static extern unsafe void* SetupDiGetClassDevsA(_GUID* ClassGuid, sbyte* Enumerator, HWND__* hwndParent, uint Flags);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* CreateFileA(sbyte* p0, uint p1, uint p2, _SECURITY_ATTRIBUTES* p3, uint p4, uint p5, void* p6);
+    public static extern unsafe void* CreateFileA(sbyte* lpFileName, uint dwDesiredAccess, uint dwShareMode, _SECURITY_ATTRIBUTES* lpSecurityAttributes, uint dwCreationDisposition, uint dwFlagsAndAttributes, void* hTemplateFile);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int DeviceIoControl(void* p0, uint p1, void* p2, uint p3, void* p4, uint p5, uint* p6, _OVERLAPPED* p7);
+    public static extern unsafe int DeviceIoControl(void* hDevice, uint dwIoControlCode, void* lpInBuffer, uint nInBufferSize, void* lpOutBuffer, uint nOutBufferSize, uint* lpBytesReturned, _OVERLAPPED* lpOverlapped);
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DeleteArray(void* p0);
+    public static extern unsafe void DeleteArray(void* ptr);
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* NewArray(uint p0);
+    public static extern unsafe void* NewArray(uint size);
     
     [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int CallNtPowerInformation(int p0, void* p1, uint p2, void* p3, uint p4);
+    public static extern unsafe int CallNtPowerInformation(int InformationLevel, void* InputBuffer, uint InputBufferLength, void* OutputBuffer, uint OutputBufferLength);
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* memset(void* p0, int p1, uint p2);
+    public static extern unsafe void* memset(void* dest, int c, uint count);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int InterlockedIncrement(int* p0);
+    public static extern unsafe int InterlockedIncrement(int* Addend);
     
     [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int VariantCopy(tagVARIANT* p0, tagVARIANT* p1);
+    public static extern unsafe int VariantCopy(tagVARIANT* pvargDest, tagVARIANT* pvargSrc);
     
     [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void VariantInit(tagVARIANT* p0);
+    public static extern unsafe void VariantInit(tagVARIANT* pvarg);
     
     [DllImport("comsupp.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void _com_issue_error(int p0);
+    public static extern void _com_issue_error(int hr);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* LocalFree(void* p0);
+    public static extern unsafe void* LocalFree(void* hMem);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetVersionExA(_OSVERSIONINFOA* p0);
+    public static extern unsafe int GetVersionExA(_OSVERSIONINFOA* lpVersionInformation);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int InterlockedExchange(int* p0, int p1);
+    public static extern unsafe int InterlockedExchange(int* Target, int Value);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -150,7 +150,7 @@ internal partial class Module
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetLocaleInfoA(uint p0, uint p1, sbyte* p2, int p3);
+    public static extern unsafe int GetLocaleInfoA(uint Locale, uint LCType, sbyte* lpLCData, int cchData);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -158,11 +158,11 @@ internal partial class Module
     
     [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint SysStringByteLen(ushort* p0);
+    public static extern unsafe uint SysStringByteLen(ushort* bstr);
     
     [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe ushort* SysAllocStringByteLen(sbyte* p0, uint p1);
+    public static extern unsafe ushort* SysAllocStringByteLen(sbyte* psz, uint len);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -170,43 +170,43 @@ internal partial class Module
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int UnregisterClassA(sbyte* p0, HINSTANCE__* p1);
+    public static extern unsafe int UnregisterClassA(sbyte* lpClassName, HINSTANCE__* hInstance);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* p0);
+    public static extern unsafe void DeleteCriticalSection(_RTL_CRITICAL_SECTION* lpCriticalSection);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* p0);
+    public static extern unsafe void InitializeCriticalSection(_RTL_CRITICAL_SECTION* lpCriticalSection);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* strstr(sbyte* p0, sbyte* p1);
+    public static extern unsafe sbyte* strstr(sbyte* str, sbyte* strSearch);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetWindowTextA(HWND__* p0, sbyte* p1, int p2);
+    public static extern unsafe int GetWindowTextA(HWND__* hWnd, sbyte* lpString, int nMaxCount);
     
     [DllImport("SHELL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint SHAppBarMessage(uint p0, _AppBarData* p1);
+    public static extern unsafe uint SHAppBarMessage(uint dwMessage, _AppBarData* pData);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int PostMessageA(HWND__* p0, uint p1, uint p2, int p3);
+    public static extern unsafe int PostMessageA(HWND__* hWnd, uint Msg, uint wParam, int lParam);
     
     [DllImport("WTSAPI32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int WTSRegisterSessionNotification(HWND__* p0, uint p1);
+    public static extern unsafe int WTSRegisterSessionNotification(HWND__* hWnd, uint dwFlags);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int strcmp(sbyte* p0, sbyte* p1);
+    public static extern unsafe int strcmp(sbyte* string1, sbyte* string2);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetClassNameA(HWND__* p0, sbyte* p1, int p2);
+    public static extern unsafe int GetClassNameA(HWND__* hWnd, sbyte* lpClassName, int nMaxCount);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -214,79 +214,79 @@ internal partial class Module
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int KillTimer(HWND__* p0, uint p1);
+    public static extern unsafe int KillTimer(HWND__* hWnd, uint uIDEvent);
     
     [DllImport("SHELL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe HINSTANCE__* ShellExecuteA(HWND__* p0, sbyte* p1, sbyte* p2, sbyte* p3, sbyte* p4, int p5);
+    public static extern unsafe HINSTANCE__* ShellExecuteA(HWND__* hwnd, sbyte* lpOperation, sbyte* lpFile, sbyte* lpParameters, sbyte* lpDirectory, int nShowCmd);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe HWND__* FindWindowA(sbyte* p0, sbyte* p1);
+    public static extern unsafe HWND__* FindWindowA(sbyte* lpClassName, sbyte* lpWindowName);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetWindowThreadProcessId(HWND__* p0, uint* p1);
+    public static extern unsafe uint GetWindowThreadProcessId(HWND__* hWnd, uint* lpdwProcessId);
     
     [DllImport("PSAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int EnumProcesses(uint* p0, uint p1, uint* p2);
+    public static extern unsafe int EnumProcesses(uint* lpidProcess, uint cb, uint* lpcbNeeded);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int CloseHandle(void* p0);
+    public static extern unsafe int CloseHandle(void* hObject);
     
     [DllImport("PSAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetModuleBaseNameA(void* p0, HINSTANCE__* p1, sbyte* p2, uint p3);
+    public static extern unsafe uint GetModuleBaseNameA(void* hProcess, HINSTANCE__* hModule, sbyte* lpBaseName, uint nSize);
     
     [DllImport("PSAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int EnumProcessModules(void* p0, HINSTANCE__** p1, uint p2, uint* p3);
+    public static extern unsafe int EnumProcessModules(void* hProcess, HINSTANCE__** lphModule, uint cb, uint* lpcbNeeded);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* OpenProcess(uint p0, int p1, uint p2);
+    public static extern unsafe void* OpenProcess(uint dwDesiredAccess, int bInheritHandle, uint dwProcessId);
     
     [DllImport("advapi32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int RegCloseKey(HKEY__* p0);
+    public static extern unsafe int RegCloseKey(HKEY__* hKey);
     
     [DllImport("advapi32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int RegSetValueExA(HKEY__* p0, sbyte* p1, uint p2, uint p3, byte* p4, uint p5);
+    public static extern unsafe int RegSetValueExA(HKEY__* hKey, sbyte* lpValueName, uint Reserved, uint dwType, byte* lpData, uint cbData);
     
     [DllImport("advapi32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int RegCreateKeyExA(HKEY__* p0, sbyte* p1, uint p2, sbyte* p3, uint p4, uint p5, _SECURITY_ATTRIBUTES* p6, HKEY__** p7, uint* p8);
+    public static extern unsafe int RegCreateKeyExA(HKEY__* hKey, sbyte* lpSubKey, uint Reserved, sbyte* lpClass, uint dwOptions, uint samDesired, _SECURITY_ATTRIBUTES* lpSecurityAttributes, HKEY__** phkResult, uint* lpdwDisposition);
     
     [DllImport("advapi32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int RegQueryValueExA(HKEY__* p0, sbyte* p1, uint* p2, uint* p3, byte* p4, uint* p5);
+    public static extern unsafe int RegQueryValueExA(HKEY__* hKey, sbyte* lpValueName, uint* lpReserved, uint* lpType, byte* lpData, uint* lpcbData);
     
     [DllImport("advapi32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int RegOpenKeyExA(HKEY__* p0, sbyte* p1, uint p2, uint p3, HKEY__** p4);
+    public static extern unsafe int RegOpenKeyExA(HKEY__* hKey, sbyte* lpSubKey, uint ulOptions, uint samDesired, HKEY__** phkResult);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SystemParametersInfoA(uint p0, uint p1, void* p2, uint p3);
+    public static extern unsafe int SystemParametersInfoA(uint uiAction, uint uiParam, void* pvParam, uint fWinIni);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe HINSTANCE__* LoadLibraryA(sbyte* p0);
+    public static extern unsafe HINSTANCE__* LoadLibraryA(sbyte* lpLibFileName);
     
     [DllImport("SHELL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int Shell_NotifyIconA(uint p0, _NOTIFYICONDATAA* p1);
+    public static extern unsafe int Shell_NotifyIconA(uint dwMessage, _NOTIFYICONDATAA* lpData);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SendMessageA(HWND__* p0, uint p1, uint p2, int p3);
+    public static extern unsafe int SendMessageA(HWND__* hWnd, uint Msg, uint wParam, int lParam);
     
     [DllImport("advapi32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe SC_HANDLE__* OpenSCManagerA(sbyte* p0, sbyte* p1, uint p2);
+    public static extern unsafe SC_HANDLE__* OpenSCManagerA(sbyte* lpMachineName, sbyte* lpDatabaseName, uint dwDesiredAccess);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -294,19 +294,19 @@ internal partial class Module
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* CreateMutexA(_SECURITY_ATTRIBUTES* p0, int p1, sbyte* p2);
+    public static extern unsafe void* CreateMutexA(_SECURITY_ATTRIBUTES* lpMutexAttributes, int bInitialOwner, sbyte* lpName);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void free(void* p0);
+    public static extern unsafe void free(void* memblock);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void RaiseException(uint p0, uint p1, uint p2, uint* p3);
+    public static extern unsafe void RaiseException(uint dwExceptionCode, uint dwExceptionFlags, uint nNumberOfArguments, uint* lpArguments);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* VirtualAllocEx(void* p0, void* p1, uint p2, uint p3, uint p4);
+    public static extern unsafe void* VirtualAllocEx(void* hProcess, void* lpAddress, uint dwSize, uint flAllocationType, uint flProtect);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -314,11 +314,11 @@ internal partial class Module
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int VirtualFreeEx(void* p0, void* p1, uint p2, uint p3);
+    public static extern unsafe int VirtualFreeEx(void* hProcess, void* lpAddress, uint dwSize, uint dwFreeType);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int ReadProcessMemory(void* p0, void* p1, void* p2, uint p3, uint* p4);
+    public static extern unsafe int ReadProcessMemory(void* hProcess, void* lpBaseAddress, void* lpBuffer, uint nSize, uint* lpNumberOfBytesRead);
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -326,28 +326,28 @@ internal partial class Module
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int fclose(_iobuf* p0);
+    public static extern unsafe int fclose(_iobuf* stream);
     
     [DllImport("msvcr71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe _iobuf* fopen(sbyte* p0, sbyte* p1);
+    public static extern unsafe _iobuf* fopen(sbyte* filename, sbyte* mode);
     
     [DllImport("EPOWER.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    public static extern unsafe bool bgs(WMI* p0);
+    public static extern unsafe bool bgs(WMI* wmi);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern void Sleep(uint p0);
+    public static extern void Sleep(uint dwMilliseconds);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetExitCodeThread(void* p0, uint* p1);
+    public static extern unsafe int GetExitCodeThread(void* hThread, uint* lpExitCode);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetThreadPriority(void* p0, int p1);
+    public static extern unsafe int SetThreadPriority(void* hThread, int nPriority);
     
     [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -355,67 +355,67 @@ internal partial class Module
     
     [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int CoCreateInstance(_GUID* p0, IUnknown* p1, uint p2, _GUID* p3, void** p4);
+    public static extern unsafe int CoCreateInstance(_GUID* rclsid, IUnknown* pUnkOuter, uint dwClsContext, _GUID* riid, void** ppv);
     
     [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int CoInitializeEx(void* p0, uint p1);
+    public static extern unsafe int CoInitializeEx(void* pvReserved, uint dwCoInit);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* p0);
+    public static extern unsafe void LeaveCriticalSection(_RTL_CRITICAL_SECTION* lpCriticalSection);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern int abs(int p0);
+    public static extern int abs(int n);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* p0);
+    public static extern unsafe void EnterCriticalSection(_RTL_CRITICAL_SECTION* lpCriticalSection);
     
     [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe exception* ExceptionConstruct(exception* p0);
+    public static extern unsafe exception* ExceptionConstruct(exception* self);
     
     [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void ExceptionDestruct(exception* p0);
+    public static extern unsafe void ExceptionDestruct(exception* self);
     
     [DllImport("msvcp71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe exception* ExceptionCopyConstruct(exception* p0, exception* p1);
+    public static extern unsafe exception* ExceptionCopyConstruct(exception* self, exception* other);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint strlen(sbyte* p0);
+    public static extern unsafe uint strlen(sbyte* str);
     
     [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe byte ReadProcessorPwrScheme(uint p0, _MACHINE_PROCESSOR_POWER_POLICY* p1);
+    public static extern unsafe byte ReadProcessorPwrScheme(uint uiID, _MACHINE_PROCESSOR_POWER_POLICY* pMachineProcessorPowerPolicy);
     
     [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe byte ReadPwrScheme(uint p0, _POWER_POLICY* p1);
+    public static extern unsafe byte ReadPwrScheme(uint uiID, _POWER_POLICY* pPowerPolicy);
     
     [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe byte ReadGlobalPwrPolicy(_GLOBAL_POWER_POLICY* p0);
+    public static extern unsafe byte ReadGlobalPwrPolicy(_GLOBAL_POWER_POLICY* pGlobalPowerPolicy);
     
     [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe byte GetActivePwrScheme(uint* p0);
+    public static extern unsafe byte GetActivePwrScheme(uint* puiID);
     
     [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe byte WriteProcessorPwrScheme(uint p0, _MACHINE_PROCESSOR_POWER_POLICY* p1);
+    public static extern unsafe byte WriteProcessorPwrScheme(uint uiID, _MACHINE_PROCESSOR_POWER_POLICY* pMachineProcessorPowerPolicy);
     
     [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe byte WritePwrScheme(uint* p0, sbyte* p1, sbyte* p2, _POWER_POLICY* p3);
+    public static extern unsafe byte WritePwrScheme(uint* puiID, sbyte* lpszSchemeName, sbyte* lpszDescription, _POWER_POLICY* lpScheme);
     
     [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern byte DeletePwrScheme(uint p0);
+    public static extern byte DeletePwrScheme(uint uiID);
     
     [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -427,7 +427,7 @@ internal partial class Module
     
     [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe byte SetActivePwrScheme(uint p0, _GLOBAL_POWER_POLICY* p1, _POWER_POLICY* p2);
+    public static extern unsafe byte SetActivePwrScheme(uint uiID, _GLOBAL_POWER_POLICY* pGlobalPowerPolicy, _POWER_POLICY* pPowerPolicy);
     
     [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -435,7 +435,7 @@ internal partial class Module
     
     [DllImport("POWRPROF.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe byte WriteGlobalPwrPolicy(_GLOBAL_POWER_POLICY* p0);
+    public static extern unsafe byte WriteGlobalPwrPolicy(_GLOBAL_POWER_POLICY* pGlobalPowerPolicy);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -447,19 +447,19 @@ internal partial class Module
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, ushort* p4, int p5);
+    public static extern unsafe int MultiByteToWideChar(uint CodePage, uint dwFlags, sbyte* lpMultiByteStr, int cbMultiByte, ushort* lpWideCharStr, int cchWideChar);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint GetEnvironmentVariableA(sbyte* p0, sbyte* p1, uint p2);
+    public static extern unsafe uint GetEnvironmentVariableA(sbyte* lpName, sbyte* lpBuffer, uint nSize);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int CompareStringA(uint p0, uint p1, sbyte* p2, int p3, sbyte* p4, int p5);
+    public static extern unsafe int CompareStringA(uint Locale, uint dwCmpFlags, sbyte* lpString1, int cchCount1, sbyte* lpString2, int cchCount2);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int lstrlenW(ushort* p0);
+    public static extern unsafe int lstrlenW(ushort* lpString);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -467,143 +467,143 @@ internal partial class Module
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int WideCharToMultiByte(uint p0, uint p1, ushort* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
+    public static extern unsafe int WideCharToMultiByte(uint CodePage, uint dwFlags, ushort* lpWideCharStr, int cchWideChar, sbyte* lpMultiByteStr, int cbMultiByte, sbyte* lpDefaultChar, int* lpUsedDefaultChar);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetStringTypeExA(uint p0, uint p1, sbyte* p2, int p3, ushort* p4);
+    public static extern unsafe int GetStringTypeExA(uint Locale, uint dwInfoType, sbyte* lpSrcStr, int cchSrc, ushort* lpCharType);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int lstrcmpiA(sbyte* p0, sbyte* p1);
+    public static extern unsafe int lstrcmpiA(sbyte* lpString1, sbyte* lpString2);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe ushort* wcscpy(ushort* p0, ushort* p1);
+    public static extern unsafe ushort* wcscpy(ushort* strDestination, ushort* strSource);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int lstrlenA(sbyte* p0);
+    public static extern unsafe int lstrlenA(sbyte* lpString);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* CharLowerA(sbyte* p0);
+    public static extern unsafe sbyte* CharLowerA(sbyte* lpsz);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* CharUpperA(sbyte* p0);
+    public static extern unsafe sbyte* CharUpperA(sbyte* lpsz);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void* malloc(uint p0);
+    public static extern unsafe void* malloc(uint size);
     
     [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetupDiClassGuidsFromNameA(sbyte* p0, _GUID* p1, uint p2, uint* p3);
+    public static extern unsafe int SetupDiClassGuidsFromNameA(sbyte* ClassName, _GUID* ClassGuidList, uint ClassGuidListSize, uint* RequiredSize);
     
     [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint CM_Get_DevNode_Status(uint* p0, uint* p1, uint p2, uint p3);
+    public static extern unsafe uint CM_Get_DevNode_Status(uint* pulStatus, uint* pulProblemNumber, uint dnDevInst, uint ulFlags);
     
     [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetupDiGetDeviceRegistryPropertyA(void* p0, _SP_DEVINFO_DATA* p1, uint p2, uint* p3, byte* p4, uint p5, uint* p6);
+    public static extern unsafe int SetupDiGetDeviceRegistryPropertyA(void* DeviceInfoSet, _SP_DEVINFO_DATA* DeviceInfoData, uint Property, uint* PropertyRegDataType, byte* PropertyBuffer, uint PropertyBufferSize, uint* RequiredSize);
     
     [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetupDiEnumDeviceInfo(void* p0, uint p1, _SP_DEVINFO_DATA* p2);
+    public static extern unsafe int SetupDiEnumDeviceInfo(void* DeviceInfoSet, uint MemberIndex, _SP_DEVINFO_DATA* DeviceInfoData);
     
     [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetupDiGetDeviceInstallParamsA(void* p0, _SP_DEVINFO_DATA* p1, _SP_DEVINSTALL_PARAMS_A* p2);
+    public static extern unsafe int SetupDiGetDeviceInstallParamsA(void* DeviceInfoSet, _SP_DEVINFO_DATA* DeviceInfoData, _SP_DEVINSTALL_PARAMS_A* DeviceInstallParams);
     
     [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetupDiCallClassInstaller(uint p0, void* p1, _SP_DEVINFO_DATA* p2);
+    public static extern unsafe int SetupDiCallClassInstaller(uint InstallFunction, void* DeviceInfoSet, _SP_DEVINFO_DATA* DeviceInfoData);
     
     [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int SetupDiSetClassInstallParamsA(void* p0, _SP_DEVINFO_DATA* p1, _SP_CLASSINSTALL_HEADER* p2, uint p3);
+    public static extern unsafe int SetupDiSetClassInstallParamsA(void* DeviceInfoSet, _SP_DEVINFO_DATA* DeviceInfoData, _SP_CLASSINSTALL_HEADER* ClassInstallParams, uint ClassInstallParamsSize);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe HICON__* LoadCursorA(HINSTANCE__* p0, sbyte* p1);
+    public static extern unsafe HICON__* LoadCursorA(HINSTANCE__* hInstance, sbyte* lpCursorName);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe HICON__* SetCursor(HICON__* p0);
+    public static extern unsafe HICON__* SetCursor(HICON__* hCursor);
     
     [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern uint CM_Reenumerate_DevNode(uint p0, uint p1);
+    public static extern uint CM_Reenumerate_DevNode(uint dnDevInst, uint ulFlags);
     
     [DllImport("SETUPAPI.DLL", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint CM_Locate_DevNodeA(uint* p0, sbyte* p1, uint p2);
+    public static extern unsafe uint CM_Locate_DevNodeA(uint* pdnDevInst, sbyte* pDeviceID, uint ulFlags);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint QueryDosDeviceA(sbyte* p0, sbyte* p1, uint p2);
+    public static extern unsafe uint QueryDosDeviceA(sbyte* lpDeviceName, sbyte* lpTargetPath, uint ucchMax);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int _mbscmp(byte* p0, byte* p1);
+    public static extern unsafe int _mbscmp(byte* string1, byte* string2);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe HWND__* FindWindowExA(HWND__* p0, HWND__* p1, sbyte* p2, sbyte* p3);
+    public static extern unsafe HWND__* FindWindowExA(HWND__* hWndParent, HWND__* hWndChildAfter, sbyte* lpszClass, sbyte* lpszWindow);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int EnumDisplaySettingsA(sbyte* p0, uint p1, _devicemodeA* p2);
+    public static extern unsafe int EnumDisplaySettingsA(sbyte* lpszDeviceName, uint iModeNum, _devicemodeA* lpDevMode);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int ChangeDisplaySettingsA(_devicemodeA* p0, uint p1);
+    public static extern unsafe int ChangeDisplaySettingsA(_devicemodeA* lpDevMode, uint dwFlags);
     
     [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int CoInitialize(void* p0);
+    public static extern unsafe int CoInitialize(void* pvReserved);
     
     [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int CLSIDFromProgID(ushort* p0, _GUID* p1);
+    public static extern unsafe int CLSIDFromProgID(ushort* lpszProgID, _GUID* lpclsid);
     
     [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe ushort* SysAllocString(ushort* p0);
+    public static extern unsafe ushort* SysAllocString(ushort* psz);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* lstrcpyA(sbyte* p0, sbyte* p1);
+    public static extern unsafe sbyte* lstrcpyA(sbyte* lpString1, sbyte* lpString2);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int stricmp(sbyte* p0, sbyte* p1);
+    public static extern unsafe int stricmp(sbyte* string1, sbyte* string2);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int EnumDisplayDevicesA(sbyte* p0, uint p1, _DISPLAY_DEVICEA* p2, uint p3);
+    public static extern unsafe int EnumDisplayDevicesA(sbyte* lpDevice, uint iDevNum, _DISPLAY_DEVICEA* lpDisplayDevice, uint dwFlags);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int CreateProcessA(sbyte* p0, sbyte* p1, _SECURITY_ATTRIBUTES* p2, _SECURITY_ATTRIBUTES* p3, int p4, uint p5, void* p6, sbyte* p7, _STARTUPINFOA* p8, _PROCESS_INFORMATION* p9);
+    public static extern unsafe int CreateProcessA(sbyte* lpApplicationName, sbyte* lpCommandLine, _SECURITY_ATTRIBUTES* lpProcessAttributes, _SECURITY_ATTRIBUTES* lpThreadAttributes, int bInheritHandles, uint dwCreationFlags, void* lpEnvironment, sbyte* lpCurrentDirectory, _STARTUPINFOA* lpStartupInfo, _PROCESS_INFORMATION* lpProcessInformation);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int ReleaseDC(HWND__* p0, HDC__* p1);
+    public static extern unsafe int ReleaseDC(HWND__* hWnd, HDC__* hDC);
     
     [DllImport("GDI32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetDeviceCaps(HDC__* p0, int p1);
+    public static extern unsafe int GetDeviceCaps(HDC__* hdc, int index);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe HDC__* GetDC(HWND__* p0);
+    public static extern unsafe HDC__* GetDC(HWND__* hWnd);
     
     [DllImport("USER32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int ChangeDisplaySettingsExA(sbyte* p0, _devicemodeA* p1, HWND__* p2, uint p3, void* p4);
+    public static extern unsafe int ChangeDisplaySettingsExA(sbyte* lpszDeviceName, _devicemodeA* lpDevMode, HWND__* hwnd, uint dwflags, void* lParam);
     
     [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
@@ -611,67 +611,67 @@ internal partial class Module
     
     [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int CoSetProxyBlanket(IUnknown* p0, uint p1, uint p2, ushort* p3, uint p4, uint p5, void* p6, uint p7);
+    public static extern unsafe int CoSetProxyBlanket(IUnknown* pProxy, uint dwAuthnSvc, uint dwAuthzSvc, ushort* pServerPrincName, uint dwAuthnLevel, uint dwImpLevel, void* pAuthInfo, uint dwCapabilities);
     
     [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int CoInitializeSecurity(void* p0, int p1, tagSOLE_AUTHENTICATION_SERVICE* p2, void* p3, uint p4, uint p5, void* p6, uint p7, void* p8);
+    public static extern unsafe int CoInitializeSecurity(void* pSecDesc, int cAuthSvc, tagSOLE_AUTHENTICATION_SERVICE* asAuthSvc, void* pReserved1, uint dwAuthnLevel, uint dwImpLevel, void* pAuthList, uint dwCapabilities, void* pReserved3);
     
     [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe ushort* ConvertStringToBSTR(sbyte* p0);
+    public static extern unsafe ushort* ConvertStringToBSTR(sbyte* pSrc);
     
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* strncat(sbyte* p0, sbyte* p1, uint p2);
+    public static extern unsafe sbyte* strncat(sbyte* strDest, sbyte* strSource, uint count);
     
     [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int VariantClear(tagVARIANT* p0);
+    public static extern unsafe int VariantClear(tagVARIANT* pvarg);
     
     [DllImport("ole32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe sbyte* ConvertBSTRToString(ushort* p0);
+    public static extern unsafe sbyte* ConvertBSTRToString(ushort* pSrc);
     
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int InterlockedDecrement(int* p0);
+    public static extern unsafe int InterlockedDecrement(int* Addend);
     
     [DllImport("OLEAUT32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe void SysFreeString(ushort* p0);
+    public static extern unsafe void SysFreeString(ushort* bstrString);
 
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetComputerNameA(sbyte* p0, uint* p1);
+    public static extern unsafe int GetComputerNameA(sbyte* lpBuffer, uint* nSize);
 
     [DllImport("KERNEL32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int GetUserNameA(sbyte* p0, uint* p1);
+    public static extern unsafe int GetUserNameA(sbyte* lpBuffer, uint* pcbBuffer);
 
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int memcmp(void* p0, void* p1, uint p2);
+    public static extern unsafe int memcmp(void* buffer1, void* buffer2, uint count);
 
     [DllImport("NETAPI32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint NetUserGetInfo(ushort* p0, ushort* p1, uint p2, byte** p3);
+    public static extern unsafe uint NetUserGetInfo(ushort* servername, ushort* username, uint level, byte** bufptr);
 
     [DllImport("NETAPI32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint NetWkstaGetInfo(sbyte* p0, uint p1, byte** p2);
+    public static extern unsafe uint NetWkstaGetInfo(sbyte* servername, uint level, byte** bufptr);
 
     [DllImport("NETAPI32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint NetApiBufferFree(void* p0);
+    public static extern unsafe uint NetApiBufferFree(void* Buffer);
 
     [DllImport("NETAPI32.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe uint NetWkstaUserGetInfo(sbyte* p0, uint p1, byte** p2);
+    public static extern unsafe uint NetWkstaUserGetInfo(sbyte* reserved, uint level, byte** bufptr);
 
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
-    public static extern unsafe int _mbsicmp(byte* p0, byte* p1);
+    public static extern unsafe int _mbsicmp(byte* string1, byte* string2);
 
     [DllImport("MSVCR71.dll", ExactSpelling = true, PreserveSig = true, SetLastError = false)]
     [SuppressUnmanagedCodeSecurity]
