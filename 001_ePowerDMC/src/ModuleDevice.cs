@@ -1,4 +1,4 @@
-// The device manager's members that Module.cs and DMC_Form call and nobody holds: its creation, the
+// The device manager's creation and its members that Module.cs and DMC_Form call: the
 // WMI object's firmware methods (offset 0), device nodes, per-scheme device values, the scheme per
 // power source, the power status and the reports to listening windows.
 using System;

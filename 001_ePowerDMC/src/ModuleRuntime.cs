@@ -1,5 +1,4 @@
-// The C++ runtime helpers (std string and set, ATL strings and COM pointers) that Module.cs calls
-// and does not hold, each written from its callers and the members beside it.
+// The C++ runtime helpers that Module.cs calls: std string and set, ATL strings and COM pointers.
 using System;
 using System.Runtime.InteropServices;
 

@@ -1,4 +1,4 @@
-// DMC_Form's members its own code wires up and nobody wrote: the constructor, the start, the window
+// DMC_Form's constructor, its start and the members its own code wires up: the window
 // procedure (power changes and the pages' message 2048 queries), the scheme menu, the launch and
 // exit items, the tray tooltip, the timers and the removal of Windows' own battery icon.
 using System;
